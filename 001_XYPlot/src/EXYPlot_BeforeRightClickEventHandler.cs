@@ -1,0 +1,10 @@
+namespace XYPlot
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Setting bCancelDefault to true cancels the default right-click handling at lvarX, lvarY.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void EXYPlot_BeforeRightClickEventHandler([In, Out] ref bool bCancelDefault, [In] int lvarX, [In] int lvarY);
+}

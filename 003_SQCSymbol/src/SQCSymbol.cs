@@ -1,0 +1,198 @@
+namespace SQCSymbol
+{
+    using PBObjLib;
+    using PISDK;
+    using PITimeServer;
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+
+    /// <summary>
+    /// COM dual interface for the chart symbol; the Guid must match the registered type library,
+    /// and members may only be appended, because clients bind by DispId or vtable slot.
+    /// </summary>
+    [ComImport, Guid("BCD58264-B15D-4C99-A8C8-F9828DB4D519"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IDualPISQCSymbol : IDualPISQCSymbol_v3_2
+    {
+        /// <summary>
+        /// DispIds in the 0x1000f range belong to the shared symbol surface, while the chart's own
+        /// members use small DispIds starting at 1; both sets live in one dispatch table, so a new
+        /// DispId must not collide with either range.
+        /// </summary>
+        [DispId(0x1000f), MethodImpl(MethodImplOptions.InternalCall)]
+        bool GetCapability([In] int lCapabilityID);
+        [DispId(0x10010), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetTagName([In] int lTagNumber);
+        /// <summary>
+        /// Hidden from type browsers; unlike GetValue, the date and status arguments here are
+        /// passed in rather than returned as out parameters.
+        /// </summary>
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x10011)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object _xGetValue([In, MarshalAs(UnmanagedType.Struct)] object vrDate, [In, MarshalAs(UnmanagedType.Struct)] object vrStatus);
+        [DispId(0x10012), MethodImpl(MethodImplOptions.InternalCall)]
+        bool SetName([In, MarshalAs(UnmanagedType.BStr)] string lpszName);
+        [DispId(0x10013), MethodImpl(MethodImplOptions.InternalCall)]
+        bool SetTimeRange([In, MarshalAs(UnmanagedType.BStr)] string lpszStartTime, [In, MarshalAs(UnmanagedType.BStr)] string lpszEndTime);
+        [DispId(0x10014), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        MultiState GetMultiState();
+        [DispId(0x10015), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object SetMultiState([In, MarshalAs(UnmanagedType.IDispatch)] object idisp);
+        [DispId(0x10016), MethodImpl(MethodImplOptions.InternalCall)]
+        bool MakeStatic();
+        [DispId(0x10017), MethodImpl(MethodImplOptions.InternalCall)]
+        bool DefineMSProperties();
+        /// <summary>
+        /// Returns the value as a VARIANT, with its timestamp and status in the two out VARIANTs,
+        /// so callers must check the variant type of each before use.
+        /// </summary>
+        [DispId(0x10018), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object GetValue([Out, MarshalAs(UnmanagedType.Struct)] out object vrDate, [Out, MarshalAs(UnmanagedType.Struct)] out object vrStatus);
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        SQCSymbolDefinition GetDefinition();
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetDefinition([In, MarshalAs(UnmanagedType.Interface)] SQCSymbolDefinition newDefinition);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetVerticalScale(out ScaleTypeEnum MinScaleType, out ScaleTypeEnum MaxScaleType, [Out, MarshalAs(UnmanagedType.Struct)] out object vMinValue, [Out, MarshalAs(UnmanagedType.Struct)] out object vMaxValue);
+        /// <summary>
+        /// Both bounds are optional VARIANTs; an omitted bound arrives as a missing value, not as
+        /// zero.
+        /// </summary>
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetVerticalScale([In] ScaleTypeEnum MinScaleType, [In] ScaleTypeEnum MaxScaleType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vMinValue, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vMaxValue);
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        double GetLastValue();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
+        int GetAlarm();
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        void Refresh();
+        /// <summary>
+        /// PlotTime selects which point's limits are read. Only UCL and LCL are required; CL, USL,
+        /// LSL and the raw data points are optional outs.
+        /// </summary>
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetControlLimits([In, MarshalAs(UnmanagedType.Interface)] PITime PlotTime, [Out, MarshalAs(UnmanagedType.Interface)] out PIValue UCL, [Out, MarshalAs(UnmanagedType.Interface)] out PIValue LCL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue CL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue USL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue LSL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValues RawDataPts);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001b)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        MultiState CreateMultiState([In, MarshalAs(UnmanagedType.BStr)] string TagName);
+        [DispId(0x1001c), MethodImpl(MethodImplOptions.InternalCall)]
+        bool Flip([In] pbFlipType FlipType);
+        [DispId(0x10023), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Connectors GetConnectors();
+        [DispId(0x10028), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        object GetPIValue();
+        /// <summary>
+        /// Takes the start and end times as doubles, unlike SetTimeRange, which takes strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1002b)]
+        bool SetUTCTimeRange([In] double dStartTime, [In] double dEndTime);
+    }
+
+    /// <summary>
+    /// Dual interface for the chart definition; the Guid and DispIds are part of the binary
+    /// contract with existing clients.
+    /// </summary>
+    [ComImport, Guid("2D5044D1-2AF4-4912-B0FF-0D965B3E3E26"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IDualPISQCSymbolDefinition : IDualPISQCSymbolDefinition_v3_2
+    {
+        /// <summary>
+        /// Property put accessor exposed as a method, hence SpecialName; it replaces the
+        /// definition's format object.
+        /// </summary>
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
+        void let_Format([In, MarshalAs(UnmanagedType.Interface)] SQCSymbolFormat retval);
+        /// <summary>
+        /// StartType is passed by reference and typed as int, while SetPlotTime takes
+        /// StartTypeEnum; convert between the two explicitly.
+        /// </summary>
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetPlotTime([In] ref int StartType, [Out, MarshalAs(UnmanagedType.Struct)] out object vStartTime, [Out, MarshalAs(UnmanagedType.Struct)] out object vEndTime);
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetPlotTime([In] StartTypeEnum StartType, [In, MarshalAs(UnmanagedType.Struct)] object vStartTime, [In, MarshalAs(UnmanagedType.Struct)] object vEndTime);
+        /// <summary>
+        /// The limit type comes back as an int rather than LimitTypeEnum, so cast it before
+        /// comparing with enum values.
+        /// </summary>
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetLimit([In] LimitEnum Limit, out int LimitType, [Out, MarshalAs(UnmanagedType.Struct)] out object vValue);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetLimit([In] LimitEnum Limit, [In] LimitTypeEnum LimitType, [In, MarshalAs(UnmanagedType.Struct)] object vValue);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetVerticalScale(out ScaleTypeEnum MinScaleType, out ScaleTypeEnum MaxScaleType, [Out, MarshalAs(UnmanagedType.Struct)] out object vMinValue, [Out, MarshalAs(UnmanagedType.Struct)] out object vMaxValue);
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetVerticalScale([In] ScaleTypeEnum MinScaleType, [In] ScaleTypeEnum MaxScaleType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vMinValue, [Optional, In, MarshalAs(UnmanagedType.Struct)] object vMaxValue);
+        /// <summary>
+        /// The getters return the sampling type as an int, while SetCalculationBasis takes
+        /// SamplingTypeEnum; the period and start values are VARIANTs whose content depends on the
+        /// sampling type.
+        /// </summary>
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetCalculationBasis(out int SamplingType, out int iSampleSize, out int iTimeStampAt, [Out, MarshalAs(UnmanagedType.Struct)] out object vCalcPeriod, [Out, MarshalAs(UnmanagedType.Struct)] out object vSampleStart, [Out, MarshalAs(UnmanagedType.Struct)] out object vSamplePeriod);
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetCalculationBasis([In] SamplingTypeEnum SamplingType, [In] int iSampleSize, [In] int iTimeStampAt, [In, MarshalAs(UnmanagedType.Struct)] object vCalcPeriod, [In, MarshalAs(UnmanagedType.Struct)] object vSampleStart, [In, MarshalAs(UnmanagedType.Struct)] object vSamplePeriod);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+        void GetPatternTest([In] AlarmTypeEnum AlarmType, out bool bInclude, out int iPoints, out int iTotalPoints);
+        [DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetPatternTest([In] AlarmTypeEnum AlarmType, [In] bool bInclude, [In] int iPoints, [In] int iTotalPoints);
+        /// <summary>
+        /// Despite its d prefix, the sigma multiplier is an int here and in SetSigmaFilter, so
+        /// fractional multipliers cannot be passed through this interface.
+        /// </summary>
+        [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetSigmaFilter(out int iValidPoints, out bool bEliminate, out int dSigmaMultiplier);
+        [DispId(15), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetSigmaFilter([In] int iValidPoints, [In] bool bEliminate, [In] int dSigmaMultiplier);
+        /// <summary>
+        /// CalcType and SampleRelPos come back as ints and map to TransitionFilterEnum and
+        /// SampleRelativePositionEnum in the setter.
+        /// </summary>
+        [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetTransitionFilter(out int CalcType, out int iPoints, out bool bConsec, out int dSigmaMultiplier, out int SampleRelPos);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x11)]
+        void SetTransitionFilter([In] TransitionFilterEnum CalcType, [In] int iPoints, [In] bool bConsec, [In] int dSigmaMultiplier, [In] SampleRelativePositionEnum SampleRelPos);
+        [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
+        void AlarmResetTag([In, MarshalAs(UnmanagedType.Struct)] object vResetTag);
+        /// <summary>
+        /// The WithTagInfoType setters pair a tag or value with a pbTagInfoType, which tells the
+        /// symbol how to interpret the string.
+        /// </summary>
+        [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetChartTagWithTagInfoType([In, MarshalAs(UnmanagedType.BStr)] string bstrTag, [In] pbTagInfoType eType);
+        [DispId(0x19), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetLimitWithTagInfoType([In] LimitEnum Limit, [In] LimitTypeEnum LimitType, [In, MarshalAs(UnmanagedType.Struct)] object vValue, [In] pbTagInfoType eType);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)]
+        void SetAlarmResetTagWithTagInfoType([In, MarshalAs(UnmanagedType.Struct)] object vValue, [In] pbTagInfoType eType);
+        [DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetTriggerTagWithTagInfoType([In, MarshalAs(UnmanagedType.Struct)] object vValue, [In] pbTagInfoType eType);
+        [DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall)]
+        void GetUTCPlotTime([In] ref int StartType, [Out, MarshalAs(UnmanagedType.Struct)] out object vStartTime, [Out, MarshalAs(UnmanagedType.Struct)] out object vEndTime);
+        /// <summary>
+        /// The end time is a UTC double; the plot spans lSamples samples ending at that time.
+        /// </summary>
+        [DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetUTCSamplesBeforeEndPlotTime([In] int lSamples, [In] double dEndTime);
+        [DispId(30), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetUTCTriggerTagPlotTime([In, MarshalAs(UnmanagedType.BStr)] string sTriggerTag, [In] double dEndTime);
+        [DispId(0x1f), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetUTCAbsolutePlotTime([In] double dStartTime, [In] double dEndTime);
+        [DispId(0x22), MethodImpl(MethodImplOptions.InternalCall)]
+        pbTagInfoType GetLimitTagInfoType([In] LimitEnum Limit);
+        /// <summary>
+        /// Returns the limit tag after resolution, which may differ from the value passed to
+        /// SetLimitWithTagInfoType.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x26)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetResolvedLimitTag([In] LimitEnum Limit);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2a)]
+        pbTagInfoType GetResolvedLimitTagInfoType([In] LimitEnum Limit);
+    }
+}

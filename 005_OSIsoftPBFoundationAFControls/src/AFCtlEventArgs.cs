@@ -1,0 +1,23 @@
+using System;
+using OSIsoft.AF;
+
+namespace OSIsoft.PB.FoundationAFControls
+{
+	public class AFCtlEventArgs : System.EventArgs
+	{
+		/// <summary>
+		/// May be null when the double-clicked item is not an AFObject.
+		/// </summary>
+		public AFObject afObject;
+		/// <summary>
+		/// Caller-defined; the property view always passes null.
+		/// </summary>
+		public object oContext;
+
+		public AFCtlEventArgs(AFObject afObject, object context)
+		{
+			this.afObject = afObject;
+			oContext = context;
+		}
+	}
+}

@@ -1,0 +1,127 @@
+using System;
+using System.Runtime.InteropServices;
+using OSIsoft.PB.Utilities;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace SvgConverter
+{
+    [Guid("B8F288B9-8A06-4263-9399-D61E2E1096FA")]
+    [ProgId("SvgConverter.SymbolBitmap")]
+    public class SymbolBitmap : _SymbolBase
+    {
+        #region Module Variables
+
+        private _SymbolBase oSymbolBase;
+        private Frame oFrame;
+
+        #endregion Module Variables
+
+        #region Local Constants
+		// ATTRIBUTES
+        private const string ATTRIB_PB_SIZING = "PB:ImageSizing";
+        private const string ATTRIB_PB_SAVE_FORMAT = "PB:ImageOriginalFormat";
+        private const string ATTRIB_PB_IMAGE_INDEX = "PB:ImageIndex";
+        private const string ATTRIB_PB_LINKED = "PB:Linked";
+        private const string ATTRIB_PB_IMAGE_TYPE = "PB:ImageType";
+        private const string ATTRIB_ASPECT_RATIO = "preserveAspectRatio";
+
+        // ELEMENTS
+        private const string ELEMENT_PB_IMAGE_LIST = "PB:ImageList";
+        private const string ELEMENT_PB_IMAGE_LIST_ITEM = "PB:ImageListItem";
+        private const string ATTRIB_PB_FILE_HREF = "PB:filehref";
+        private const string IMAGE_EMBEDDED = "Embedded";
+        #endregion Local Constants
+        #region Construction
+
+        public SymbolBitmap()
+        {
+            oSymbolBase = new SymbolBase();
+            oFrame = new Frame();
+        }
+        #endregion Construction
+
+        #region Methods
+
+        /// <summary>
+        /// When no path is given, the name becomes workbook (or HHmmss time if none) +
+        /// "_symbol_counter.ext", and the image is saved under the SVG folder or the application
+        /// folder. A path passed in by the caller is never saved here. An unknown format code is
+        /// forced to 0 and saved as .jpg.
+        /// </summary>
+        private void ProcessImage(ref object oPBSymbolOrImage, string sSymbolName, ref int lFormat, ref string sImagePathAndName, [Optional, DefaultParameterValue((short)1)] ref short iImageCounter)
+        {
+            // build the image file name and save the image
+            bool bTemp = false;
+            string sExtension;
+
+            // A text comparison against null also matches an empty string, so "" is treated the
+            // same as no path.
+            if (Strings.StrComp(sImagePathAndName, null, CompareMethod.Text) == 0)
+            {
+                sImagePathAndName = Strings.Trim(Globals_Renamed.goLogAndIniServices.WorkBookName);
+                if (sImagePathAndName == "")
+                    sImagePathAndName = DateAndTime.Now.ToString("HHmmss");
+                bTemp = true;
+            }
+
+            switch (lFormat)
+            {
+                case 1:
+                    sExtension = ".bmp"; // Bitmap (.bmp)
+                    break;
+                case 3:
+                    sExtension = ".cur"; // Cursor (.cur)
+                    break;
+                case 2:
+                    sExtension = ".ico"; // Icon (.ico)
+                    break;
+                case 0:
+                    sExtension = ".jpg"; // JPEG (.jpg)
+                    break;
+                case 5:
+                    sExtension = ".png"; // PNG (.png)
+                    break;
+                case 6:
+                    sExtension = ".tif"; // TIFF (.tif)
+                    break;
+                case 4:
+                    sExtension = ".wmf"; // WMF (.wmf)
+                    break;
+                default:
+                    {
+                        lFormat = 0; //kJPEG
+                        sExtension = ".jpg";
+                        break;
+                    }
+            }
+            if (bTemp)  // generate file name
+            {
+                sImagePathAndName += "_" + sSymbolName + "_" + Conversions.ToString(iImageCounter) + sExtension; // add counter and extension
+                object[] oSaveArgs;
+                bool[] oArgsAreByRef;
+                if (!string.IsNullOrEmpty(Globals_Renamed.goLogAndIniServices.SvgFolderPath))
+                {
+                    oSaveArgs = new object[] { Globals_Renamed.goLogAndIniServices.SvgFolderPath + sImagePathAndName, lFormat, true };
+                    // Format is marked by-ref so that SaveAs can report back the format it
+                    // actually used, and lFormat is then updated from it.
+                    oArgsAreByRef = new bool[] { false, true, false };
+                    NewLateBinding.LateCall(oPBSymbolOrImage, null, "SaveAs", oSaveArgs, null, null, oArgsAreByRef, true);
+                    if (oArgsAreByRef[1])
+                        lFormat = Conversions.ToInteger(oSaveArgs[1]);
+                }
+                else
+                {
+                    // save the image file within the project directory for graphic
+                    oSaveArgs = new object[] { SvgConverter.My.MyProject.Application.Info.DirectoryPath + @"\" + sImagePathAndName, lFormat, true };
+                    oArgsAreByRef = new bool[] { false, true, false };
+                    NewLateBinding.LateCall(oPBSymbolOrImage, null, "SaveAs", oSaveArgs, null, null, oArgsAreByRef, true);
+                    if (oArgsAreByRef[1])
+                        lFormat = Conversions.ToInteger(oSaveArgs[1]);
+                }
+            }
+        }
+
+        #endregion Methods
+    }
+}

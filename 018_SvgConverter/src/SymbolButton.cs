@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using MSXML2;
+using PBObjLib;
+using PBSymLib;
+
+namespace SvgConverter
+{
+    /// <summary>
+    /// A COM-visible converter with a fixed Guid and ProgId; changing either one breaks existing
+    /// COM registrations.
+    /// </summary>
+    [Guid("7F99EE0A-7EFB-4E01-8FF2-3799B8BD18DC")]
+    [ProgId("SvgConverter.SymbolButton")]
+    public class SymbolButton : _SymbolBase
+    {
+        private _SymbolBase oSymbolBase;
+
+        private Frame oFrame;
+
+        public SymbolButton()
+        {
+            oSymbolBase = new SymbolBase();
+            oFrame = new Frame();
+        }
+
+        /// <summary>
+        /// Returns true when the text contains a UNC prefix (two backslashes) or an http, https or
+        /// ftp scheme; an empty or plain relative path gives false.
+        /// </summary>
+        private bool isURI_URN(ref string sText)
+        {
+            VBScript_RegExp_55.RegExp regExp = (VBScript_RegExp_55.RegExp)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3F4DACA4-160D-11D2-A8E9-00104B365C9F")));
+            regExp.IgnoreCase = true;
+            regExp.Global = true;
+            // The pattern carries eight backslashes because C# escaping halves them to four and
+            // the regex engine halves them again, matching a literal double backslash.
+            regExp.Pattern = "\\\\\\\\|(http|ftp|https)://";
+            bool result = default(bool);
+            VBScript_RegExp_55.MatchCollection matchCollection = (VBScript_RegExp_55.MatchCollection)regExp.Execute(sText);
+            global::System.Collections.IEnumerator enumerator = (global::System.Collections.IEnumerator)(matchCollection).GetEnumerator();
+            try
+            {
+                // The loop only records that at least one match exists; the match objects
+                // themselves are never read.
+                while (enumerator.MoveNext())
+                {
+                    VBScript_RegExp_55.Match match = (VBScript_RegExp_55.Match)enumerator.Current;
+                    result = true;
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Writes the button's link target as a PB:ButtonRelativePath attribute, pointing at the
+        /// .svg that the linked display will be converted into.
+        /// </summary>
+        private void AddRelativePathAttribute(ref ButtonDefinition oButtonDef, ref IXMLDOMElement oElem)
+        {
+            string buttonDefRelativePath;
+            short num;
+            string buttonDefAction = ((IDualButtonDefinition)oButtonDef).Action;
+            // Surrounding double quotes are stripped only when both the first and last characters
+            // are quotes, so "C:\d\x.PIW!y" becomes C:\d\x.PIW!y.
+            if ((Operators.CompareString(Strings.Mid(buttonDefAction, 1, 1), "\"", false) == 0) & (Operators.CompareString(Strings.Right(buttonDefAction, 1), "\"", false) == 0))
+            {
+                buttonDefAction = Strings.Mid(buttonDefAction, 2, checked(Strings.Len(buttonDefAction) - 2));
+            }
+            // The test looks at the unstripped Action text, while later steps use the stripped
+            // copy; a leading quote never moves a match from "not found" to "found".
+            if (checked((short)Strings.InStr(((IDualButtonDefinition)oButtonDef).Action, ".PIW!", CompareMethod.Binary)) <= 0)
+            {
+                buttonDefRelativePath = ((IDualButtonDefinition)oButtonDef).RelativePath;
+            }
+            else
+            {
+                // The position of the last backslash marks where the file-name part of the action
+                // begins.
+                num = checked((short)Strings.InStrRev(buttonDefAction, "\\", -1, CompareMethod.Binary));
+                string buttonDefExt;
+                if (num > 0)
+                {
+                    // Takes the text from just after the last backslash up to and including
+                    // "PIW!"; for x.PIW!y the result is x.PIW!, which is removed from the file
+                    // name below.
+                    buttonDefExt = Strings.Mid(buttonDefAction, num + 1, checked(Strings.InStr(buttonDefAction, ".PIW!", CompareMethod.Binary) - num) + Strings.Len("PIW!"));
+                }
+                else
+                {
+                    buttonDefExt = Strings.Mid(buttonDefAction, 1, checked(Strings.InStr(buttonDefAction, ".PIW!", CompareMethod.Binary) + Strings.Len("PIW!")));
+                }
+                // Keeps the folder of RelativePath, including its trailing backslash, and appends
+                // the action's file name with the .PIW! part removed plus ".pdi".
+                buttonDefRelativePath = Strings.Left(((IDualButtonDefinition)oButtonDef).RelativePath, Strings.InStrRev(((IDualButtonDefinition)oButtonDef).RelativePath, "\\", -1, CompareMethod.Binary)) + Strings.Replace(Globals_Renamed.GetFileNameFromPath(buttonDefAction), buttonDefExt, "", 1, -1, CompareMethod.Binary) + ".pdi";
+            }
+            // The whole path is lowercased before .pdi is replaced, so the stored attribute is
+            // always lowercase whenever a .pdi was present.
+            if (Strings.InStr(1, Strings.LCase(buttonDefRelativePath), ".pdi") != 0)
+            {
+                buttonDefRelativePath = Strings.Replace(Strings.LCase(buttonDefRelativePath), ".pdi", ".svg", 1, -1, CompareMethod.Binary);
+            }
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ButtonRelativePath", buttonDefRelativePath, "urn:osisoft-com-pb");
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using Microsoft.VisualBasic;
+
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using MSXML2;
+using Microsoft.VisualBasic.CompilerServices;
+using PHD;
+
+
+
+
+namespace SvgConverter
+{
+    /// <summary>
+    /// Writes value and label text into SVG text elements, one line per AddTextLine call.
+    /// </summary>
+    [ProgId("SvgConverter.SymbolValue")]
+	[Guid("92a36668-ed6c-4caf-8ab0-7ddb592673ab")]
+	public class SymbolValue : _SymbolBase
+	{
+		// base classes
+		_SymbolBase oSymbolBase;
+		Frame oFrame;
+		private const short PB_DISPLAY_TOP = 1;
+		private const short PB_DISPLAY_LEFT = 3;
+		private const short PB_DISPLAY_RIGHT = 5;
+		private const short PB_DISPLAY_BOTTOM = 7;
+		private const short PB_DISPLAY_NONE = 9;
+
+		// store these for each instance
+		private int mlIconX;
+		private int mlIconY;
+		private short mTagInfoType;
+
+		private bool m_HasTspans;
+		private short m_LastLineCtr;
+
+		public SymbolValue() : base()
+		{
+			//base construct
+			oSymbolBase = new SymbolBase();
+			//Frame construct
+			oFrame = new Frame();
+		}
+
+
+		/// <summary>
+		/// Always returns false; callers should not read the result as success.
+		/// </summary>
+		private bool AddTextLine(ref string sText, ref DOMDocument30 oDoc, ref IXMLDOMElement oElem, ref short iLineCtr, ref float nDisp, ref string sProperty)
+		{
+			bool AddTextLineRet = default;
+			// The first line goes straight into the element's text; every later line becomes a
+			// tspan child, so m_HasTspans must be reset before reusing this instance for another
+			// element.
+			if (m_HasTspans == false)
+			{
+				Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PBD:Property", sProperty, "urn:osisoft-com-data");
+				oElem.text = sText;
+				m_HasTspans = true;
+				if (Operators.CompareString(sProperty, "value", false) == 0)
+				{
+					Conversions.ToSingle(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
+				}
+			}
+			else
+			{
+				// multiline
+				IXMLDOMElement oTspan = oDoc.createElement("tspan");
+				Globals_Renamed.goDomServices.AddPbAttributeToElement(oTspan, "PBD:Property", sProperty, "urn:osisoft-com-data");
+//The converted font size is never used.
+				Conversions.ToSingle(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
+//Insert test for any tspan beyond the first.
+				if (iLineCtr > 1 & iLineCtr != m_LastLineCtr)
+				{
+					// Each line after the second sits above the element's y by three quarters of
+					// nDisp per extra line, e.g. nDisp 20 and iLineCtr 3 give y minus 30.
+					int yNext = Conversions.ToInteger(Operators.SubtractObject(oElem.attributes.getNamedItem("y").nodeValue, checked((int) System.Math.Round(nDisp  *  (iLineCtr - 1)  *  0.75d))));
+					oTspan.setAttribute("y", yNext);
+					int xNext = Conversions.ToInteger(oElem.attributes.getNamedItem("x").nodeValue);
+					oTspan.setAttribute("x", xNext);
+				}
+
+				oTspan.text = sText;
+				oElem.appendChild(oTspan);
+
+//Save the value of iLineCtr to test the next time through this loop.  Each line after the first is displaced appropriately.
+				m_LastLineCtr = iLineCtr;
+
+			}
+			return AddTextLineRet;
+		}
+	}
+}

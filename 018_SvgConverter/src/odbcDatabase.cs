@@ -1,0 +1,262 @@
+using System;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace SvgConverter
+{
+	/// <summary>
+	/// COM-visible class; the Guid and ProgId identify it to COM callers, so changing either breaks
+	/// clients that already registered or created it by name.
+	/// </summary>
+	[Guid("1733AEB6-0560-4FB0-9E1D-D28C7CE3ECE6")]
+	[ProgId("SvgConverter.odbcDatabase")]
+	public class odbcDatabase
+	{
+		
+		private string sName;
+		
+		private ADODB.Connection oConn;
+		
+		private const int ERR_BAD_LOGIN = -2147217843;
+		
+		private ADODB.Fields collFields;
+		
+		public odbcDatabase()
+		{
+			// Creates an ADODB Connection from its class id, not by calling new, so the connection
+			// stays a late-activated COM object.
+			this.oConn = (ADODB.Connection) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00000514-0000-0010-8000-00AA006D2EA4")));
+		}
+		
+		public string Name
+		{
+			get
+			{
+				string result = this.sName;
+				return result;
+			}
+		}
+		
+		private bool bState;
+		
+		private string sState;
+
+		/// <summary>
+		/// Exposes the indexer to COM under the name FieldType. It returns the ADO type code as a
+		/// decimal string and needs collFields to have been set beforehand.
+		/// </summary>
+		[IndexerName("FieldType")]
+		public string this[string sFieldName]
+		{
+			get
+			{
+				string result = Conversions.ToString((int) this.collFields[sFieldName].Type);
+				return result;
+			}
+		}
+		
+		/// <summary>
+		/// Maps an ADO type code, given as a decimal string, to a point type code, also returned as
+		/// a string. Codes not listed fall back to "255". The match is exact and binary, so " 3" or
+		/// "03" does not match "3".
+		/// </summary>
+		public string get_PIType4ADOType(string sADOType)
+		{
+			string result;
+			string left = sADOType;
+			if (Operators.CompareString(left, Conversions.ToString(0), false) == 0)
+			{
+				result = Conversions.ToString(0);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(11), false) == 0)
+			{
+				result = Conversions.ToString(1);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(16), false) == 0)
+			{
+				result = Conversions.ToString(3);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(2), false) == 0)
+			{
+				result = Conversions.ToString(6);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(3), false) == 0)
+			{
+				result = Conversions.ToString(8);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(20), false) == 0)
+			{
+				result = Conversions.ToString(10);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(17), false) == 0)
+			{
+				result = Conversions.ToString(2);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(18), false) == 0)
+			{
+				result = Conversions.ToString(5);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(19), false) == 0)
+			{
+				result = Conversions.ToString(7);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(21), false) == 0 || Operators.CompareString(left, Conversions.ToString(128), false) == 0)
+			{
+				result = Conversions.ToString(9);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(4), false) == 0)
+			{
+				result = Conversions.ToString(11);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(5), false) == 0 || Operators.CompareString(left, Conversions.ToString(14), false) == 0 || Operators.CompareString(left, Conversions.ToString(131), false) == 0)
+			{
+				result = Conversions.ToString(12);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(8), false) == 0 || Operators.CompareString(left, Conversions.ToString(129), false) == 0 || Operators.CompareString(left, Conversions.ToString(200), false) == 0 || Operators.CompareString(left, Conversions.ToString(201), false) == 0 || Operators.CompareString(left, Conversions.ToString(130), false) == 0 || Operators.CompareString(left, Conversions.ToString(202), false) == 0 || Operators.CompareString(left, Conversions.ToString(203), false) == 0)
+			{
+				result = Conversions.ToString(105);
+			}
+			else if (Operators.CompareString(left, Conversions.ToString(7), false) == 0 || Operators.CompareString(left, Conversions.ToString(133), false) == 0 || Operators.CompareString(left, Conversions.ToString(134), false) == 0 || Operators.CompareString(left, Conversions.ToString(135), false) == 0)
+			{
+				result = Conversions.ToString(104);
+			}
+			else
+			{
+				result = Conversions.ToString(255);
+			}
+			return result;
+		}
+		
+		public string get_FieldPrecision(string sFieldName)
+		{
+			string result = Conversions.ToString(this.collFields[sFieldName].Precision);
+			return result;
+		}
+		
+		public string get_FieldScale(string sFieldName)
+		{
+			string result = Conversions.ToString(this.collFields[sFieldName].NumericScale);
+			return result;
+		}
+		
+		/// <summary>
+		/// Numeric and string placeholders both map to 135. Only PILink placeholders look up a tag.
+		/// Any other placeholder type yields an empty string.
+		/// </summary>
+		public string get_ADOType4PlaceHolder(PBObjLib.Placeholder oPlaceHolder)
+		{
+			string result;
+			switch (oPlaceHolder.Type)
+			{
+			case PBObjLib.pidbPlaceholderType.pidbTypeNumeric:
+			case PBObjLib.pidbPlaceholderType.pidbTypeString:
+				result = Conversions.ToString(135);
+				break;
+			case PBObjLib.pidbPlaceholderType.pidbTypeBlob:
+				result = Conversions.ToString(200);
+				break;
+			case PBObjLib.pidbPlaceholderType.pidbTypePILink:
+				result = Conversions.ToString(this.get_ADOType4PITag(oPlaceHolder.Value));
+				break;
+			default:
+				result = "";
+				break;
+			}
+			return result;
+		}
+		
+		/// <summary>
+		/// Returns 0 when the name has no backslash, when the name does not parse as unqualified,
+		/// or when no server is found. Otherwise it maps the point's type to an ADO code, and
+		/// unknown point types give 12.
+		/// </summary>
+		private int get_ADOType4PITag(string sTagName)
+		{
+			int result = 0;
+			int num = 0;
+			string sServer = null;
+			string sTag = null;
+			// The checked short cast throws OverflowException when the last backslash sits beyond
+			// position 32767.
+			if (checked((short) Strings.InStrRev(sTagName, "\\", -1, CompareMethod.Binary)) != 0)
+			{
+				PISDK.Servers servers = ((PISDK.PISDK) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178")))).Servers;
+				PISDK.Server server = null;
+				string text = "";
+				if (Globals_Renamed.ParseTagName(ref sTagName, ref sServer, ref sTag, ref text) == PBSymLib.pbTagInfoType.pbTagUnqualified)
+				{
+					server = Globals_Renamed.GetServerObj(sServer);
+					// Falls back to the SDK's default server when the parsed server name cannot be
+					// resolved.
+					if (server == null)
+					{
+						server = servers.DefaultServer;
+					}
+					if (server == null)
+					{
+						return result;
+					}
+					// The indexer is used as-is, with no existence check, so an unknown tag name
+					// ends up inside the SDK's PIPoints lookup.
+					num = (int) server.PIPoints[sTag].PointType;
+				}
+				switch (num)
+				{
+				case 0:
+					result = 0;
+					break;
+				case 1:
+					result = 11;
+					break;
+				case 3:
+					result = 16;
+					break;
+				case 6:
+					result = 2;
+					break;
+				case 8:
+					result = 3;
+					break;
+				case 10:
+					result = 20;
+					break;
+				case 2:
+					result = 17;
+					break;
+				case 5:
+					result = 18;
+					break;
+				case 7:
+					result = 19;
+					break;
+				case 9:
+					result = 21;
+					break;
+				case 11:
+					result = 4;
+					break;
+				case 12:
+				case 13:
+					result = 5;
+					break;
+				case 4:
+				case 105:
+					result = 200;
+					break;
+				case 101:
+					result = 200;
+					break;
+				case 102:
+					result = 128;
+					break;
+				default:
+					result = 12;
+					break;
+				}
+			}
+			return result;
+		}
+	}
+}
