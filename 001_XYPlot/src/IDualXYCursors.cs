@@ -34,5 +34,7 @@ namespace XYPlot
         void Remove([MarshalAs(UnmanagedType.Struct), In] object Index);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         void RemoveAll();
+        [DispId(0)]
+        XYCursor this[[MarshalAs(UnmanagedType.Struct), In] object Index] { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

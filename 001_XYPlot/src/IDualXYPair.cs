@@ -4,7 +4,8 @@ namespace XYPlot
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dual interface; only GetNumericValues is declared, at DispId 6.
+    /// Dual interface; the two tag names and their values at the pair's time, then
+    /// GetNumericValues at DispId 6.
     /// </summary>
     [
         ComImport,
@@ -14,6 +15,14 @@ namespace XYPlot
     ]
     public interface IDualXYPair
     {
+        [DispId(1)]
+        string XTag { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(2)]
+        string YTag { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(3)]
+        PISDK.PIValue XValue { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(4)]
+        PISDK.PIValue YValue { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// Both arguments are VARIANTs passed by ref, so the callee may write them back along with
         /// the returned VARIANT.

@@ -215,10 +215,10 @@ namespace XYPlot
         /// members must be appended after Stats to keep the layout.
         /// </summary>
         [DispId(1)]
-        XYPlot.XYCursors Cursors { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)][return: MarshalAs(UnmanagedType.Interface)] get; }
+        global::XYPlot.XYCursors Cursors { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(2)]
-        XYPlot.XYPairs Pairs { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)][return: MarshalAs(UnmanagedType.Interface)] get; }
+        global::XYPlot.XYPairs Pairs { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)][return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(3)]
         bool IsMaximized { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)] get; }
@@ -230,14 +230,14 @@ namespace XYPlot
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        XYPlot.XYDefinition GetDefinition();
+        global::XYPlot.XYDefinition GetDefinition();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
-        void SetDefinition([In, MarshalAs(UnmanagedType.Interface)] XYPlot.XYDefinition pVal);
+        void SetDefinition([In, MarshalAs(UnmanagedType.Interface)] global::XYPlot.XYDefinition pVal);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(6)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        XYPlot.XYFormat GetFormat();
+        global::XYPlot.XYFormat GetFormat();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(7)]
-        void SetFormat([In, MarshalAs(UnmanagedType.Interface)] XYPlot.XYFormat pVal);
+        void SetFormat([In, MarshalAs(UnmanagedType.Interface)] global::XYPlot.XYFormat pVal);
         /// <summary>
         /// With no argument this maximizes, because bDoMaximize defaults to true. Passing false
         /// requests the opposite, and IsMaximized reports the resulting state.
@@ -246,6 +246,6 @@ namespace XYPlot
         bool Maximize([In] bool bDoMaximize = true);
 
         [DispId(9)]
-        XYPlot.XYStats Stats { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)][return: MarshalAs(UnmanagedType.Interface)] get; }
+        global::XYPlot.XYStats Stats { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -31,6 +31,19 @@ namespace XYPlot
         /// </summary>
         [DispId(21)]
         void SetUTCTimeRange([In, Optional, DefaultParameterValue(true)] bool Temporary, [In, Optional] double StartTime, [In, Optional] double EndTime, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Interval);
+
+        /// <summary>
+        /// How TagName is read (PI tag, dataset, context), and the name it resolves to with its
+        /// own kind.
+        /// </summary>
+        [DispId(19)]
+        PBObjLib.pbTagInfoType TagInfoType { get; }
+
+        [DispId(20)]
+        string ResolvedTagName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(22)]
+        PBObjLib.pbTagInfoType ResolvedTagInfoType { get; }
     }
 
     /// <summary>

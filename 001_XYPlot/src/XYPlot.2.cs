@@ -15,6 +15,8 @@ namespace XYPlot
         /// </summary>
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
+        [DispId(0)]
+        public virtual extern XYStat this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
     [ComImport, Guid("E1EF90B5-2471-42BD-BDC4-09D6F32E5FCD"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
@@ -102,6 +104,12 @@ namespace XYPlot
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x15)]
         public virtual extern void SetUTCTimeRange([In, Optional, DefaultParameterValue(true)] bool Temporary, [In, Optional] double StartTime, [In, Optional] double EndTime, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Interval);
+        [DispId(19)]
+        public virtual extern PBObjLib.pbTagInfoType TagInfoType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(20)]
+        public virtual extern string ResolvedTagName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(22)]
+        public virtual extern PBObjLib.pbTagInfoType ResolvedTagInfoType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern bool IDualXYTag_v3_2.IsXTag { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
         extern XYTags IDualXYTag_v3_2.Parent { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         extern string IDualXYTag_v3_2.TagName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }

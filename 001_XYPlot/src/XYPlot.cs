@@ -258,8 +258,8 @@ namespace XYPlot {
     }
 
     /// <summary>
-    /// Stats interface exposing only enumeration. It derives from IEnumerable so that the runtime
-    /// can treat it as a .NET collection.
+    /// Stats interface exposing enumeration and the per-tag indexer. It derives from IEnumerable so
+    /// that the runtime can treat it as a .NET collection.
     /// </summary>
     [ComImport]
     [Guid("F9FC7846-476D-44D9-8E0B-2AD63F2F08D4")]
@@ -275,5 +275,11 @@ namespace XYPlot {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
+
+        /// <summary>
+        /// DispId 0 makes this the default member; the index runs from 1.
+        /// </summary>
+        [DispId(0)]
+        XYStat this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -1529,6 +1529,27 @@ namespace XYPlot
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool PBObjLib.IDualSymbol_v2_3.Flip([In] PBObjLib.pbFlipType FlipType);
         #endregion
+
+        #region EXYPlot_Event Members
+        public virtual extern event EXYPlot_ClickEventHandler Click;
+        public virtual extern event EXYPlot_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event EXYPlot_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event EXYPlot_MoveEventHandler Move;
+        public virtual extern event EXYPlot_BeforeDeleteEventHandler BeforeDelete;
+        public virtual extern event EXYPlot_StateChangedEventHandler StateChanged;
+        public virtual extern event EXYPlot_MouseOverEventHandler MouseOver;
+        public virtual extern event EXYPlot_MouseOutEventHandler MouseOut;
+        public virtual extern event EXYPlot_ToolTipTextEventHandler ToolTipText;
+        public virtual extern event EXYPlot_DataUpdateEventHandler DataUpdate;
+        public virtual extern event EXYPlot_DataRefreshEventHandler DataRefresh;
+        public virtual extern event EXYPlot_DropCursorEventHandler DropCursor;
+        public virtual extern event EXYPlot_TimeRangeChangeEventHandler TimeRangeChange;
+        public virtual extern event EXYPlot_ZoomEventHandler Zoom;
+        public virtual extern event EXYPlot_TagTimeRangeChangeEventHandler TagTimeRangeChange;
+        public virtual extern event EXYPlot_TimeRangeChangeUTCEventHandler TimeRangeChangeUTC;
+        public virtual extern event EXYPlot_TagTimeRangeChangeUTCEventHandler TagTimeRangeChangeUTC;
+        public virtual extern event EXYPlot_CursorRemovedEventHandler CursorRemoved;
+        #endregion
     }
     #endregion
 }

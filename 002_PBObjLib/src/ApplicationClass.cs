@@ -405,5 +405,26 @@ namespace PBObjLib {
         extern object IDualApplication_v2_0.this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object vArg] { [MethodImpl(MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 
         extern object IDualApplication_v2_0.VBE { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
+        public virtual extern event EApplication_AfterModeChangeEventHandler AfterModeChange;
+        public virtual extern event EApplication_BeforeModeChangeEventHandler BeforeModeChange;
+        public virtual extern event EApplication_NewDisplayEventHandler NewDisplay;
+        public virtual extern event EApplication_NewProcbookEventHandler NewProcbook;
+        public virtual extern event EApplication_OpenDisplayEventHandler OpenDisplay;
+        public virtual extern event EApplication_OpenProcbookEventHandler OpenProcbook;
+        public virtual extern event EApplication_DisplayActivateEventHandler DisplayActivate;
+        public virtual extern event EApplication_DisplayDeactivateEventHandler DisplayDeactivate;
+        public virtual extern event EApplication_ProcbookActivateEventHandler ProcbookActivate;
+        public virtual extern event EApplication_ProcbookDeactivateEventHandler ProcbookDeactivate;
+        public virtual extern event EApplication_BeforeConvertEventHandler BeforeConvert;
+        public virtual extern event EApplication_BeforeNodeMapEventHandler BeforeNodeMap;
+        public virtual extern event EApplication_BeforeConnectionEventHandler BeforeConnection;
+        public virtual extern event EApplication_ConnectionFailedEventHandler ConnectionFailed;
+        public virtual extern event EApplication_TabWindowToolTipTextEventHandler TabWindowToolTipText;
+        public virtual extern event EApplication_OnIdleEventHandler OnIdle;
+        public virtual extern event EApplication_TerminateDisplayEventHandler TerminateDisplay;
+
+        [DispId(0x28)]
+        public virtual extern bool KeepSnapshots { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -100,7 +100,7 @@ namespace PBObjLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x23)]
         public virtual extern bool SaveAs([In, MarshalAs(UnmanagedType.BStr)] string szFileName, [In, Optional] pbpdFILEFORMAT vFileFormat);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
-        public virtual extern void Activate();
+        extern void IDualDisplay.Activate();
         /// <summary>
         /// SetScrollBars takes the pbScrollBarStatus enum, but GetScrollBars returns plain ints.
         /// Cast the returned values to pbScrollBarStatus before comparing them with what was set.
@@ -131,10 +131,11 @@ namespace PBObjLib
         public virtual extern void RerouteSelectedConnectors();
         /// <summary>
         /// 32-bit form of scrolling, so it is not limited to the short range of _xScroll. The
-        /// versioned interfaces older than v3_015 do not expose this overload.
+        /// versioned interfaces older than v3_015 do not expose this overload. Activate and Scroll
+        /// are implemented explicitly because the public names belong to the EDisplay events.
         /// </summary>
         [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool Scroll([In] int nAmountToScroll, [In] int fyAmountToScroll);
+        extern bool IDualDisplay.Scroll([In] int nAmountToScroll, [In] int fyAmountToScroll);
         /// <summary>
         /// The start and end are numeric UTC times, not the text that SetTimeRange parses. Only
         /// IDualDisplay_v3_5 among the versioned interfaces declares this, together with PrintTo,
@@ -642,5 +643,52 @@ namespace PBObjLib
         extern IPictureDisp IDualDisplay_v2_2.MouseIcon { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable)] [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable)] [param: In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] set; }
         extern pbMousePointer IDualDisplay_v2_2.MousePointer { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern Datasets IDualDisplay_v2_2.Datasets { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        public virtual extern event EDisplay_OpenEventHandler Open;
+        public virtual extern event EDisplay_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event EDisplay_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event EDisplay_BeforeCloseEventHandler BeforeClose;
+        public virtual extern event EDisplay_ActivateEventHandler Activate;
+        public virtual extern event EDisplay_BeforePrintEventHandler BeforePrint;
+        public virtual extern event EDisplay_BeforeSaveEventHandler BeforeSave;
+        public virtual extern event EDisplay_DeactivateEventHandler Deactivate;
+        public virtual extern event EDisplay_SelectionChangeEventHandler SelectionChange;
+        public virtual extern event EDisplay_ClickEventHandler Click;
+        public virtual extern event EDisplay_DataUpdateEventHandler DataUpdate;
+        public virtual extern event EDisplay_TerminateEventHandler Terminate;
+        public virtual extern event EDisplay_ScrollEventHandler Scroll;
+        public virtual extern event EDisplay_BeforeConnectionEventHandler BeforeConnection;
+        public virtual extern event EDisplay_ConnectionFailedEventHandler ConnectionFailed;
+        public virtual extern event EDisplay_SizeEventHandler Size;
+        public virtual extern event EDisplay_ToolTipTextEventHandler ToolTipText;
+        public virtual extern event EDisplay_AfterSaveEventHandler AfterSave;
+        public virtual extern event EDisplay_AfterSymbolAddedEventHandler AfterSymbolAdded;
+        public virtual extern event EDisplay_BeforeSymbolDeleteEventHandler BeforeSymbolDelete;
+        public virtual extern event EDisplay_OnOleDropEventHandler OnOleDrop;
+        public virtual extern event EDisplay_BeforeConnectionMadeEventHandler BeforeConnectionMade;
+        public virtual extern event EDisplay_AfterConnectionMadeEventHandler AfterConnectionMade;
+        public virtual extern event EDisplay_BeforeConnectionBrokenEventHandler BeforeConnectionBroken;
+        public virtual extern event EDisplay_AfterConnectionBrokenEventHandler AfterConnectionBroken;
+        public virtual extern event EDisplay_BeforeAttachmentAddedEventHandler BeforeAttachmentAdded;
+        public virtual extern event EDisplay_AfterAttachmentAddedEventHandler AfterAttachmentAdded;
+        public virtual extern event EDisplay_BeforeAttachmentDeletedEventHandler BeforeAttachmentDeleted;
+        public virtual extern event EDisplay_AfterAttachmentDeletedEventHandler AfterAttachmentDeleted;
+        public virtual extern event EDisplay_ConnectionPointToolTipTextEventHandler ConnectionPointToolTipText;
+        public virtual extern event EDisplay_BeforeDirectionChangeEventHandler BeforeDirectionChange;
+        public virtual extern event EDisplay_AfterDirectionChangeEventHandler AfterDirectionChange;
+        public virtual extern event EDisplay_BeforeConnectionPointAddedEventHandler BeforeConnectionPointAdded;
+        public virtual extern event EDisplay_AfterConnectionPointAddedEventHandler AfterConnectionPointAdded;
+        public virtual extern event EDisplay_BeforeConnectionPointDeletedEventHandler BeforeConnectionPointDeleted;
+        public virtual extern event EDisplay_AfterConnectionPointDeletedEventHandler AfterConnectionPointDeleted;
+        public virtual extern event EDisplay_BeforeConnectionPointNameChangedEventHandler BeforeConnectionPointNameChanged;
+        public virtual extern event EDisplay_AfterConnectionPointNameChangedEventHandler AfterConnectionPointNameChanged;
+        public virtual extern event EDisplay_ConnectionPointCursorEventHandler ConnectionPointCursor;
+        public virtual extern event EDisplay_BeforeSymbolAttachedEventHandler BeforeSymbolAttached;
+        public virtual extern event EDisplay_AfterSymbolAttachedEventHandler AfterSymbolAttached;
+        public virtual extern event EDisplay_BeforeSymbolDetachedEventHandler BeforeSymbolDetached;
+        public virtual extern event EDisplay_AfterSymbolDetachedEventHandler AfterSymbolDetached;
+        public virtual extern event EDisplay_BeforeSymbolAddedEventHandler BeforeSymbolAdded;
+        public virtual extern event EDisplay_TimeRangeChangeEventHandler TimeRangeChange;
+        public virtual extern event EDisplay_TimeRangeChangeUTCEventHandler TimeRangeChangeUTC;
     }
 }

@@ -73,10 +73,10 @@ namespace PBObjLib
 		}
 
 		/// <summary>
-		/// Subscribes A_1 through a new sink helper. Every other add method follows these same
+		/// Subscribes value through a new sink helper. Every other add method follows these same
 		/// steps and differs only in which delegate field it fills.
 		/// </summary>
-		public void add_AfterModeChange(EApplication_AfterModeChangeEventHandler A_1)
+		public event EApplication_AfterModeChangeEventHandler AfterModeChange { add
 		{
 			bool lockTaken = false;
 			try
@@ -95,9 +95,9 @@ namespace PBObjLib
 				// for the whole subscription.
 				eApplication_SinkHelper.m_dwCookie = Cookie;
 				// A helper carries exactly one non-null delegate. Remove methods use that to skip
-				// helpers for other events. A null A_1 is still advised and listed, but no remove
+				// helpers for other events. A null value is still advised and listed, but no remove
 				// call matches it.
-				eApplication_SinkHelper.m_AfterModeChangeDelegate = A_1;
+				eApplication_SinkHelper.m_AfterModeChangeDelegate = value;
 				// The list keeps the helper alive on the managed side while the COM source holds
 				// it.
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
@@ -111,11 +111,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Unsubscribes one subscription of A_1. Every other remove method follows these same steps
-		/// for its own delegate field.
-		/// </summary>
-		public void remove_AfterModeChange(EApplication_AfterModeChangeEventHandler A_1)
+		// Unsubscribes one subscription of value. Every other remove method follows these same steps
+		// for its own delegate field.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -135,8 +133,8 @@ namespace PBObjLib
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
 					// Delegate Equals compares target and method, so the same handler added twice
 					// matches its first helper, and each remove call drops only one of them. An
-					// unmatched or null A_1 leaves everything unchanged.
-					if (eApplication_SinkHelper.m_AfterModeChangeDelegate != null && eApplication_SinkHelper.m_AfterModeChangeDelegate.Equals(A_1))
+					// unmatched or null value leaves everything unchanged.
+					if (eApplication_SinkHelper.m_AfterModeChangeDelegate != null && eApplication_SinkHelper.m_AfterModeChangeDelegate.Equals(value))
 					{
 						// The helper leaves the list before Unadvise. If Unadvise throws, the
 						// helper is already gone from the list.
@@ -150,7 +148,7 @@ namespace PBObjLib
 							// The connection point is released and both fields are nulled
 							// together. This keeps the "null connection point means call Init"
 							// rule that the add methods depend on.
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -165,12 +163,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for BeforeModeChange, following the same steps as add_AfterModeChange.
+		/// Subscribes value for BeforeModeChange, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_BeforeModeChange(EApplication_BeforeModeChangeEventHandler A_1)
+		public event EApplication_BeforeModeChangeEventHandler BeforeModeChange { add
 		{
 			bool lockTaken = false;
 			try
@@ -184,7 +182,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_BeforeModeChangeDelegate = A_1;
+				eApplication_SinkHelper.m_BeforeModeChangeDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -196,11 +194,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one BeforeModeChange subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_BeforeModeChange(EApplication_BeforeModeChangeEventHandler A_1)
+		// Removes one BeforeModeChange subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -214,13 +210,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_BeforeModeChangeDelegate != null && eApplication_SinkHelper.m_BeforeModeChangeDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_BeforeModeChangeDelegate != null && eApplication_SinkHelper.m_BeforeModeChangeDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -235,12 +231,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for NewDisplay, following the same steps as add_AfterModeChange.
+		/// Subscribes value for NewDisplay, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_NewDisplay(EApplication_NewDisplayEventHandler A_1)
+		public event EApplication_NewDisplayEventHandler NewDisplay { add
 		{
 			bool lockTaken = false;
 			try
@@ -254,7 +250,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_NewDisplayDelegate = A_1;
+				eApplication_SinkHelper.m_NewDisplayDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -266,10 +262,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one NewDisplay subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_NewDisplay(EApplication_NewDisplayEventHandler A_1)
+		// Removes one NewDisplay subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -283,13 +277,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_NewDisplayDelegate != null && eApplication_SinkHelper.m_NewDisplayDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_NewDisplayDelegate != null && eApplication_SinkHelper.m_NewDisplayDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -304,12 +298,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for NewProcbook, following the same steps as add_AfterModeChange.
+		/// Subscribes value for NewProcbook, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_NewProcbook(EApplication_NewProcbookEventHandler A_1)
+		public event EApplication_NewProcbookEventHandler NewProcbook { add
 		{
 			bool lockTaken = false;
 			try
@@ -323,7 +317,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_NewProcbookDelegate = A_1;
+				eApplication_SinkHelper.m_NewProcbookDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -335,10 +329,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one NewProcbook subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_NewProcbook(EApplication_NewProcbookEventHandler A_1)
+		// Removes one NewProcbook subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -352,13 +344,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_NewProcbookDelegate != null && eApplication_SinkHelper.m_NewProcbookDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_NewProcbookDelegate != null && eApplication_SinkHelper.m_NewProcbookDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -373,12 +365,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for OpenDisplay, following the same steps as add_AfterModeChange.
+		/// Subscribes value for OpenDisplay, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_OpenDisplay(EApplication_OpenDisplayEventHandler A_1)
+		public event EApplication_OpenDisplayEventHandler OpenDisplay { add
 		{
 			bool lockTaken = false;
 			try
@@ -392,7 +384,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_OpenDisplayDelegate = A_1;
+				eApplication_SinkHelper.m_OpenDisplayDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -404,10 +396,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one OpenDisplay subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_OpenDisplay(EApplication_OpenDisplayEventHandler A_1)
+		// Removes one OpenDisplay subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -421,13 +411,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_OpenDisplayDelegate != null && eApplication_SinkHelper.m_OpenDisplayDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_OpenDisplayDelegate != null && eApplication_SinkHelper.m_OpenDisplayDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -442,12 +432,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for OpenProcbook, following the same steps as add_AfterModeChange.
+		/// Subscribes value for OpenProcbook, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_OpenProcbook(EApplication_OpenProcbookEventHandler A_1)
+		public event EApplication_OpenProcbookEventHandler OpenProcbook { add
 		{
 			bool lockTaken = false;
 			try
@@ -461,7 +451,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_OpenProcbookDelegate = A_1;
+				eApplication_SinkHelper.m_OpenProcbookDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -473,10 +463,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one OpenProcbook subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_OpenProcbook(EApplication_OpenProcbookEventHandler A_1)
+		// Removes one OpenProcbook subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -490,13 +478,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_OpenProcbookDelegate != null && eApplication_SinkHelper.m_OpenProcbookDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_OpenProcbookDelegate != null && eApplication_SinkHelper.m_OpenProcbookDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -511,12 +499,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for DisplayActivate, following the same steps as add_AfterModeChange.
+		/// Subscribes value for DisplayActivate, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_DisplayActivate(EApplication_DisplayActivateEventHandler A_1)
+		public event EApplication_DisplayActivateEventHandler DisplayActivate { add
 		{
 			bool lockTaken = false;
 			try
@@ -530,7 +518,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_DisplayActivateDelegate = A_1;
+				eApplication_SinkHelper.m_DisplayActivateDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -542,10 +530,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one DisplayActivate subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_DisplayActivate(EApplication_DisplayActivateEventHandler A_1)
+		// Removes one DisplayActivate subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -559,13 +545,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_DisplayActivateDelegate != null && eApplication_SinkHelper.m_DisplayActivateDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_DisplayActivateDelegate != null && eApplication_SinkHelper.m_DisplayActivateDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -580,12 +566,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for DisplayDeactivate, following the same steps as add_AfterModeChange.
+		/// Subscribes value for DisplayDeactivate, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_DisplayDeactivate(EApplication_DisplayDeactivateEventHandler A_1)
+		public event EApplication_DisplayDeactivateEventHandler DisplayDeactivate { add
 		{
 			bool lockTaken = false;
 			try
@@ -599,7 +585,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_DisplayDeactivateDelegate = A_1;
+				eApplication_SinkHelper.m_DisplayDeactivateDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -611,11 +597,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one DisplayDeactivate subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_DisplayDeactivate(EApplication_DisplayDeactivateEventHandler A_1)
+		// Removes one DisplayDeactivate subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -629,13 +613,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_DisplayDeactivateDelegate != null && eApplication_SinkHelper.m_DisplayDeactivateDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_DisplayDeactivateDelegate != null && eApplication_SinkHelper.m_DisplayDeactivateDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -650,12 +634,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for ProcbookActivate, following the same steps as add_AfterModeChange.
+		/// Subscribes value for ProcbookActivate, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_ProcbookActivate(EApplication_ProcbookActivateEventHandler A_1)
+		public event EApplication_ProcbookActivateEventHandler ProcbookActivate { add
 		{
 			bool lockTaken = false;
 			try
@@ -669,7 +653,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_ProcbookActivateDelegate = A_1;
+				eApplication_SinkHelper.m_ProcbookActivateDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -681,11 +665,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one ProcbookActivate subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_ProcbookActivate(EApplication_ProcbookActivateEventHandler A_1)
+		// Removes one ProcbookActivate subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -699,13 +681,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_ProcbookActivateDelegate != null && eApplication_SinkHelper.m_ProcbookActivateDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_ProcbookActivateDelegate != null && eApplication_SinkHelper.m_ProcbookActivateDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -720,12 +702,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for ProcbookDeactivate, following the same steps as add_AfterModeChange.
+		/// Subscribes value for ProcbookDeactivate, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_ProcbookDeactivate(EApplication_ProcbookDeactivateEventHandler A_1)
+		public event EApplication_ProcbookDeactivateEventHandler ProcbookDeactivate { add
 		{
 			bool lockTaken = false;
 			try
@@ -739,7 +721,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_ProcbookDeactivateDelegate = A_1;
+				eApplication_SinkHelper.m_ProcbookDeactivateDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -751,11 +733,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one ProcbookDeactivate subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_ProcbookDeactivate(EApplication_ProcbookDeactivateEventHandler A_1)
+		// Removes one ProcbookDeactivate subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -769,13 +749,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_ProcbookDeactivateDelegate != null && eApplication_SinkHelper.m_ProcbookDeactivateDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_ProcbookDeactivateDelegate != null && eApplication_SinkHelper.m_ProcbookDeactivateDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -790,12 +770,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for BeforeConvert, following the same steps as add_AfterModeChange.
+		/// Subscribes value for BeforeConvert, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_BeforeConvert(EApplication_BeforeConvertEventHandler A_1)
+		public event EApplication_BeforeConvertEventHandler BeforeConvert { add
 		{
 			bool lockTaken = false;
 			try
@@ -809,7 +789,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_BeforeConvertDelegate = A_1;
+				eApplication_SinkHelper.m_BeforeConvertDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -821,10 +801,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one BeforeConvert subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_BeforeConvert(EApplication_BeforeConvertEventHandler A_1)
+		// Removes one BeforeConvert subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -838,13 +816,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_BeforeConvertDelegate != null && eApplication_SinkHelper.m_BeforeConvertDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_BeforeConvertDelegate != null && eApplication_SinkHelper.m_BeforeConvertDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -859,12 +837,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for BeforeNodeMap, following the same steps as add_AfterModeChange.
+		/// Subscribes value for BeforeNodeMap, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_BeforeNodeMap(EApplication_BeforeNodeMapEventHandler A_1)
+		public event EApplication_BeforeNodeMapEventHandler BeforeNodeMap { add
 		{
 			bool lockTaken = false;
 			try
@@ -878,7 +856,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_BeforeNodeMapDelegate = A_1;
+				eApplication_SinkHelper.m_BeforeNodeMapDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -890,10 +868,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one BeforeNodeMap subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_BeforeNodeMap(EApplication_BeforeNodeMapEventHandler A_1)
+		// Removes one BeforeNodeMap subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -907,13 +883,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_BeforeNodeMapDelegate != null && eApplication_SinkHelper.m_BeforeNodeMapDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_BeforeNodeMapDelegate != null && eApplication_SinkHelper.m_BeforeNodeMapDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -928,12 +904,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for BeforeConnection, following the same steps as add_AfterModeChange.
+		/// Subscribes value for BeforeConnection, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_BeforeConnection(EApplication_BeforeConnectionEventHandler A_1)
+		public event EApplication_BeforeConnectionEventHandler BeforeConnection { add
 		{
 			bool lockTaken = false;
 			try
@@ -947,7 +923,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_BeforeConnectionDelegate = A_1;
+				eApplication_SinkHelper.m_BeforeConnectionDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -959,11 +935,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one BeforeConnection subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_BeforeConnection(EApplication_BeforeConnectionEventHandler A_1)
+		// Removes one BeforeConnection subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -977,13 +951,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_BeforeConnectionDelegate != null && eApplication_SinkHelper.m_BeforeConnectionDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_BeforeConnectionDelegate != null && eApplication_SinkHelper.m_BeforeConnectionDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -998,12 +972,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for ConnectionFailed, following the same steps as add_AfterModeChange.
+		/// Subscribes value for ConnectionFailed, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_ConnectionFailed(EApplication_ConnectionFailedEventHandler A_1)
+		public event EApplication_ConnectionFailedEventHandler ConnectionFailed { add
 		{
 			bool lockTaken = false;
 			try
@@ -1017,7 +991,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_ConnectionFailedDelegate = A_1;
+				eApplication_SinkHelper.m_ConnectionFailedDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -1029,11 +1003,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one ConnectionFailed subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_ConnectionFailed(EApplication_ConnectionFailedEventHandler A_1)
+		// Removes one ConnectionFailed subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -1047,13 +1019,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_ConnectionFailedDelegate != null && eApplication_SinkHelper.m_ConnectionFailedDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_ConnectionFailedDelegate != null && eApplication_SinkHelper.m_ConnectionFailedDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -1068,13 +1040,13 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for TabWindowToolTipText, following the same steps as
+		/// Subscribes value for TabWindowToolTipText, following the same steps as
 		/// add_AfterModeChange.
 		/// </summary>
-		public void add_TabWindowToolTipText(EApplication_TabWindowToolTipTextEventHandler A_1)
+		public event EApplication_TabWindowToolTipTextEventHandler TabWindowToolTipText { add
 		{
 			bool lockTaken = false;
 			try
@@ -1088,7 +1060,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_TabWindowToolTipTextDelegate = A_1;
+				eApplication_SinkHelper.m_TabWindowToolTipTextDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -1100,11 +1072,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one TabWindowToolTipText subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_TabWindowToolTipText(EApplication_TabWindowToolTipTextEventHandler A_1)
+		// Removes one TabWindowToolTipText subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -1118,13 +1088,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_TabWindowToolTipTextDelegate != null && eApplication_SinkHelper.m_TabWindowToolTipTextDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_TabWindowToolTipTextDelegate != null && eApplication_SinkHelper.m_TabWindowToolTipTextDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -1139,12 +1109,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for OnIdle, following the same steps as add_AfterModeChange.
+		/// Subscribes value for OnIdle, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_OnIdle(EApplication_OnIdleEventHandler A_1)
+		public event EApplication_OnIdleEventHandler OnIdle { add
 		{
 			bool lockTaken = false;
 			try
@@ -1158,7 +1128,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_OnIdleDelegate = A_1;
+				eApplication_SinkHelper.m_OnIdleDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -1170,10 +1140,8 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one OnIdle subscription that matches A_1, as in remove_AfterModeChange.
-		/// </summary>
-		public void remove_OnIdle(EApplication_OnIdleEventHandler A_1)
+		// Removes one OnIdle subscription that matches value, as in remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -1187,13 +1155,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_OnIdleDelegate != null && eApplication_SinkHelper.m_OnIdleDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_OnIdleDelegate != null && eApplication_SinkHelper.m_OnIdleDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -1208,12 +1176,12 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
-		/// Subscribes A_1 for TerminateDisplay, following the same steps as add_AfterModeChange.
+		/// Subscribes value for TerminateDisplay, following the same steps as add_AfterModeChange.
 		/// </summary>
-		public void add_TerminateDisplay(EApplication_TerminateDisplayEventHandler A_1)
+		public event EApplication_TerminateDisplayEventHandler TerminateDisplay { add
 		{
 			bool lockTaken = false;
 			try
@@ -1227,7 +1195,7 @@ namespace PBObjLib
 				int Cookie = 0;
 				m_ConnectionPoint.Advise(eApplication_SinkHelper, out Cookie);
 				eApplication_SinkHelper.m_dwCookie = Cookie;
-				eApplication_SinkHelper.m_TerminateDisplayDelegate = A_1;
+				eApplication_SinkHelper.m_TerminateDisplayDelegate = value;
 				m_aEventSinkHelpers.Add(eApplication_SinkHelper);
 			}
 			finally
@@ -1239,11 +1207,9 @@ namespace PBObjLib
 			}
 		}
 
-		/// <summary>
-		/// Removes one TerminateDisplay subscription that matches A_1, as in
-		/// remove_AfterModeChange.
-		/// </summary>
-		public void remove_TerminateDisplay(EApplication_TerminateDisplayEventHandler A_1)
+		// Removes one TerminateDisplay subscription that matches value, as in
+		// remove_AfterModeChange.
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -1257,13 +1223,13 @@ namespace PBObjLib
 				for (int i = 0; i < count; i++)
 				{
 					EApplication_SinkHelper eApplication_SinkHelper = (EApplication_SinkHelper)m_aEventSinkHelpers[i];
-					if (eApplication_SinkHelper.m_TerminateDisplayDelegate != null && eApplication_SinkHelper.m_TerminateDisplayDelegate.Equals(A_1))
+					if (eApplication_SinkHelper.m_TerminateDisplayDelegate != null && eApplication_SinkHelper.m_TerminateDisplayDelegate.Equals(value))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
 						m_ConnectionPoint.Unadvise(eApplication_SinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 						}
@@ -1278,7 +1244,7 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 
 		/// <summary>
 		/// A_1 must implement IConnectionPointContainer, or the cast throws here. No connection
@@ -1290,12 +1256,18 @@ namespace PBObjLib
 		}
 
 		/// <summary>
-		/// Runs the finalizer's cleanup at once, then stops the runtime from running it a second
-		/// time.
+		/// Does at once the cleanup a finalizer would do: unadvises every sink still listed and
+		/// releases the connection point.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
+			lock (this) if (m_ConnectionPoint != null)
+			{
+				foreach (EApplication_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+				if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -35,7 +35,7 @@ namespace PBObjLib
             m_ConnectionPoint = (IConnectionPoint)pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
-        public void add_Scroll(ECommandBarScrollEvents_ScrollEventHandler A_1)
+        public event ECommandBarScrollEvents_ScrollEventHandler Scroll { add
         {
             ECommandBarScrollEvents_SinkHelper EventSinkHelper;
             int dwCookie;
@@ -51,13 +51,13 @@ namespace PBObjLib
                 // per event. The cookie is kept for Unadvise.
                 m_ConnectionPoint.Advise(EventSinkHelper, out dwCookie);
                 EventSinkHelper.m_dwCookie = dwCookie;
-                EventSinkHelper.m_ScrollDelegate = A_1;
+                EventSinkHelper.m_ScrollDelegate = value;
 
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
-        public void remove_Scroll(ECommandBarScrollEvents_ScrollEventHandler A_1)
+        remove
         {
             lock (this)
             {
@@ -74,7 +74,7 @@ namespace PBObjLib
                         // after RemoveAt, so shifted indices are never read. A handler added twice
                         // needs two removes.
                         if ((EventSinkHelper.m_ScrollDelegate != null) &&
-                            (EventSinkHelper.m_ScrollDelegate.Equals(A_1)))
+                            (EventSinkHelper.m_ScrollDelegate.Equals(value)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
@@ -84,7 +84,7 @@ namespace PBObjLib
                             // next add runs Init again.
                             if (iCount <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -93,9 +93,9 @@ namespace PBObjLib
                     }
                 }
             }
-        }
+        } }
 
-        public void add_EndScroll(ECommandBarScrollEvents_EndScrollEventHandler A_1)
+        public event ECommandBarScrollEvents_EndScrollEventHandler EndScroll { add
         {
             ECommandBarScrollEvents_SinkHelper EventSinkHelper;
             int dwCookie;
@@ -109,13 +109,13 @@ namespace PBObjLib
 
                 m_ConnectionPoint.Advise(EventSinkHelper, out dwCookie);
                 EventSinkHelper.m_dwCookie = dwCookie;
-                EventSinkHelper.m_EndScrollDelegate = A_1;
+                EventSinkHelper.m_EndScrollDelegate = value;
 
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
 
-        public void remove_EndScroll(ECommandBarScrollEvents_EndScrollEventHandler A_1)
+        remove
         {
             lock (this)
             {
@@ -128,14 +128,14 @@ namespace PBObjLib
                     {
                         EventSinkHelper = (ECommandBarScrollEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if ((EventSinkHelper.m_EndScrollDelegate != null) &&
-                            (EventSinkHelper.m_EndScrollDelegate.Equals(A_1)))
+                            (EventSinkHelper.m_EndScrollDelegate.Equals(value)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
 
                             if (iCount <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -144,7 +144,7 @@ namespace PBObjLib
                     }
                 }
             }
-        }
+        } }
 
         /// <summary>
         /// Throws InvalidCastException unless A_1 is a connection point container.

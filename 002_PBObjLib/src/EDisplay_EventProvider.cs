@@ -15,7 +15,7 @@ namespace PBObjLib
     internal sealed class EDisplay_EventProvider : EDisplay_Event, IDisposable
     {
         // Methods
-        public void add_AfterAttachmentAdded(EDisplay_AfterAttachmentAddedEventHandler A_1)
+        public event EDisplay_AfterAttachmentAddedEventHandler AfterAttachmentAdded { add
         {
             // lockTaken becomes true only once Monitor.Enter actually holds the lock. The finally
             // block therefore never calls Exit on a lock this call did not take, even if Enter is
@@ -48,7 +48,7 @@ namespace PBObjLib
                 // Between Advise and this line, the advised helper holds no delegate for this
                 // event. Only this one delegate field is set, and it is the field
                 // remove_AfterAttachmentAdded searches on.
-                helper.m_AfterAttachmentAddedDelegate = A_1;
+                helper.m_AfterAttachmentAddedDelegate = value;
                 // Listed only after Advise succeeded, so every entry carries a cookie the
                 // connection point issued.
                 this.m_aEventSinkHelpers.Add(helper);
@@ -61,13 +61,96 @@ namespace PBObjLib
                 }
             }
         }
+        // Unadvises the first sink whose AfterAttachmentAdded delegate equals value. A handler that
+        // is not found, or a null value, leaves everything unchanged and raises no error. If this
+        // was the last listed sink of any event, the connection point is released as well.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                // The list is null before the first add_ call and again after the last handler is
+                // removed. A remove_ call in either state does nothing.
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    // Taken once, before any removal, and used both as the loop bound and for the
+                    // last-helper test below.
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    // An empty list is possible when Init ran but Advise then threw. This test
+                    // keeps the do-while body from reading index 0 of an empty list.
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            // Every entry was added by an add_ method as an EDisplay_SinkHelper,
+                            // so this cast holds for every element.
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            // Delegate Equals compares target and method, and for multicast
+                            // delegates the whole invocation list. A newly built delegate for the
+                            // same method on the same object therefore matches. A null value never
+                            // matches. Helpers added for other events have this field null and are
+                            // skipped.
+                            if ((helper.m_AfterAttachmentAddedDelegate != null) && helper.m_AfterAttachmentAddedDelegate.Equals(value))
+                            {
+                                // The entry leaves the list before Unadvise runs. If Unadvise
+                                // throws, the exception passes through the finally with the helper
+                                // already out of the list.
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                // The cookie Advise returned for this sink is the only value
+                                // Unadvise accepts for it, which is why each helper carries its
+                                // own.
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                // count was read before RemoveAt, so count <= 1 means the helper
+                                // just removed was the last one listed, whatever event it served.
+                                // Example: with 3 helpers listed, count is 3 and 2 remain, so the
+                                // connection point stays. With 1 listed, the list is now empty and
+                                // the connection point is released.
+                                if (count <= 1)
+                                {
+                                    // ReleaseComObject drops this runtime callable wrapper's
+                                    // reference to the connection point now, rather than leaving
+                                    // it until garbage collection. A managed connection point has
+                                    // no such wrapper, so it is left alone.
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    // Clearing both fields together returns the provider to its
+                                    // starting state. The next add_ call sees m_ConnectionPoint as
+                                    // null and runs Init again, which looks up the connection
+                                    // point afresh and starts a new list.
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                // Only the first matching helper is removed, so a handler added
+                                // twice needs two remove_ calls. Leaving here also keeps the loop
+                                // from indexing with the old count after RemoveAt has shortened
+                                // the list.
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
         /// Same steps as add_AfterAttachmentAdded, but the handler goes into
         /// m_AfterAttachmentDeletedDelegate. Only remove_AfterAttachmentDeleted searches that
         /// field, so only it can unregister this sink.
         /// </summary>
-        public void add_AfterAttachmentDeleted(EDisplay_AfterAttachmentDeletedEventHandler A_1)
+        public event EDisplay_AfterAttachmentDeletedEventHandler AfterAttachmentDeleted { add
         {
             bool lockTaken = false;
             try
@@ -83,7 +166,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterAttachmentDeletedDelegate = A_1;
+                helper.m_AfterAttachmentDeletedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -94,12 +177,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unadvises the first sink whose AfterAttachmentDeleted delegate equals value. Sinks for
+        // AfterAttachmentAdded are never touched, even when they hold the same handler.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterAttachmentDeletedDelegate != null) && helper.m_AfterAttachmentDeletedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterConnectionBroken on its own sink and cookie. This is the first
+        /// Registers value for AfterConnectionBroken on its own sink and cookie. This is the first
         /// add_ of any kind that triggers Init when no connection point is held.
         /// </summary>
-        public void add_AfterConnectionBroken(EDisplay_AfterConnectionBrokenEventHandler A_1)
+        public event EDisplay_AfterConnectionBrokenEventHandler AfterConnectionBroken { add
         {
             bool lockTaken = false;
             try
@@ -115,7 +244,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterConnectionBrokenDelegate = A_1;
+                helper.m_AfterConnectionBrokenDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -126,12 +255,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters one AfterConnectionBroken sink matching value. If none matches, nothing
+        // changes and no error is raised.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterConnectionBrokenDelegate != null) && helper.m_AfterConnectionBrokenDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_AfterConnectionMadeDelegate. Adding the same delegate
+        /// Advises a sink carrying value in m_AfterConnectionMadeDelegate. Adding the same delegate
         /// again advises a second sink rather than reusing the first one.
         /// </summary>
-        public void add_AfterConnectionMade(EDisplay_AfterConnectionMadeEventHandler A_1)
+        public event EDisplay_AfterConnectionMadeEventHandler AfterConnectionMade { add
         {
             bool lockTaken = false;
             try
@@ -147,7 +322,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterConnectionMadeDelegate = A_1;
+                helper.m_AfterConnectionMadeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -158,12 +333,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes the first AfterConnectionMade sink equal to value. If it was the last listed sink
+        // of any event, the connection point is released and both fields are cleared.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterConnectionMadeDelegate != null) && helper.m_AfterConnectionMadeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterConnectionPointAdded. The lock is held across Advise, so the
+        /// Registers value for AfterConnectionPointAdded. The lock is held across Advise, so the
         /// helper is listed before any other add_ or remove_ on this instance can run.
         /// </summary>
-        public void add_AfterConnectionPointAdded(EDisplay_AfterConnectionPointAddedEventHandler A_1)
+        public event EDisplay_AfterConnectionPointAddedEventHandler AfterConnectionPointAdded { add
         {
             bool lockTaken = false;
             try
@@ -179,7 +400,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterConnectionPointAddedDelegate = A_1;
+                helper.m_AfterConnectionPointAddedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -190,12 +411,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters one AfterConnectionPointAdded sink. Called after every handler is already
+        // gone, it finds a null list and returns.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterConnectionPointAddedDelegate != null) && helper.m_AfterConnectionPointAddedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterConnectionPointDeleted. A throw from Init or Advise leaves the
+        /// Registers value for AfterConnectionPointDeleted. A throw from Init or Advise leaves the
         /// list without a new entry.
         /// </summary>
-        public void add_AfterConnectionPointDeleted(EDisplay_AfterConnectionPointDeletedEventHandler A_1)
+        public event EDisplay_AfterConnectionPointDeletedEventHandler AfterConnectionPointDeleted { add
         {
             bool lockTaken = false;
             try
@@ -211,7 +478,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterConnectionPointDeletedDelegate = A_1;
+                helper.m_AfterConnectionPointDeletedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -222,12 +489,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes the first sink whose m_AfterConnectionPointDeletedDelegate equals value. Later
+        // duplicates of the same handler stay advised.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterConnectionPointDeletedDelegate != null) && helper.m_AfterConnectionPointDeletedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_AfterConnectionPointNameChangedDelegate. Pair it with
+        /// Advises a sink holding value in m_AfterConnectionPointNameChangedDelegate. Pair it with
         /// remove_AfterConnectionPointNameChanged, given an equal delegate.
         /// </summary>
-        public void add_AfterConnectionPointNameChanged(EDisplay_AfterConnectionPointNameChangedEventHandler A_1)
+        public event EDisplay_AfterConnectionPointNameChangedEventHandler AfterConnectionPointNameChanged { add
         {
             bool lockTaken = false;
             try
@@ -243,7 +556,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterConnectionPointNameChangedDelegate = A_1;
+                helper.m_AfterConnectionPointNameChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -254,12 +567,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters one AfterConnectionPointNameChanged sink matching value, using the cookie
+        // Advise returned when it was added.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterConnectionPointNameChangedDelegate != null) && helper.m_AfterConnectionPointNameChangedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterDirectionChange. A sink added here is separate from one added
+        /// Registers value for AfterDirectionChange. A sink added here is separate from one added
         /// through add_BeforeDirectionChange, even for the same handler object.
         /// </summary>
-        public void add_AfterDirectionChange(EDisplay_AfterDirectionChangeEventHandler A_1)
+        public event EDisplay_AfterDirectionChangeEventHandler AfterDirectionChange { add
         {
             bool lockTaken = false;
             try
@@ -275,7 +634,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterDirectionChangeDelegate = A_1;
+                helper.m_AfterDirectionChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -286,12 +645,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one AfterDirectionChange sink. A sink added through add_BeforeDirectionChange is
+        // not matched here.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterDirectionChangeDelegate != null) && helper.m_AfterDirectionChangeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterSave on a new sink. Each registration keeps the connection point
+        /// Registers value for AfterSave on a new sink. Each registration keeps the connection point
         /// alive until its matching remove_ call.
         /// </summary>
-        public void add_AfterSave(EDisplay_AfterSaveEventHandler A_1)
+        public event EDisplay_AfterSaveEventHandler AfterSave { add
         {
             bool lockTaken = false;
             try
@@ -307,7 +712,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterSaveDelegate = A_1;
+                helper.m_AfterSaveDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -318,12 +723,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first AfterSave sink equal to value. The connection point is kept while
+        // any other sink remains listed.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterSaveDelegate != null) && helper.m_AfterSaveDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_AfterSymbolAddedDelegate. Its cookie is kept on the
+        /// Advises a sink carrying value in m_AfterSymbolAddedDelegate. Its cookie is kept on the
         /// helper for the later Unadvise.
         /// </summary>
-        public void add_AfterSymbolAdded(EDisplay_AfterSymbolAddedEventHandler A_1)
+        public event EDisplay_AfterSymbolAddedEventHandler AfterSymbolAdded { add
         {
             bool lockTaken = false;
             try
@@ -339,7 +790,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterSymbolAddedDelegate = A_1;
+                helper.m_AfterSymbolAddedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -350,12 +801,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one AfterSymbolAdded sink matching value. A null value matches nothing, so the call
+        // leaves every sink in place.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterSymbolAddedDelegate != null) && helper.m_AfterSymbolAddedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterSymbolAttached. The only delegate field set on the helper is
+        /// Registers value for AfterSymbolAttached. The only delegate field set on the helper is
         /// m_AfterSymbolAttachedDelegate.
         /// </summary>
-        public void add_AfterSymbolAttached(EDisplay_AfterSymbolAttachedEventHandler A_1)
+        public event EDisplay_AfterSymbolAttachedEventHandler AfterSymbolAttached { add
         {
             bool lockTaken = false;
             try
@@ -371,7 +868,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterSymbolAttachedDelegate = A_1;
+                helper.m_AfterSymbolAttachedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -382,12 +879,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first sink whose m_AfterSymbolAttachedDelegate equals value, then stops
+        // searching.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterSymbolAttachedDelegate != null) && helper.m_AfterSymbolAttachedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for AfterSymbolDetached. Two calls with the same A_1 produce two sinks and
+        /// Registers value for AfterSymbolDetached. Two calls with the same value produce two sinks and
         /// need two matching removals.
         /// </summary>
-        public void add_AfterSymbolDetached(EDisplay_AfterSymbolDetachedEventHandler A_1)
+        public event EDisplay_AfterSymbolDetachedEventHandler AfterSymbolDetached { add
         {
             bool lockTaken = false;
             try
@@ -403,7 +946,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_AfterSymbolDetachedDelegate = A_1;
+                helper.m_AfterSymbolDetachedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -414,12 +957,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one AfterSymbolDetached sink. When it was the only listed sink, the next add_ of
+        // any event runs Init again.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_AfterSymbolDetachedDelegate != null) && helper.m_AfterSymbolDetachedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeAttachmentAdded, kept apart from the AfterAttachmentAdded
+        /// Registers value for BeforeAttachmentAdded, kept apart from the AfterAttachmentAdded
         /// registrations. Only remove_BeforeAttachmentAdded matches it.
         /// </summary>
-        public void add_BeforeAttachmentAdded(EDisplay_BeforeAttachmentAddedEventHandler A_1)
+        public event EDisplay_BeforeAttachmentAddedEventHandler BeforeAttachmentAdded { add
         {
             bool lockTaken = false;
             try
@@ -435,7 +1024,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeAttachmentAddedDelegate = A_1;
+                helper.m_BeforeAttachmentAddedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -446,12 +1035,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeAttachmentAdded sink equal to value. AfterAttachmentAdded
+        // sinks are left alone.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeAttachmentAddedDelegate != null) && helper.m_BeforeAttachmentAddedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_BeforeAttachmentDeletedDelegate. A null A_1 is advised
+        /// Advises a sink holding value in m_BeforeAttachmentDeletedDelegate. A null value is advised
         /// but can never be matched for removal.
         /// </summary>
-        public void add_BeforeAttachmentDeleted(EDisplay_BeforeAttachmentDeletedEventHandler A_1)
+        public event EDisplay_BeforeAttachmentDeletedEventHandler BeforeAttachmentDeleted { add
         {
             bool lockTaken = false;
             try
@@ -467,7 +1102,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeAttachmentDeletedDelegate = A_1;
+                helper.m_BeforeAttachmentDeletedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -478,12 +1113,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeAttachmentDeleted sink matching value. Runs under the same lock as the
+        // add_ methods.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeAttachmentDeletedDelegate != null) && helper.m_BeforeAttachmentDeletedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeClose. The connection point is looked up lazily here if no other
+        /// Registers value for BeforeClose. The connection point is looked up lazily here if no other
         /// handler is currently registered.
         /// </summary>
-        public void add_BeforeClose(EDisplay_BeforeCloseEventHandler A_1)
+        public event EDisplay_BeforeCloseEventHandler BeforeClose { add
         {
             bool lockTaken = false;
             try
@@ -499,7 +1180,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeCloseDelegate = A_1;
+                helper.m_BeforeCloseDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -510,12 +1191,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeClose sink equal to value. If it was the last listed sink, the
+        // connection point is released here.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeCloseDelegate != null) && helper.m_BeforeCloseDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeConnection, a slot separate from BeforeConnectionMade and
+        /// Registers value for BeforeConnection, a slot separate from BeforeConnectionMade and
         /// BeforeConnectionBroken. Each has its own delegate field and remove_ method.
         /// </summary>
-        public void add_BeforeConnection(EDisplay_BeforeConnectionEventHandler A_1)
+        public event EDisplay_BeforeConnectionEventHandler BeforeConnection { add
         {
             bool lockTaken = false;
             try
@@ -531,7 +1258,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionDelegate = A_1;
+                helper.m_BeforeConnectionDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -542,12 +1269,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeConnection sink. It does not match sinks added for
+        // BeforeConnectionMade or BeforeConnectionBroken.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionDelegate != null) && helper.m_BeforeConnectionDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_BeforeConnectionBrokenDelegate. It is unregistered only
+        /// Advises a sink carrying value in m_BeforeConnectionBrokenDelegate. It is unregistered only
         /// through remove_BeforeConnectionBroken.
         /// </summary>
-        public void add_BeforeConnectionBroken(EDisplay_BeforeConnectionBrokenEventHandler A_1)
+        public event EDisplay_BeforeConnectionBrokenEventHandler BeforeConnectionBroken { add
         {
             bool lockTaken = false;
             try
@@ -563,7 +1336,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionBrokenDelegate = A_1;
+                helper.m_BeforeConnectionBrokenDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -574,12 +1347,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first sink whose m_BeforeConnectionBrokenDelegate equals value. An unknown
+        // handler leaves everything unchanged.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionBrokenDelegate != null) && helper.m_BeforeConnectionBrokenDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeConnectionMade on its own sink. Its helper is listed only after
+        /// Registers value for BeforeConnectionMade on its own sink. Its helper is listed only after
         /// Advise has returned a cookie.
         /// </summary>
-        public void add_BeforeConnectionMade(EDisplay_BeforeConnectionMadeEventHandler A_1)
+        public event EDisplay_BeforeConnectionMadeEventHandler BeforeConnectionMade { add
         {
             bool lockTaken = false;
             try
@@ -595,7 +1414,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionMadeDelegate = A_1;
+                helper.m_BeforeConnectionMadeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -606,12 +1425,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeConnectionMade sink matching value, using the cookie stored on its
+        // helper.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionMadeDelegate != null) && helper.m_BeforeConnectionMadeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeConnectionPointAdded. The registration counts toward keeping the
+        /// Registers value for BeforeConnectionPointAdded. The registration counts toward keeping the
         /// shared connection point alive.
         /// </summary>
-        public void add_BeforeConnectionPointAdded(EDisplay_BeforeConnectionPointAddedEventHandler A_1)
+        public event EDisplay_BeforeConnectionPointAddedEventHandler BeforeConnectionPointAdded { add
         {
             bool lockTaken = false;
             try
@@ -627,7 +1492,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionPointAddedDelegate = A_1;
+                helper.m_BeforeConnectionPointAddedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -638,12 +1503,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeConnectionPointAdded sink equal to value. Later duplicates
+        // need further calls.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionPointAddedDelegate != null) && helper.m_BeforeConnectionPointAddedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_BeforeConnectionPointDeletedDelegate. Other delegate
+        /// Advises a sink holding value in m_BeforeConnectionPointDeletedDelegate. Other delegate
         /// fields on the helper stay null.
         /// </summary>
-        public void add_BeforeConnectionPointDeleted(EDisplay_BeforeConnectionPointDeletedEventHandler A_1)
+        public event EDisplay_BeforeConnectionPointDeletedEventHandler BeforeConnectionPointDeleted { add
         {
             bool lockTaken = false;
             try
@@ -659,7 +1570,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionPointDeletedDelegate = A_1;
+                helper.m_BeforeConnectionPointDeletedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -670,12 +1581,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeConnectionPointDeleted sink. If the list is null because all handlers
+        // are gone, this returns at once.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionPointDeletedDelegate != null) && helper.m_BeforeConnectionPointDeletedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeConnectionPointNameChanged. The sink is separate from any
+        /// Registers value for BeforeConnectionPointNameChanged. The sink is separate from any
         /// AfterConnectionPointNameChanged sink holding the same method.
         /// </summary>
-        public void add_BeforeConnectionPointNameChanged(EDisplay_BeforeConnectionPointNameChangedEventHandler A_1)
+        public event EDisplay_BeforeConnectionPointNameChangedEventHandler BeforeConnectionPointNameChanged { add
         {
             bool lockTaken = false;
             try
@@ -691,7 +1648,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeConnectionPointNameChangedDelegate = A_1;
+                helper.m_BeforeConnectionPointNameChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -702,12 +1659,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeConnectionPointNameChanged sink matching value.
+        // AfterConnectionPointNameChanged sinks are not searched.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeConnectionPointNameChangedDelegate != null) && helper.m_BeforeConnectionPointNameChangedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeDirectionChange. The helper, its cookie and the list entry are
+        /// Registers value for BeforeDirectionChange. The helper, its cookie and the list entry are
         /// created together under the lock.
         /// </summary>
-        public void add_BeforeDirectionChange(EDisplay_BeforeDirectionChangeEventHandler A_1)
+        public event EDisplay_BeforeDirectionChangeEventHandler BeforeDirectionChange { add
         {
             bool lockTaken = false;
             try
@@ -723,7 +1726,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeDirectionChangeDelegate = A_1;
+                helper.m_BeforeDirectionChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -734,12 +1737,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeDirectionChange sink equal to value. The connection point is released
+        // only when no sink of any event remains.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeDirectionChangeDelegate != null) && helper.m_BeforeDirectionChangeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_BeforeDoubleClickDelegate. Adding it again advises
+        /// Advises a sink carrying value in m_BeforeDoubleClickDelegate. Adding it again advises
         /// another sink rather than replacing the first.
         /// </summary>
-        public void add_BeforeDoubleClick(EDisplay_BeforeDoubleClickEventHandler A_1)
+        public event EDisplay_BeforeDoubleClickEventHandler BeforeDoubleClick { add
         {
             bool lockTaken = false;
             try
@@ -755,7 +1804,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeDoubleClickDelegate = A_1;
+                helper.m_BeforeDoubleClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -766,12 +1815,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first sink whose m_BeforeDoubleClickDelegate equals value. Click sinks are
+        // separate and stay advised.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeDoubleClickDelegate != null) && helper.m_BeforeDoubleClickDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforePrint. If the container behind the weak reference is gone, Init
+        /// Registers value for BeforePrint. If the container behind the weak reference is gone, Init
         /// throws and nothing is registered.
         /// </summary>
-        public void add_BeforePrint(EDisplay_BeforePrintEventHandler A_1)
+        public event EDisplay_BeforePrintEventHandler BeforePrint { add
         {
             bool lockTaken = false;
             try
@@ -787,7 +1882,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforePrintDelegate = A_1;
+                helper.m_BeforePrintDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -798,12 +1893,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforePrint sink matching value. A delegate for the same method on a different
+        // object does not match.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforePrintDelegate != null) && helper.m_BeforePrintDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeRightClick on a fresh sink, matched later by
+        /// Registers value for BeforeRightClick on a fresh sink, matched later by
         /// remove_BeforeRightClick on m_BeforeRightClickDelegate.
         /// </summary>
-        public void add_BeforeRightClick(EDisplay_BeforeRightClickEventHandler A_1)
+        public event EDisplay_BeforeRightClickEventHandler BeforeRightClick { add
         {
             bool lockTaken = false;
             try
@@ -819,7 +1960,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeRightClickDelegate = A_1;
+                helper.m_BeforeRightClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -830,12 +1971,57 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeRightClick sink equal to value, then leaves the loop.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeRightClickDelegate != null) && helper.m_BeforeRightClickDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeSave, kept apart from AfterSave. Each slot has its own delegate
+        /// Registers value for BeforeSave, kept apart from AfterSave. Each slot has its own delegate
         /// field and its own removal search.
         /// </summary>
-        public void add_BeforeSave(EDisplay_BeforeSaveEventHandler A_1)
+        public event EDisplay_BeforeSaveEventHandler BeforeSave { add
         {
             bool lockTaken = false;
             try
@@ -851,7 +2037,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeSaveDelegate = A_1;
+                helper.m_BeforeSaveDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -862,12 +2048,57 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeSave sink. AfterSave registrations of the same handler are unaffected.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeSaveDelegate != null) && helper.m_BeforeSaveDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_BeforeSymbolAddedDelegate. Its list entry lasts until an
+        /// Advises a sink holding value in m_BeforeSymbolAddedDelegate. Its list entry lasts until an
         /// equal delegate is passed to remove_BeforeSymbolAdded.
         /// </summary>
-        public void add_BeforeSymbolAdded(EDisplay_BeforeSymbolAddedEventHandler A_1)
+        public event EDisplay_BeforeSymbolAddedEventHandler BeforeSymbolAdded { add
         {
             bool lockTaken = false;
             try
@@ -883,7 +2114,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeSymbolAddedDelegate = A_1;
+                helper.m_BeforeSymbolAddedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -894,12 +2125,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first BeforeSymbolAdded sink matching value. If it was the last sink, both
+        // fields are cleared together.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeSymbolAddedDelegate != null) && helper.m_BeforeSymbolAddedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeSymbolAttached. A failure in Advise leaves the list and the
+        /// Registers value for BeforeSymbolAttached. A failure in Advise leaves the list and the
         /// connection point as they were after Init.
         /// </summary>
-        public void add_BeforeSymbolAttached(EDisplay_BeforeSymbolAttachedEventHandler A_1)
+        public event EDisplay_BeforeSymbolAttachedEventHandler BeforeSymbolAttached { add
         {
             bool lockTaken = false;
             try
@@ -915,7 +2192,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeSymbolAttachedDelegate = A_1;
+                helper.m_BeforeSymbolAttachedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -926,12 +2203,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeSymbolAttached sink equal to value. A handler that was never added is
+        // ignored.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeSymbolAttachedDelegate != null) && helper.m_BeforeSymbolAttachedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for BeforeSymbolDelete. The matching removal is remove_BeforeSymbolDelete,
+        /// Registers value for BeforeSymbolDelete. The matching removal is remove_BeforeSymbolDelete,
         /// which searches m_BeforeSymbolDeleteDelegate.
         /// </summary>
-        public void add_BeforeSymbolDelete(EDisplay_BeforeSymbolDeleteEventHandler A_1)
+        public event EDisplay_BeforeSymbolDeleteEventHandler BeforeSymbolDelete { add
         {
             bool lockTaken = false;
             try
@@ -947,7 +2270,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeSymbolDeleteDelegate = A_1;
+                helper.m_BeforeSymbolDeleteDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -958,12 +2281,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first sink whose m_BeforeSymbolDeleteDelegate equals value, using that
+        // sink's own cookie.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeSymbolDeleteDelegate != null) && helper.m_BeforeSymbolDeleteDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_BeforeSymbolDetachedDelegate. Each call costs one
+        /// Advises a sink carrying value in m_BeforeSymbolDetachedDelegate. Each call costs one
         /// Advise and one list entry.
         /// </summary>
-        public void add_BeforeSymbolDetached(EDisplay_BeforeSymbolDetachedEventHandler A_1)
+        public event EDisplay_BeforeSymbolDetachedEventHandler BeforeSymbolDetached { add
         {
             bool lockTaken = false;
             try
@@ -979,7 +2348,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_BeforeSymbolDetachedDelegate = A_1;
+                helper.m_BeforeSymbolDetachedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -990,12 +2359,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one BeforeSymbolDetached sink matching value. Any duplicate registrations remain
+        // advised.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_BeforeSymbolDetachedDelegate != null) && helper.m_BeforeSymbolDetachedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for Click on a new sink. The sink is separate from BeforeDoubleClick and
+        /// Registers value for Click on a new sink. The sink is separate from BeforeDoubleClick and
         /// BeforeRightClick registrations of the same handler object.
         /// </summary>
-        public void add_Click(EDisplay_ClickEventHandler A_1)
+        public event EDisplay_ClickEventHandler Click { add
         {
             bool lockTaken = false;
             try
@@ -1011,7 +2426,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ClickDelegate = A_1;
+                helper.m_ClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1022,12 +2437,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first Click sink equal to value. BeforeDoubleClick and BeforeRightClick
+        // sinks are not searched.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for ConnectionFailed. Its helper keeps the cookie needed by
+        /// Registers value for ConnectionFailed. Its helper keeps the cookie needed by
         /// remove_ConnectionFailed.
         /// </summary>
-        public void add_ConnectionFailed(EDisplay_ConnectionFailedEventHandler A_1)
+        public event EDisplay_ConnectionFailedEventHandler ConnectionFailed { add
         {
             bool lockTaken = false;
             try
@@ -1043,7 +2504,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ConnectionFailedDelegate = A_1;
+                helper.m_ConnectionFailedDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1054,12 +2515,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one ConnectionFailed sink matching value. When it was the last listed sink, the
+        // connection point is released.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ConnectionFailedDelegate != null) && helper.m_ConnectionFailedDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_ConnectionPointCursorDelegate. Matching on removal uses
+        /// Advises a sink holding value in m_ConnectionPointCursorDelegate. Matching on removal uses
         /// delegate equality, not reference identity.
         /// </summary>
-        public void add_ConnectionPointCursor(EDisplay_ConnectionPointCursorEventHandler A_1)
+        public event EDisplay_ConnectionPointCursorEventHandler ConnectionPointCursor { add
         {
             bool lockTaken = false;
             try
@@ -1075,7 +2582,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ConnectionPointCursorDelegate = A_1;
+                helper.m_ConnectionPointCursorDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1086,12 +2593,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first ConnectionPointCursor sink equal to value. A null value leaves the
+        // list unchanged.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ConnectionPointCursorDelegate != null) && helper.m_ConnectionPointCursorDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for ConnectionPointToolTipText, a slot separate from ToolTipText. Each is
+        /// Registers value for ConnectionPointToolTipText, a slot separate from ToolTipText. Each is
         /// unregistered only by its own remove_ method.
         /// </summary>
-        public void add_ConnectionPointToolTipText(EDisplay_ConnectionPointToolTipTextEventHandler A_1)
+        public event EDisplay_ConnectionPointToolTipTextEventHandler ConnectionPointToolTipText { add
         {
             bool lockTaken = false;
             try
@@ -1107,7 +2660,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ConnectionPointToolTipTextDelegate = A_1;
+                helper.m_ConnectionPointToolTipTextDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1118,12 +2671,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one ConnectionPointToolTipText sink. ToolTipText sinks stay advised, since they
+        // use a different delegate field.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ConnectionPointToolTipTextDelegate != null) && helper.m_ConnectionPointToolTipTextDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for Open. When this is the first handler, Init runs first and the
+        /// Registers value for Open. When this is the first handler, Init runs first and the
         /// connection point is found before the sink is advised.
         /// </summary>
-        public void add_Open(EDisplay_OpenEventHandler A_1)
+        public event EDisplay_OpenEventHandler Open { add
         {
             bool lockTaken = false;
             try
@@ -1139,7 +2738,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_OpenDelegate = A_1;
+                helper.m_OpenDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1150,12 +2749,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first Open sink matching value. If no handler remains afterwards, the next
+        // add_ looks up the connection point again.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_OpenDelegate != null) && helper.m_OpenDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_OnOleDropDelegate. The list entry is added only after
+        /// Advises a sink carrying value in m_OnOleDropDelegate. The list entry is added only after
         /// Advise succeeds.
         /// </summary>
-        public void add_OnOleDrop(EDisplay_OnOleDropEventHandler A_1)
+        public event EDisplay_OnOleDropEventHandler OnOleDrop { add
         {
             bool lockTaken = false;
             try
@@ -1171,7 +2816,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_OnOleDropDelegate = A_1;
+                helper.m_OnOleDropDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1182,12 +2827,57 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one OnOleDrop sink equal to value, stopping at the first match.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_OnOleDropDelegate != null) && helper.m_OnOleDropDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for Scroll. Adding the same delegate twice means remove_Scroll must be
+        /// Registers value for Scroll. Adding the same delegate twice means remove_Scroll must be
         /// called twice.
         /// </summary>
-        public void add_Scroll(EDisplay_ScrollEventHandler A_1)
+        public event EDisplay_ScrollEventHandler Scroll { add
         {
             bool lockTaken = false;
             try
@@ -1203,7 +2893,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ScrollDelegate = A_1;
+                helper.m_ScrollDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1214,12 +2904,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first sink whose m_ScrollDelegate equals value. A Scroll handler added
+        // twice needs this call twice.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ScrollDelegate != null) && helper.m_ScrollDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for Activate, separate from Deactivate. Each has its own delegate field
+        /// Registers value for Activate, separate from Deactivate. Each has its own delegate field
         /// and its own remove_ method.
         /// </summary>
-        public void add_Activate(EDisplay_ActivateEventHandler A_1)
+        public event EDisplay_ActivateEventHandler Activate { add
         {
             bool lockTaken = false;
             try
@@ -1235,7 +2971,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ActivateDelegate = A_1;
+                helper.m_ActivateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1246,12 +2982,57 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one Activate sink matching value. Deactivate sinks are separate and unaffected.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ActivateDelegate != null) && helper.m_ActivateDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink holding A_1 in m_DeactivateDelegate. It stays registered until
+        /// Advises a sink holding value in m_DeactivateDelegate. It stays registered until
         /// remove_Deactivate is given an equal delegate.
         /// </summary>
-        public void add_Deactivate(EDisplay_DeactivateEventHandler A_1)
+        public event EDisplay_DeactivateEventHandler Deactivate { add
         {
             bool lockTaken = false;
             try
@@ -1267,7 +3048,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_DeactivateDelegate = A_1;
+                helper.m_DeactivateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1278,12 +3059,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first Deactivate sink equal to value. Runs under the instance lock, like
+        // every add_ and remove_ here.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_DeactivateDelegate != null) && helper.m_DeactivateDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for DataUpdate on its own sink and cookie. It keeps the shared connection
+        /// Registers value for DataUpdate on its own sink and cookie. It keeps the shared connection
         /// point alive while listed.
         /// </summary>
-        public void add_DataUpdate(EDisplay_DataUpdateEventHandler A_1)
+        public event EDisplay_DataUpdateEventHandler DataUpdate { add
         {
             bool lockTaken = false;
             try
@@ -1299,7 +3126,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_DataUpdateDelegate = A_1;
+                helper.m_DataUpdateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1310,12 +3137,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one DataUpdate sink matching value. The connection point stays held while any
+        // other sink is listed.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_DataUpdateDelegate != null) && helper.m_DataUpdateDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for SelectionChange. The helper's only populated delegate field is
+        /// Registers value for SelectionChange. The helper's only populated delegate field is
         /// m_SelectionChangeDelegate.
         /// </summary>
-        public void add_SelectionChange(EDisplay_SelectionChangeEventHandler A_1)
+        public event EDisplay_SelectionChangeEventHandler SelectionChange { add
         {
             bool lockTaken = false;
             try
@@ -1331,7 +3204,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_SelectionChangeDelegate = A_1;
+                helper.m_SelectionChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1342,12 +3215,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first SelectionChange sink equal to value. An unknown handler is ignored
+        // without error.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_SelectionChangeDelegate != null) && helper.m_SelectionChangeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Advises a sink carrying A_1 in m_SizeDelegate. A null A_1 still advises and lists a
+        /// Advises a sink carrying value in m_SizeDelegate. A null value still advises and lists a
         /// sink.
         /// </summary>
-        public void add_Size(EDisplay_SizeEventHandler A_1)
+        public event EDisplay_SizeEventHandler Size { add
         {
             bool lockTaken = false;
             try
@@ -1363,7 +3282,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_SizeDelegate = A_1;
+                helper.m_SizeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1374,12 +3293,57 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one Size sink matching value, using the cookie Advise returned for it.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_SizeDelegate != null) && helper.m_SizeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for Terminate. Like every add_ here, it serializes with other
+        /// Registers value for Terminate. Like every add_ here, it serializes with other
         /// registrations on this instance's lock.
         /// </summary>
-        public void add_Terminate(EDisplay_TerminateEventHandler A_1)
+        public event EDisplay_TerminateEventHandler Terminate { add
         {
             bool lockTaken = false;
             try
@@ -1395,7 +3359,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_TerminateDelegate = A_1;
+                helper.m_TerminateDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1406,12 +3370,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first Terminate sink equal to value. If it was the last listed sink, both
+        // fields return to null.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_TerminateDelegate != null) && helper.m_TerminateDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for ToolTipText, kept apart from ConnectionPointToolTipText. It is matched
+        /// Registers value for ToolTipText, kept apart from ConnectionPointToolTipText. It is matched
         /// only by remove_ToolTipText.
         /// </summary>
-        public void add_ToolTipText(EDisplay_ToolTipTextEventHandler A_1)
+        public event EDisplay_ToolTipTextEventHandler ToolTipText { add
         {
             bool lockTaken = false;
             try
@@ -1427,7 +3437,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_ToolTipTextDelegate = A_1;
+                helper.m_ToolTipTextDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1438,12 +3448,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one ToolTipText sink. ConnectionPointToolTipText sinks use another field and are
+        // not matched.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_ToolTipTextDelegate != null) && helper.m_ToolTipTextDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for TimeRangeChange. This slot and TimeRangeChangeUTC are independent, so
+        /// Registers value for TimeRangeChange. This slot and TimeRangeChangeUTC are independent, so
         /// a handler wanted for both must be added through both.
         /// </summary>
-        public void add_TimeRangeChange(EDisplay_TimeRangeChangeEventHandler A_1)
+        public event EDisplay_TimeRangeChangeEventHandler TimeRangeChange { add
         {
             bool lockTaken = false;
             try
@@ -1459,7 +3515,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_TimeRangeChangeDelegate = A_1;
+                helper.m_TimeRangeChangeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1470,12 +3526,58 @@ namespace PBObjLib
                 }
             }
         }
+        // Unregisters the first TimeRangeChange sink matching value. TimeRangeChangeUTC sinks stay
+        // advised.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_TimeRangeChangeDelegate != null) && helper.m_TimeRangeChangeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
-        /// Registers A_1 for TimeRangeChangeUTC on its own sink. Removing a TimeRangeChange handler
+        /// Registers value for TimeRangeChangeUTC on its own sink. Removing a TimeRangeChange handler
         /// leaves this registration in place.
         /// </summary>
-        public void add_TimeRangeChangeUTC(EDisplay_TimeRangeChangeUTCEventHandler A_1)
+        public event EDisplay_TimeRangeChangeUTCEventHandler TimeRangeChangeUTC { add
         {
             bool lockTaken = false;
             try
@@ -1491,7 +3593,7 @@ namespace PBObjLib
                 num = 0;
                 this.m_ConnectionPoint.Advise(helper, out num);
                 helper.m_dwCookie = num;
-                helper.m_TimeRangeChangeUTCDelegate = A_1;
+                helper.m_TimeRangeChangeUTCDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
             finally
@@ -1502,6 +3604,52 @@ namespace PBObjLib
                 }
             }
         }
+        // Removes one TimeRangeChangeUTC sink equal to value. It is independent of TimeRangeChange
+        // registrations of the same handler.
+        remove
+        {
+            bool lockTaken = false;
+            try
+            {
+                int count;
+                int index;
+                EDisplay_SinkHelper helper;
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    index = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
+                            if ((helper.m_TimeRangeChangeUTCDelegate != null) && helper.m_TimeRangeChangeUTCDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        while (index < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        } }
 
         /// <summary>
         /// Only suppresses finalization. Advised sinks and the connection point stay as they are;
@@ -1553,2291 +3701,6 @@ namespace PBObjLib
         /// Advise, each with its cookie and exactly one delegate.
         /// </summary>
         private IConnectionPoint m_ConnectionPoint;
-
-        /// <summary>
-        /// Unadvises the first sink whose AfterAttachmentAdded delegate equals A_1. A handler that
-        /// is not found, or a null A_1, leaves everything unchanged and raises no error. If this
-        /// was the last listed sink of any event, the connection point is released as well.
-        /// </summary>
-        public void remove_AfterAttachmentAdded(EDisplay_AfterAttachmentAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                // The list is null before the first add_ call and again after the last handler is
-                // removed. A remove_ call in either state does nothing.
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    // Taken once, before any removal, and used both as the loop bound and for the
-                    // last-helper test below.
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    // An empty list is possible when Init ran but Advise then threw. This test
-                    // keeps the do-while body from reading index 0 of an empty list.
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            // Every entry was added by an add_ method as an EDisplay_SinkHelper,
-                            // so this cast holds for every element.
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            // Delegate Equals compares target and method, and for multicast
-                            // delegates the whole invocation list. A newly built delegate for the
-                            // same method on the same object therefore matches. A null A_1 never
-                            // matches. Helpers added for other events have this field null and are
-                            // skipped.
-                            if ((helper.m_AfterAttachmentAddedDelegate != null) && helper.m_AfterAttachmentAddedDelegate.Equals(A_1))
-                            {
-                                // The entry leaves the list before Unadvise runs. If Unadvise
-                                // throws, the exception passes through the finally with the helper
-                                // already out of the list.
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                // The cookie Advise returned for this sink is the only value
-                                // Unadvise accepts for it, which is why each helper carries its
-                                // own.
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // count was read before RemoveAt, so count <= 1 means the helper
-                                // just removed was the last one listed, whatever event it served.
-                                // Example: with 3 helpers listed, count is 3 and 2 remain, so the
-                                // connection point stays. With 1 listed, the list is now empty and
-                                // the connection point is released.
-                                if (count <= 1)
-                                {
-                                    // ReleaseComObject drops this runtime callable wrapper's
-                                    // reference to the connection point now, rather than leaving
-                                    // it until garbage collection.
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    // Clearing both fields together returns the provider to its
-                                    // starting state. The next add_ call sees m_ConnectionPoint as
-                                    // null and runs Init again, which looks up the connection
-                                    // point afresh and starts a new list.
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                // Only the first matching helper is removed, so a handler added
-                                // twice needs two remove_ calls. Leaving here also keeps the loop
-                                // from indexing with the old count after RemoveAt has shortened
-                                // the list.
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unadvises the first sink whose AfterAttachmentDeleted delegate equals A_1. Sinks for
-        /// AfterAttachmentAdded are never touched, even when they hold the same handler.
-        /// </summary>
-        public void remove_AfterAttachmentDeleted(EDisplay_AfterAttachmentDeletedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterAttachmentDeletedDelegate != null) && helper.m_AfterAttachmentDeletedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters one AfterConnectionBroken sink matching A_1. If none matches, nothing
-        /// changes and no error is raised.
-        /// </summary>
-        public void remove_AfterConnectionBroken(EDisplay_AfterConnectionBrokenEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterConnectionBrokenDelegate != null) && helper.m_AfterConnectionBrokenDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes the first AfterConnectionMade sink equal to A_1. If it was the last listed sink
-        /// of any event, the connection point is released and both fields are cleared.
-        /// </summary>
-        public void remove_AfterConnectionMade(EDisplay_AfterConnectionMadeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterConnectionMadeDelegate != null) && helper.m_AfterConnectionMadeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters one AfterConnectionPointAdded sink. Called after every handler is already
-        /// gone, it finds a null list and returns.
-        /// </summary>
-        public void remove_AfterConnectionPointAdded(EDisplay_AfterConnectionPointAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterConnectionPointAddedDelegate != null) && helper.m_AfterConnectionPointAddedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes the first sink whose m_AfterConnectionPointDeletedDelegate equals A_1. Later
-        /// duplicates of the same handler stay advised.
-        /// </summary>
-        public void remove_AfterConnectionPointDeleted(EDisplay_AfterConnectionPointDeletedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterConnectionPointDeletedDelegate != null) && helper.m_AfterConnectionPointDeletedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters one AfterConnectionPointNameChanged sink matching A_1, using the cookie
-        /// Advise returned when it was added.
-        /// </summary>
-        public void remove_AfterConnectionPointNameChanged(EDisplay_AfterConnectionPointNameChangedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterConnectionPointNameChangedDelegate != null) && helper.m_AfterConnectionPointNameChangedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one AfterDirectionChange sink. A sink added through add_BeforeDirectionChange is
-        /// not matched here.
-        /// </summary>
-        public void remove_AfterDirectionChange(EDisplay_AfterDirectionChangeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterDirectionChangeDelegate != null) && helper.m_AfterDirectionChangeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first AfterSave sink equal to A_1. The connection point is kept while
-        /// any other sink remains listed.
-        /// </summary>
-        public void remove_AfterSave(EDisplay_AfterSaveEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterSaveDelegate != null) && helper.m_AfterSaveDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one AfterSymbolAdded sink matching A_1. A null A_1 matches nothing, so the call
-        /// leaves every sink in place.
-        /// </summary>
-        public void remove_AfterSymbolAdded(EDisplay_AfterSymbolAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterSymbolAddedDelegate != null) && helper.m_AfterSymbolAddedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first sink whose m_AfterSymbolAttachedDelegate equals A_1, then stops
-        /// searching.
-        /// </summary>
-        public void remove_AfterSymbolAttached(EDisplay_AfterSymbolAttachedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterSymbolAttachedDelegate != null) && helper.m_AfterSymbolAttachedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one AfterSymbolDetached sink. When it was the only listed sink, the next add_ of
-        /// any event runs Init again.
-        /// </summary>
-        public void remove_AfterSymbolDetached(EDisplay_AfterSymbolDetachedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_AfterSymbolDetachedDelegate != null) && helper.m_AfterSymbolDetachedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeAttachmentAdded sink equal to A_1. AfterAttachmentAdded
-        /// sinks are left alone.
-        /// </summary>
-        public void remove_BeforeAttachmentAdded(EDisplay_BeforeAttachmentAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeAttachmentAddedDelegate != null) && helper.m_BeforeAttachmentAddedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeAttachmentDeleted sink matching A_1. Runs under the same lock as the
-        /// add_ methods.
-        /// </summary>
-        public void remove_BeforeAttachmentDeleted(EDisplay_BeforeAttachmentDeletedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeAttachmentDeletedDelegate != null) && helper.m_BeforeAttachmentDeletedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeClose sink equal to A_1. If it was the last listed sink, the
-        /// connection point is released here.
-        /// </summary>
-        public void remove_BeforeClose(EDisplay_BeforeCloseEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeCloseDelegate != null) && helper.m_BeforeCloseDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeConnection sink. It does not match sinks added for
-        /// BeforeConnectionMade or BeforeConnectionBroken.
-        /// </summary>
-        public void remove_BeforeConnection(EDisplay_BeforeConnectionEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionDelegate != null) && helper.m_BeforeConnectionDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first sink whose m_BeforeConnectionBrokenDelegate equals A_1. An unknown
-        /// handler leaves everything unchanged.
-        /// </summary>
-        public void remove_BeforeConnectionBroken(EDisplay_BeforeConnectionBrokenEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionBrokenDelegate != null) && helper.m_BeforeConnectionBrokenDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeConnectionMade sink matching A_1, using the cookie stored on its
-        /// helper.
-        /// </summary>
-        public void remove_BeforeConnectionMade(EDisplay_BeforeConnectionMadeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionMadeDelegate != null) && helper.m_BeforeConnectionMadeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeConnectionPointAdded sink equal to A_1. Later duplicates
-        /// need further calls.
-        /// </summary>
-        public void remove_BeforeConnectionPointAdded(EDisplay_BeforeConnectionPointAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionPointAddedDelegate != null) && helper.m_BeforeConnectionPointAddedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeConnectionPointDeleted sink. If the list is null because all handlers
-        /// are gone, this returns at once.
-        /// </summary>
-        public void remove_BeforeConnectionPointDeleted(EDisplay_BeforeConnectionPointDeletedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionPointDeletedDelegate != null) && helper.m_BeforeConnectionPointDeletedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeConnectionPointNameChanged sink matching A_1.
-        /// AfterConnectionPointNameChanged sinks are not searched.
-        /// </summary>
-        public void remove_BeforeConnectionPointNameChanged(EDisplay_BeforeConnectionPointNameChangedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeConnectionPointNameChangedDelegate != null) && helper.m_BeforeConnectionPointNameChangedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeDirectionChange sink equal to A_1. The connection point is released
-        /// only when no sink of any event remains.
-        /// </summary>
-        public void remove_BeforeDirectionChange(EDisplay_BeforeDirectionChangeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeDirectionChangeDelegate != null) && helper.m_BeforeDirectionChangeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first sink whose m_BeforeDoubleClickDelegate equals A_1. Click sinks are
-        /// separate and stay advised.
-        /// </summary>
-        public void remove_BeforeDoubleClick(EDisplay_BeforeDoubleClickEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeDoubleClickDelegate != null) && helper.m_BeforeDoubleClickDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforePrint sink matching A_1. A delegate for the same method on a different
-        /// object does not match.
-        /// </summary>
-        public void remove_BeforePrint(EDisplay_BeforePrintEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforePrintDelegate != null) && helper.m_BeforePrintDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeRightClick sink equal to A_1, then leaves the loop.
-        /// </summary>
-        public void remove_BeforeRightClick(EDisplay_BeforeRightClickEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeRightClickDelegate != null) && helper.m_BeforeRightClickDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeSave sink. AfterSave registrations of the same handler are unaffected.
-        /// </summary>
-        public void remove_BeforeSave(EDisplay_BeforeSaveEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeSaveDelegate != null) && helper.m_BeforeSaveDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first BeforeSymbolAdded sink matching A_1. If it was the last sink, both
-        /// fields are cleared together.
-        /// </summary>
-        public void remove_BeforeSymbolAdded(EDisplay_BeforeSymbolAddedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeSymbolAddedDelegate != null) && helper.m_BeforeSymbolAddedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeSymbolAttached sink equal to A_1. A handler that was never added is
-        /// ignored.
-        /// </summary>
-        public void remove_BeforeSymbolAttached(EDisplay_BeforeSymbolAttachedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeSymbolAttachedDelegate != null) && helper.m_BeforeSymbolAttachedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first sink whose m_BeforeSymbolDeleteDelegate equals A_1, using that
-        /// sink's own cookie.
-        /// </summary>
-        public void remove_BeforeSymbolDelete(EDisplay_BeforeSymbolDeleteEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeSymbolDeleteDelegate != null) && helper.m_BeforeSymbolDeleteDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one BeforeSymbolDetached sink matching A_1. Any duplicate registrations remain
-        /// advised.
-        /// </summary>
-        public void remove_BeforeSymbolDetached(EDisplay_BeforeSymbolDetachedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_BeforeSymbolDetachedDelegate != null) && helper.m_BeforeSymbolDetachedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first Click sink equal to A_1. BeforeDoubleClick and BeforeRightClick
-        /// sinks are not searched.
-        /// </summary>
-        public void remove_Click(EDisplay_ClickEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one ConnectionFailed sink matching A_1. When it was the last listed sink, the
-        /// connection point is released.
-        /// </summary>
-        public void remove_ConnectionFailed(EDisplay_ConnectionFailedEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ConnectionFailedDelegate != null) && helper.m_ConnectionFailedDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first ConnectionPointCursor sink equal to A_1. A null A_1 leaves the
-        /// list unchanged.
-        /// </summary>
-        public void remove_ConnectionPointCursor(EDisplay_ConnectionPointCursorEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ConnectionPointCursorDelegate != null) && helper.m_ConnectionPointCursorDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one ConnectionPointToolTipText sink. ToolTipText sinks stay advised, since they
-        /// use a different delegate field.
-        /// </summary>
-        public void remove_ConnectionPointToolTipText(EDisplay_ConnectionPointToolTipTextEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ConnectionPointToolTipTextDelegate != null) && helper.m_ConnectionPointToolTipTextDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first Open sink matching A_1. If no handler remains afterwards, the next
-        /// add_ looks up the connection point again.
-        /// </summary>
-        public void remove_Open(EDisplay_OpenEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OpenDelegate != null) && helper.m_OpenDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one OnOleDrop sink equal to A_1, stopping at the first match.
-        /// </summary>
-        public void remove_OnOleDrop(EDisplay_OnOleDropEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_OnOleDropDelegate != null) && helper.m_OnOleDropDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first sink whose m_ScrollDelegate equals A_1. A Scroll handler added
-        /// twice needs this call twice.
-        /// </summary>
-        public void remove_Scroll(EDisplay_ScrollEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ScrollDelegate != null) && helper.m_ScrollDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one Activate sink matching A_1. Deactivate sinks are separate and unaffected.
-        /// </summary>
-        public void remove_Activate(EDisplay_ActivateEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ActivateDelegate != null) && helper.m_ActivateDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first Deactivate sink equal to A_1. Runs under the instance lock, like
-        /// every add_ and remove_ here.
-        /// </summary>
-        public void remove_Deactivate(EDisplay_DeactivateEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_DeactivateDelegate != null) && helper.m_DeactivateDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one DataUpdate sink matching A_1. The connection point stays held while any
-        /// other sink is listed.
-        /// </summary>
-        public void remove_DataUpdate(EDisplay_DataUpdateEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_DataUpdateDelegate != null) && helper.m_DataUpdateDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first SelectionChange sink equal to A_1. An unknown handler is ignored
-        /// without error.
-        /// </summary>
-        public void remove_SelectionChange(EDisplay_SelectionChangeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_SelectionChangeDelegate != null) && helper.m_SelectionChangeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one Size sink matching A_1, using the cookie Advise returned for it.
-        /// </summary>
-        public void remove_Size(EDisplay_SizeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_SizeDelegate != null) && helper.m_SizeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first Terminate sink equal to A_1. If it was the last listed sink, both
-        /// fields return to null.
-        /// </summary>
-        public void remove_Terminate(EDisplay_TerminateEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_TerminateDelegate != null) && helper.m_TerminateDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one ToolTipText sink. ConnectionPointToolTipText sinks use another field and are
-        /// not matched.
-        /// </summary>
-        public void remove_ToolTipText(EDisplay_ToolTipTextEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_ToolTipTextDelegate != null) && helper.m_ToolTipTextDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Unregisters the first TimeRangeChange sink matching A_1. TimeRangeChangeUTC sinks stay
-        /// advised.
-        /// </summary>
-        public void remove_TimeRangeChange(EDisplay_TimeRangeChangeEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_TimeRangeChangeDelegate != null) && helper.m_TimeRangeChangeDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Removes one TimeRangeChangeUTC sink equal to A_1. It is independent of TimeRangeChange
-        /// registrations of the same handler.
-        /// </summary>
-        public void remove_TimeRangeChangeUTC(EDisplay_TimeRangeChangeUTCEventHandler A_1)
-        {
-            bool lockTaken = false;
-            try
-            {
-                int count;
-                int index;
-                EDisplay_SinkHelper helper;
-                Monitor.Enter(this, ref lockTaken);
-                if (this.m_aEventSinkHelpers != null)
-                {
-                    count = this.m_aEventSinkHelpers.Count;
-                    index = 0;
-                    if (0 < count)
-                    {
-                        do
-                        {
-                            helper = (EDisplay_SinkHelper)this.m_aEventSinkHelpers[index];
-                            if ((helper.m_TimeRangeChangeUTCDelegate != null) && helper.m_TimeRangeChangeUTCDelegate.Equals(A_1))
-                            {
-                                this.m_aEventSinkHelpers.RemoveAt(index);
-                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (count <= 1)
-                                {
-                                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = null;
-                                    this.m_aEventSinkHelpers = null;
-                                }
-                                break;
-                            }
-                            index++;
-                        }
-                        while (index < count);
-                    }
-                }
-            }
-            finally
-            {
-                if (lockTaken)
-                {
-                    Monitor.Exit(this);
-                }
-            }
-        }
 
         /// <summary>
         /// A_1 must implement IConnectionPointContainer, or the cast throws InvalidCastException. A

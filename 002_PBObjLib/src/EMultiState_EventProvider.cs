@@ -101,7 +101,7 @@ namespace PBObjLib
                                     // next add call Init again.
                                     if ((tempCount == 1))
                                     {
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                         m_ConnectionPoint = null;
                                         m_aEventSinkHelpers = null;
                                     }
@@ -128,7 +128,15 @@ namespace PBObjLib
 
         public void Dispose()
         {
-            this.Finalize();
+            // Does at once the cleanup a finalizer would do: unadvises every sink still listed and
+            // releases the connection point.
+            lock (this) if (m_ConnectionPoint != null)
+            {
+                foreach (PBObjLib.EMultiState_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }

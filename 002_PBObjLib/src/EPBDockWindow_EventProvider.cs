@@ -31,7 +31,7 @@ namespace PBObjLib
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_Show(EPBDockWindow_ShowEventHandler A_1)
+        public event EPBDockWindow_ShowEventHandler Show { add
         {
             EPBDockWindow_SinkHelper EventSinkHelper;
             int dwCookie;
@@ -47,12 +47,12 @@ namespace PBObjLib
                 // cookie is kept for Unadvise.
                 m_ConnectionPoint.Advise(EventSinkHelper, out dwCookie);
                 EventSinkHelper.m_dwCookie = dwCookie;
-                EventSinkHelper.m_ShowDelegate = A_1;
+                EventSinkHelper.m_ShowDelegate = value;
 
                 m_aEventSinkHelpers.Add(EventSinkHelper);
             }
         }
-        public void remove_Show(EPBDockWindow_ShowEventHandler A_1)
+        remove
         {
             lock (this)
             {
@@ -68,7 +68,7 @@ namespace PBObjLib
                         // Removes only the first matching sink and returns at once, so indices
                         // shifted by RemoveAt are never read.
                         if ((EventSinkHelper.m_ShowDelegate != null) &&
-                            (EventSinkHelper.m_ShowDelegate.Equals(A_1)))
+                            (EventSinkHelper.m_ShowDelegate.Equals(value)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
@@ -78,7 +78,7 @@ namespace PBObjLib
                             // again.
                             if (iCount <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -87,7 +87,7 @@ namespace PBObjLib
                     }
                 }
             }
-        }
+        } }
 
         public EPBDockWindow_EventProvider(Object A_1)
         {

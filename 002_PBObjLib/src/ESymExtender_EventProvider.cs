@@ -49,7 +49,15 @@ namespace PBObjLib
 
         public void Dispose()
         {
-            this.Finalize();
+            // Does at once the cleanup a finalizer would do: unadvises every sink still listed and
+            // releases the connection point.
+            lock (this) if (m_ConnectionPoint != null)
+            {
+                foreach (PBObjLib.ESymExtender_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -48,6 +48,8 @@ namespace PBObjLib
 		[DispId(2)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		Display Open([In] [MarshalAs(UnmanagedType.BStr)] String szFileName, [In] [MarshalAs(UnmanagedType.Struct)] object varOpenFlags);
+
+		[DispId(3)] int Count { get; }
 	}
     #endregion
 }

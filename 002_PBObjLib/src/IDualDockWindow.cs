@@ -34,6 +34,11 @@ namespace PBObjLib
 			[SpecialName]
       [DispId(65537)]
       void set_ActiveView([In, MarshalAs(UnmanagedType.IDispatch)] object retval);
+
+      /// <summary>
+      /// Whether the dock window stays pinned open or hides when the pointer leaves it.
+      /// </summary>
+      [DispId(0x10010)] bool Pinned { get; set; }
     }
     #endregion
 }

@@ -32,5 +32,7 @@ namespace PBObjLib
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
         new IEnumerator GetEnumerator();
+
+        [DispId(3)] int Count { get; }
     }
 }

@@ -164,5 +164,9 @@ namespace PBObjLib
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
         [System.Runtime.InteropServices.DispId(24)]
         string GetResolvedTagName();
+
+        [DispId(18)] pbTagInfoType TagInfoType { get; }
+        [DispId(19)] pbTagInfoType ResolvedTagInfoType { get; }
+        [DispId(21)] double UTCEndTime { get; }
     }
 }

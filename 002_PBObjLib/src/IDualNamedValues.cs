@@ -149,5 +149,7 @@ namespace PBObjLib
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [System.Runtime.InteropServices.DispId(-4)]
         new System.Collections.IEnumerator GetEnumerator();
+
+        [DispId(9)] int Count { get; }
     }
 }

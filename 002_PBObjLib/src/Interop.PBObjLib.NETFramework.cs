@@ -45,6 +45,9 @@ namespace PBObjLib
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		[DispId(1)]
 		object CreateControl([In][MarshalAs(UnmanagedType.BStr)] string ProgID);
+
+		[DispId(2)] int Height { get; set; }
+		[DispId(3)] int Width { get; set; }
 	}
 	[Guid("951464E0-1232-11D4-80FA-00C04F556C75")]
 	[ComImport]
@@ -83,6 +86,11 @@ namespace PBObjLib
 		/// </summary>
 		[DispId(8)]
 		void LoadFaceResource([In] int nAppInstance, [In] int nBmpResourceId);
+
+		[DispId(0x10001)] Application Application { get; }
+		[DispId(0x10003)] bool Enabled { get; set; }
+		[DispId(0x10006)] string ToolTipText { get; set; }
+		[DispId(0x10007)] bool Visible { get; set; }
 	}
 	[Guid("97BDF8F0-1558-11D4-80FA-00C04F556C75")]
 	[ComImport]
@@ -144,6 +152,10 @@ namespace PBObjLib
 
 		[DispId(65562)]
 		void Reset();
+
+		[DispId(0x10002)] string Caption { get; set; }
+		[DispId(0x10004)] int Id { get; }
+		[DispId(0x10005)] int Index { get; }
 	}
 	[Guid("BAE7ECA0-0FB0-11D4-80F6-00C04F556C75")]
 	[ComImport]
@@ -195,6 +207,8 @@ namespace PBObjLib
 
 		[DispId(65562)]
 		new void Reset();
+
+		[DispId(1)] PBCommandBarControls Controls { get; }
 	}
 	[Guid("EED18C30-1558-11D4-80FA-00C04F556C75")]
 	[ComImport]
@@ -223,6 +237,17 @@ namespace PBObjLib
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IDualCommandBars : System.Collections.IEnumerable
 	{
+        /// <summary>
+        /// Read-only property with no setter.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(2)]
+        PBObjLib.PBCommandBar ActiveMenuBar
+        {
+            // Getter of the active menu bar.
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(2)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+
 		/// <summary>
 		/// Returns the coclass interface PBCommandBar rather than a dual interface, so the result
 		/// can be used directly as a command bar.

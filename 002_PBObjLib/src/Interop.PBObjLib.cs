@@ -67,25 +67,20 @@ namespace PBObjLib
 		new Columns Columns { [DispId(131082)][return : MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
 
 		// Summary for Valid
-		[IndexerName("Valid")]
+		// This getter carries the same DispId, 131084, as the Valid member it belongs
+		// to. Late-bound callers reach the member by that number, and early-bound callers
+		// reach it by its vtable slot. The slot is fixed by where the member is declared in
+		// this ComImport interface. Moving the member, or placing another member before it,
+		// shifts every later slot and sends calls to the wrong native entry. The member takes
+		// one out string and returns a bool, so a caller receives both the result and the
+		// bstrError text in one call. That text comes back as a BStr, and the interop
+		// marshaler turns it into a managed string. The member is get-only, so nothing can be
+		// assigned through it. Like the other members here, it is marked new because the
+		// inherited IDualDataset_v2_3 declares the same member. That keeps the derived
+		// interface's slot layout complete, and the DispId stays equal to the base one.
 		[DispId(131084)]
-		new bool this[[MarshalAs(UnmanagedType.BStr)] out string bstrError]
-		{
-			// This get accessor carries the same DispId, 131084, as the Valid member it belongs
-			// to. Late-bound callers reach the member by that number, and early-bound callers
-			// reach it by its vtable slot. The slot is fixed by where the member is declared in
-			// this ComImport interface. Moving the member, or placing another member before it,
-			// shifts every later slot and sends calls to the wrong native entry. The member takes
-			// one out string and returns a bool, so a caller receives both the result and the
-			// bstrError text in one call. That text comes back as a BStr, and the interop
-			// marshaler turns it into a managed string. The member is get-only, so nothing can be
-			// assigned through it. Like the other members here, it is marked new because the
-			// inherited IDualDataset_v2_3 declares the same member. That keeps the derived
-			// interface's slot layout complete, and the DispId stays equal to the base one.
-			[DispId(131084)]
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			 get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new bool get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
 
 		// Summary for Copy
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(131083)]
@@ -115,6 +110,10 @@ namespace PBObjLib
 		// Summary for SetValue
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
 		void SetValue([In, MarshalAs(UnmanagedType.BStr)] string bstrValue, [In] int lType);
+
+		[DispId(1)] string Name { get; set; }
+		[DispId(2)] pidbPlaceholderType Type { get; }
+		[DispId(3)] string Value { get; }
 	}
 
 	// Summary for IDualPlaceholders
@@ -135,6 +134,8 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return : MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
+
+		[DispId(5)] int Count { get; }
 	}
 
 	// Summary for IDualProcBook
@@ -170,6 +171,10 @@ namespace PBObjLib
 		// Summary for Activate
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
 		new bool Activate();
+
+		[DispId(0xf)] Displays Displays { get; }
+		[DispId(0x10)] Entries Entries { get; }
+		[DispId(0x11)] string Path { get; }
 	}
 
 	// Summary for IDualProcBook_v2_0
@@ -261,6 +266,8 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return : MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
+
+		[DispId(3)] int Count { get; }
 	}
 
 	// Summary for IDualSelectedSymbols
@@ -303,6 +310,8 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
 		[return : MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new IEnumerator GetEnumerator();
+
+		[DispId(7)] int Count { get; }
 	}
 
 	// Summary for IDualSingleViewWindow

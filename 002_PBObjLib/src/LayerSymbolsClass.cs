@@ -47,5 +47,10 @@ namespace PBObjLib
     [DispId(-4)]
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     public virtual extern IEnumerator GetEnumerator();
+
+    public virtual extern event ELayerSymbolsEvents_BeforeAddEventHandler BeforeAdd;
+    public virtual extern event ELayerSymbolsEvents_AfterAddEventHandler AfterAdd;
+    public virtual extern event ELayerSymbolsEvents_BeforeDeleteEventHandler BeforeDelete;
+    public virtual extern event ELayerSymbolsEvents_AfterDeleteEventHandler AfterDelete;
   }
 }

@@ -79,5 +79,22 @@ namespace PBObjLib
     [DispId(-4)]
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     public virtual extern IEnumerator GetEnumerator();
+
+    public virtual extern event ELayersEvents_BeforeDeleteEventHandler BeforeDelete;
+    public virtual extern event ELayersEvents_AfterDeleteEventHandler AfterDelete;
+    public virtual extern event ELayersEvents_BeforeNewEventHandler BeforeNew;
+    public virtual extern event ELayersEvents_AfterNewEventHandler AfterNew;
+    public virtual extern event ELayersEvents_BeforeMoveEventHandler BeforeMove;
+    public virtual extern event ELayersEvents_AfterMoveEventHandler AfterMove;
+    public virtual extern event ELayersEvents_BeforeNewSymbolEventHandler BeforeNewSymbol;
+    public virtual extern event ELayersEvents_AfterNewSymbolEventHandler AfterNewSymbol;
+    public virtual extern event ELayersEvents_BeforeSymbolDeleteEventHandler BeforeSymbolDelete;
+    public virtual extern event ELayersEvents_AfterSymbolDeleteEventHandler AfterSymbolDelete;
+    public virtual extern event ELayersEvents_BeforeActiveStateChangeEventHandler BeforeActiveStateChange;
+    public virtual extern event ELayersEvents_AfterActiveStateChangeEventHandler AfterActiveStateChange;
+    public virtual extern event ELayersEvents_RenameEventHandler Rename;
+
+    [DispId(9)]
+    public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -876,5 +876,53 @@ namespace PBObjLib {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool IDualSymbol_v2_3.Flip([In] pbFlipType FlipType);
+
+        [DispId(0x10001)]
+        public virtual extern int BackgroundColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x10002)]
+        public virtual extern int FillColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x10003)]
+        public virtual extern int LineColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x10004)]
+        public virtual extern LineStyle LineStyle { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(0x10008)]
+        public virtual extern IDualFont Font { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(0x10009)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x1000a)]
+        public virtual extern object Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] get; }
+        [DispId(0x1000d)]
+        public virtual extern int Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x1000e)]
+        public virtual extern bool IsMultiState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(-2147397628)]
+        public virtual extern bool Selected { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x10019)]
+        public virtual extern short Rotation { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-2147397626)]
+        public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x1001a)]
+        public virtual extern bool EnableScript { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x1001e)]
+        public virtual extern PBNamedValues NamedValues { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(0x1001f)]
+        public virtual extern Layers Layers { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(0x10020)]
+        public virtual extern ConnectionPoints ConnectionPoints { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(0x10024)]
+        public virtual extern SymbolAttachments SymbolAttachments { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [DispId(-2147397632)]
+        public virtual extern int Top { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-2147397631)]
+        public virtual extern int Left { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-2147397630)]
+        public virtual extern int Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(-2147397629)]
+        public virtual extern int Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        [DispId(0x10029)]
+        public virtual extern double UTCStartTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x1002a)]
+        public virtual extern double UTCEndTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -138,14 +138,11 @@ namespace PBObjLib
 			get;
 		}
 		/// <summary>
-		/// Indexed getter with an out string: it returns a bool, and bstrError is filled as an out
+		/// Getter of Valid with an out string: it returns a bool, and bstrError is filled as an out
 		/// parameter on each call.
 		/// </summary>
-		extern bool PBObjLib.IDualDataset_v3_6.this[[MarshalAs(UnmanagedType.BStr)] out string bstrError]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		extern bool PBObjLib.IDualDataset_v3_6.get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern int PBObjLib.IDualDataset_v3_6.Copy([In, MarshalAs(UnmanagedType.BStr)] string Name);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -252,11 +249,8 @@ namespace PBObjLib
 			[return: MarshalAs(UnmanagedType.Interface)]
 			get;
 		}
-		extern bool PBObjLib.IDualDataset_v3_2.this[[MarshalAs(UnmanagedType.BStr)] out string bstrError]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		extern bool PBObjLib.IDualDataset_v3_2.get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern int PBObjLib.IDualDataset_v3_2.Copy([In, MarshalAs(UnmanagedType.BStr)] string Name);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -40,6 +40,9 @@ namespace PBObjLib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Symbol Add([In] pbSYMBOLTYPE lType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object ProgID);
+
+        [DispId(0x20002)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [TypeLibType(TypeLibTypeFlags.FHidden), Guid("FD8C59FC-7592-4154-98B7-7FCA922A041A")]
@@ -187,7 +190,9 @@ namespace PBObjLib
         pbControlScroll = 0x3e9,
         pbControlComboBox = 0x3ea,
         pbControlSplitDropdown = 6,
-        pbControlActiveX = 7
+        pbControlActiveX = 7,
+        // Names that callers in the other parts use for the same values.
+        pbControlTypeActiveX = pbControlActiveX
     }
 
     public enum pbConvertOption
@@ -214,13 +219,23 @@ namespace PBObjLib
         pbDockTop,
         pbDockRight,
         pbDockBottom,
-        pbDockFloating
+        pbDockFloating,
+        // Names that callers in the other parts use for the same values.
+        pbDockPositionLeft = pbDockLeft,
+        pbDockPositionTop = pbDockTop,
+        pbDockPositionRight = pbDockRight,
+        pbDockPositionBottom = pbDockBottom,
+        pbDockPositionFloating = pbDockFloating,
+        pbDockFloat = pbDockFloating,
+        pbFloat = pbDockFloating
     }
 
     public enum pbDockWindowType
     {
         pbTypeSingleViewWindow,
-        pbTypeTabWindow
+        pbTypeTabWindow,
+        // Names that callers in the other parts use for the same values.
+        pbDockWindowView = pbTypeSingleViewWindow
     }
 
     public enum pbDropEffect
@@ -422,7 +437,12 @@ namespace PBObjLib
         pbSymbolSQC = 0x18,
         pbSymbolConnector = 0x1b,
         pbSymbolBGroup = 0x15,
-        pbSymbolXYPlot = 0x1d
+        pbSymbolXYPlot = 0x1d,
+        // Names that callers in the other parts use for the same values.
+        pbSYMBOLTYPE_VALUE = pbSymbolValue,
+        pbSYMBOLTYPE_TREND = pbSymbolTrend,
+        pbSYMBOLTYPE_BARCHART = pbSymbolBar,
+        pbSYMBOLTYPE_XYPLOT = pbSymbolXYPlot
     }
 
     public enum pbScrollBarStatus
@@ -465,7 +485,9 @@ namespace PBObjLib
     public enum pbTimeFormat
     {
         pbPITimeFormat,
-        pbLocalWindowsFormat
+        pbLocalWindowsFormat,
+        // Names that callers in the other parts use for the same values.
+        pbLocalTimeFormat = pbLocalWindowsFormat
     }
 
     public enum pbTrendORIENTATION
@@ -477,7 +499,10 @@ namespace PBObjLib
 
     public enum pbViewType
     {
-        pbControlViewType
+        pbControlViewType,
+        // Names that callers in the other parts use for the same values.
+        pbControlView = pbControlViewType,
+        pbViewTypeControl = pbControlViewType
     }
 
     public enum pbWindowState
@@ -494,6 +519,8 @@ namespace PBObjLib
         pbpdFormatBitmap,
         pbpdFormatMetafile,
         pbpdFormatPNG,
-        pbpdFormatSVG
+        pbpdFormatSVG,
+        // Names that callers in the other parts use for the same values.
+        pbpdFileFormatPNG = pbpdFormatPNG
     }
 }

@@ -1,6 +1,7 @@
 namespace PBObjLib {
     using System;
     using System.ComponentModel;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Reflection;
     
@@ -165,6 +166,9 @@ namespace PBObjLib {
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool IDualExpressionDataset_v2_3.get_Valid([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string bstrError);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern int IDualExpressionDataset_v2_3.Copy([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
@@ -352,6 +356,9 @@ namespace PBObjLib {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        extern bool IDualPISummaryDataset_v2_3.get_Valid([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string bstrError);
+        
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern int IDualPISummaryDataset_v2_3.Copy([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
         
         extern string IDualPISummaryDataset_v2_3.ServerName {
@@ -416,6 +423,13 @@ namespace PBObjLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]
         public virtual extern void SetValue([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrValue, [System.Runtime.InteropServices.In()] int lType);
+
+        [DispId(1)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(2)]
+        public virtual extern pidbPlaceholderType Type { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        public virtual extern string Value { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     /// <summary>
@@ -459,6 +473,9 @@ namespace PBObjLib {
         [System.Runtime.InteropServices.DispIdAttribute(-4)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
+
+        [DispId(5)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     /// <summary>
@@ -526,5 +543,16 @@ namespace PBObjLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(14)]
         public virtual extern bool Activate();
+
+        public virtual extern event EProcBook_NewDisplayEventHandler NewDisplay;
+        public virtual extern event EProcBook_BeforeSaveEventHandler BeforeSave;
+        public virtual extern event EProcBook_AfterSaveEventHandler AfterSave;
+
+        [DispId(0xf)]
+        public virtual extern Displays Displays { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x10)]
+        public virtual extern Entries Entries { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x11)]
+        public virtual extern string Path { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

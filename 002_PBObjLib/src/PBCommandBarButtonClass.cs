@@ -77,5 +77,23 @@ namespace PBObjLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern void IDualCommandBarControl.Reset();
+
+		public virtual extern event ECommandBarButtonEvents_ClickEventHandler Click;
+
+		[DispId(0x10002)]
+		public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(0x10004)]
+		public virtual extern int Id { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x10005)]
+		public virtual extern int Index { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+		[DispId(0x10001)]
+		public virtual extern Application Application { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x10003)]
+		public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(0x10006)]
+		public virtual extern string ToolTipText { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(0x10007)]
+		public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 }

@@ -38,5 +38,22 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(18)]
 		public virtual extern void ShowPopup([Optional, In, MarshalAs(UnmanagedType.Struct)] object X, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Y);
+
+		[DispId(1)]
+		public virtual extern bool BuiltIn { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(2)]
+		public virtual extern PBCommandBarControls Controls { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(3)]
+		public virtual extern int Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(4)]
+		public virtual extern int Left { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(5)]
+		public virtual extern pbBarPosition Position { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(6)]
+		public virtual extern int Top { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(7)]
+		public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(8)]
+		public virtual extern int Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 }

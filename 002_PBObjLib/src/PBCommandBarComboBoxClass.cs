@@ -76,5 +76,12 @@ namespace PBObjLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern void IDualCommandBarControl.Reset();
+
+		[DispId(0x10002)]
+		public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+		[DispId(0x10004)]
+		public virtual extern int Id { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x10005)]
+		public virtual extern int Index { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 }

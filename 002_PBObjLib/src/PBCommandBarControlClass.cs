@@ -31,5 +31,12 @@ namespace PBObjLib {
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x1001a)]
     public virtual extern void Reset();
+
+    [DispId(0x10002)]
+    public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    [DispId(0x10004)]
+    public virtual extern int Id { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    [DispId(0x10005)]
+    public virtual extern int Index { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 }

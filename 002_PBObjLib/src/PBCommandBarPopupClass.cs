@@ -38,5 +38,15 @@ namespace PBObjLib {
     extern void IDualCommandBarControl.Execute();
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     extern void IDualCommandBarControl.Reset();
+
+    [DispId(0x10002)]
+    public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    [DispId(0x10004)]
+    public virtual extern int Id { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    [DispId(0x10005)]
+    public virtual extern int Index { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    [DispId(1)]
+    public virtual extern PBCommandBarControls Controls { [MethodImpl(MethodImplOptions.InternalCall)] get; }
   }
 }

@@ -1,8 +1,5 @@
 using System.Runtime.InteropServices.ComTypes;
 
-using OSIsoft.PITimeServer;
-using OSIsoft.PISDK;
-
 using ADODB;
 
 #pragma warning disable 1591
@@ -28,9 +25,9 @@ namespace PBObjLib
         private IConnectionPoint m_ConnectionPoint;
 
         /// <summary>
-        /// Subscribes A_1 to BeforeDelete through a new helper on the shared connection point.
+        /// Subscribes value to BeforeDelete through a new helper on the shared connection point.
         /// </summary>
-        public void add_BeforeDelete(ELayersEvents_BeforeDeleteEventHandler A_1)
+        public event ELayersEvents_BeforeDeleteEventHandler BeforeDelete { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -54,7 +51,7 @@ namespace PBObjLib
                 // The cookie is stored before the helper joins the list because the remove
                 // accessor needs it for Unadvise.
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeDeleteDelegate = A_1;
+                var_SinkHelper.m_BeforeDeleteDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -63,30 +60,9 @@ namespace PBObjLib
                     System.Threading.Monitor.Exit(this);
             }
         }
-
-        /// <summary>
-        /// Runs under the caller's lock and only while m_ConnectionPoint is null: on the first add,
-        /// and again after the last helper was removed. The weak reference does not keep the source
-        /// alive, so this relies on the caller still holding it. A new empty list replaces any
-        /// earlier one.
-        /// </summary>
-        private void Init()
-        {
-            IConnectionPoint var_ConnectionPoint = null;
-            // These 16 bytes form the interface id the connection point is looked up by. It must
-            // equal the id of the source's outgoing event interface, or the lookup fails and no
-            // connection point is obtained.
-            System.Guid var_Guid = new System.Guid(new byte[] { 39, 209, 44, 178, 136, 210, 193, 77, 183, 62, 166, 122, 103, 173, 192, 123 });
-            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref var_Guid, out var_ConnectionPoint);
-            m_ConnectionPoint = var_ConnectionPoint;
-            m_aEventSinkHelpers = new System.Collections.ArrayList();
-        }
-
-        /// <summary>
-        /// Drops one registration of A_1 from BeforeDelete and closes the connection point if it
-        /// was the last registration of any event.
-        /// </summary>
-        public void remove_BeforeDelete(ELayersEvents_BeforeDeleteEventHandler A_1)
+        // Drops one registration of value from BeforeDelete and closes the connection point if it
+        // was the last registration of any event.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -115,7 +91,7 @@ namespace PBObjLib
                             // added twice needs two removes. Helpers that carry a delegate for
                             // another event have this field null and are skipped.
                             if (((var_SinkHelper.m_BeforeDeleteDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeDeleteDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeDeleteDelegate.Equals(value)) & 255)) != false)))
                             {
                                 // The helper leaves the list before Unadvise runs, so if Unadvise
                                 // throws the helper is no longer tracked. Breaking right after a
@@ -132,7 +108,7 @@ namespace PBObjLib
                                 // empty. The connection point is released and both fields are
                                 // nulled, which makes the next add run Init again and keeps the
                                 // two fields null or non-null together.
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -150,12 +126,30 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
+        } }
+
+        /// <summary>
+        /// Runs under the caller's lock and only while m_ConnectionPoint is null: on the first add,
+        /// and again after the last helper was removed. The weak reference does not keep the source
+        /// alive, so this relies on the caller still holding it. A new empty list replaces any
+        /// earlier one.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint var_ConnectionPoint = null;
+            // These 16 bytes form the interface id the connection point is looked up by. It must
+            // equal the id of the source's outgoing event interface, or the lookup fails and no
+            // connection point is obtained.
+            System.Guid var_Guid = new System.Guid(new byte[] { 39, 209, 44, 178, 136, 210, 193, 77, 183, 62, 166, 122, 103, 173, 192, 123 });
+            ((IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref var_Guid, out var_ConnectionPoint);
+            m_ConnectionPoint = var_ConnectionPoint;
+            m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterDelete.
         /// </summary>
-        public void add_AfterDelete(ELayersEvents_AfterDeleteEventHandler A_1)
+        public event ELayersEvents_AfterDeleteEventHandler AfterDelete { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -169,7 +163,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterDeleteDelegate = A_1;
+                var_SinkHelper.m_AfterDeleteDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -179,10 +173,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterDelete delegate.
-        /// </summary>
-        public void remove_AfterDelete(ELayersEvents_AfterDeleteEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterDelete delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -201,13 +193,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterDeleteDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterDeleteDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterDeleteDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -223,12 +215,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for BeforeNew.
         /// </summary>
-        public void add_BeforeNew(ELayersEvents_BeforeNewEventHandler A_1)
+        public event ELayersEvents_BeforeNewEventHandler BeforeNew { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -242,7 +234,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeNewDelegate = A_1;
+                var_SinkHelper.m_BeforeNewDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -252,10 +244,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the BeforeNew delegate.
-        /// </summary>
-        public void remove_BeforeNew(ELayersEvents_BeforeNewEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the BeforeNew delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -274,13 +264,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_BeforeNewDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeNewDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeNewDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -296,12 +286,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterNew.
         /// </summary>
-        public void add_AfterNew(ELayersEvents_AfterNewEventHandler A_1)
+        public event ELayersEvents_AfterNewEventHandler AfterNew { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -315,7 +305,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterNewDelegate = A_1;
+                var_SinkHelper.m_AfterNewDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -325,10 +315,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterNew delegate.
-        /// </summary>
-        public void remove_AfterNew(ELayersEvents_AfterNewEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterNew delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -347,13 +335,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterNewDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterNewDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterNewDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -369,12 +357,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for BeforeMove.
         /// </summary>
-        public void add_BeforeMove(ELayersEvents_BeforeMoveEventHandler A_1)
+        public event ELayersEvents_BeforeMoveEventHandler BeforeMove { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -388,7 +376,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeMoveDelegate = A_1;
+                var_SinkHelper.m_BeforeMoveDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -398,10 +386,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the BeforeMove delegate.
-        /// </summary>
-        public void remove_BeforeMove(ELayersEvents_BeforeMoveEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the BeforeMove delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -420,13 +406,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_BeforeMoveDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeMoveDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeMoveDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -442,12 +428,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterMove.
         /// </summary>
-        public void add_AfterMove(ELayersEvents_AfterMoveEventHandler A_1)
+        public event ELayersEvents_AfterMoveEventHandler AfterMove { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -461,7 +447,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterMoveDelegate = A_1;
+                var_SinkHelper.m_AfterMoveDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -471,10 +457,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterMove delegate.
-        /// </summary>
-        public void remove_AfterMove(ELayersEvents_AfterMoveEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterMove delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -493,13 +477,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterMoveDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterMoveDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterMoveDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -515,12 +499,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for BeforeNewSymbol.
         /// </summary>
-        public void add_BeforeNewSymbol(ELayersEvents_BeforeNewSymbolEventHandler A_1)
+        public event ELayersEvents_BeforeNewSymbolEventHandler BeforeNewSymbol { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -534,7 +518,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeNewSymbolDelegate = A_1;
+                var_SinkHelper.m_BeforeNewSymbolDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -544,10 +528,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the BeforeNewSymbol delegate.
-        /// </summary>
-        public void remove_BeforeNewSymbol(ELayersEvents_BeforeNewSymbolEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the BeforeNewSymbol delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -566,13 +548,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_BeforeNewSymbolDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeNewSymbolDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeNewSymbolDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -588,12 +570,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterNewSymbol.
         /// </summary>
-        public void add_AfterNewSymbol(ELayersEvents_AfterNewSymbolEventHandler A_1)
+        public event ELayersEvents_AfterNewSymbolEventHandler AfterNewSymbol { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -607,7 +589,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterNewSymbolDelegate = A_1;
+                var_SinkHelper.m_AfterNewSymbolDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -617,10 +599,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterNewSymbol delegate.
-        /// </summary>
-        public void remove_AfterNewSymbol(ELayersEvents_AfterNewSymbolEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterNewSymbol delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -639,13 +619,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterNewSymbolDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterNewSymbolDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterNewSymbolDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -661,12 +641,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for BeforeSymbolDelete.
         /// </summary>
-        public void add_BeforeSymbolDelete(ELayersEvents_BeforeSymbolDeleteEventHandler A_1)
+        public event ELayersEvents_BeforeSymbolDeleteEventHandler BeforeSymbolDelete { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -680,7 +660,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeSymbolDeleteDelegate = A_1;
+                var_SinkHelper.m_BeforeSymbolDeleteDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -690,10 +670,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the BeforeSymbolDelete delegate.
-        /// </summary>
-        public void remove_BeforeSymbolDelete(ELayersEvents_BeforeSymbolDeleteEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the BeforeSymbolDelete delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -712,13 +690,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_BeforeSymbolDeleteDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeSymbolDeleteDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeSymbolDeleteDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -734,12 +712,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterSymbolDelete.
         /// </summary>
-        public void add_AfterSymbolDelete(ELayersEvents_AfterSymbolDeleteEventHandler A_1)
+        public event ELayersEvents_AfterSymbolDeleteEventHandler AfterSymbolDelete { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -753,7 +731,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterSymbolDeleteDelegate = A_1;
+                var_SinkHelper.m_AfterSymbolDeleteDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -763,10 +741,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterSymbolDelete delegate.
-        /// </summary>
-        public void remove_AfterSymbolDelete(ELayersEvents_AfterSymbolDeleteEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterSymbolDelete delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -785,13 +761,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterSymbolDeleteDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterSymbolDeleteDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterSymbolDeleteDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -807,12 +783,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for BeforeActiveStateChange.
         /// </summary>
-        public void add_BeforeActiveStateChange(ELayersEvents_BeforeActiveStateChangeEventHandler A_1)
+        public event ELayersEvents_BeforeActiveStateChangeEventHandler BeforeActiveStateChange { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -826,7 +802,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_BeforeActiveStateChangeDelegate = A_1;
+                var_SinkHelper.m_BeforeActiveStateChangeDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -836,10 +812,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the BeforeActiveStateChange delegate.
-        /// </summary>
-        public void remove_BeforeActiveStateChange(ELayersEvents_BeforeActiveStateChangeEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the BeforeActiveStateChange delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -858,13 +832,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_BeforeActiveStateChangeDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeActiveStateChangeDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_BeforeActiveStateChangeDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -880,12 +854,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for AfterActiveStateChange.
         /// </summary>
-        public void add_AfterActiveStateChange(ELayersEvents_AfterActiveStateChangeEventHandler A_1)
+        public event ELayersEvents_AfterActiveStateChangeEventHandler AfterActiveStateChange { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -899,7 +873,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_AfterActiveStateChangeDelegate = A_1;
+                var_SinkHelper.m_AfterActiveStateChangeDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -909,10 +883,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the AfterActiveStateChange delegate.
-        /// </summary>
-        public void remove_AfterActiveStateChange(ELayersEvents_AfterActiveStateChangeEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the AfterActiveStateChange delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -931,13 +903,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_AfterActiveStateChangeDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterActiveStateChangeDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_AfterActiveStateChangeDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -953,12 +925,12 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         /// <summary>
         /// Same steps as add_BeforeDelete, with the delegate stored for Rename.
         /// </summary>
-        public void add_Rename(ELayersEvents_RenameEventHandler A_1)
+        public event ELayersEvents_RenameEventHandler Rename { add
         {
             ELayersEvents_SinkHelper var_SinkHelper;
             int var_Cookie;
@@ -972,7 +944,7 @@ namespace PBObjLib
                 var_Cookie = 0;
                 m_ConnectionPoint.Advise(var_SinkHelper, out var_Cookie);
                 var_SinkHelper.m_dwCookie = var_Cookie;
-                var_SinkHelper.m_RenameDelegate = A_1;
+                var_SinkHelper.m_RenameDelegate = value;
                 m_aEventSinkHelpers.Add(var_SinkHelper);
             }
             finally
@@ -982,10 +954,8 @@ namespace PBObjLib
             }
         }
 
-        /// <summary>
-        /// Same steps as remove_BeforeDelete, matching on the Rename delegate.
-        /// </summary>
-        public void remove_Rename(ELayersEvents_RenameEventHandler A_1)
+        // Same steps as remove_BeforeDelete, matching on the Rename delegate.
+        remove
         {
             int var_Count;
             int var_Index;
@@ -1004,13 +974,13 @@ namespace PBObjLib
                         {
                             var_SinkHelper = ((ELayersEvents_SinkHelper)(m_aEventSinkHelpers[var_Index]));
                             if (((var_SinkHelper.m_RenameDelegate != null)
-                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_RenameDelegate.Equals(A_1)) & 255)) != false)))
+                                        && (System.Convert.ToBoolean((System.Convert.ToInt32(var_SinkHelper.m_RenameDelegate.Equals(value)) & 255)) != false)))
                             {
                                 m_aEventSinkHelpers.RemoveAt(var_Index);
                                 m_ConnectionPoint.Unadvise(var_SinkHelper.m_dwCookie);
                                 if ((var_Count > 1))
                                     break;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                                 break;
@@ -1026,7 +996,7 @@ namespace PBObjLib
                 if (lockTaken)
                     System.Threading.Monitor.Exit(this);
             }
-        }
+        } }
 
         public ELayersEvents_EventProvider(object A_1)
         {
@@ -1038,9 +1008,15 @@ namespace PBObjLib
 
         public void Dispose()
         {
-            // SuppressFinalize after the explicit call keeps the runtime from running the
-            // finalizer a second time.
-            this.Finalize();
+            // Does at once the cleanup a finalizer would do: unadvises every sink still listed and
+            // releases the connection point.
+            lock (this) if (m_ConnectionPoint != null)
+            {
+                foreach (ELayersEvents_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             System.GC.SuppressFinalize(this);
         }
     }

@@ -83,6 +83,9 @@ public class EntriesClass : IDualEntries, Entries, System.Collections.IEnumerabl
 	[DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 	[return: MarshalAs(UnmanagedType.IDispatch)]
 	public virtual extern object InsertAfter([In, MarshalAs(UnmanagedType.Interface)] Entry pItemAfter, [In, MarshalAs(UnmanagedType.BStr)] string szLabel);
+
+	[DispId(5)]
+	public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
  
 /// <summary>
@@ -178,6 +181,9 @@ public class GroupedSymbolsClass : IDualGroupedSymbols, GroupedSymbols, System.C
 	[DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 	[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler))]
 	public virtual extern System.Collections.IEnumerator GetEnumerator();
+
+	[DispId(3)]
+	public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 }
  
 /// <summary>

@@ -263,6 +263,8 @@ namespace PBObjLib
 		/// </summary>
 		[DispId(35), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		new bool TranslateAPITimeString([In] [MarshalAs(UnmanagedType.BStr)] string inString, [MarshalAs(UnmanagedType.BStr)] out string translatedString);
+
+		[DispId(0x28)] bool KeepSnapshots { get; }
 	}
 
 	[ComImport, Guid("1973A305-3A1F-46A2-B95A-53E423B876FA"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]

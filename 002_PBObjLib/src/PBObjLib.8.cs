@@ -318,6 +318,15 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		extern string IDualMultiState_v2_3.GetPtServerName();
+
+		public virtual extern event EMultiState_DataUpdateEventHandler DataUpdate;
+
+		[DispId(0x12)]
+		public virtual extern pbTagInfoType TagInfoType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x13)]
+		public virtual extern pbTagInfoType ResolvedTagInfoType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		[DispId(0x15)]
+		public virtual extern double UTCEndTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 	}
 
 	/// <summary>
@@ -462,15 +471,11 @@ namespace PBObjLib
 		}
 
 		/// <summary>
-		/// This indexed property reports validity through its bool result and hands the error text
-		/// back through the out parameter; C# cannot call it as a normal indexer, so it is
-		/// reachable only through the interface.
+		/// The getter of Valid reports validity through its bool result and hands the error text
+		/// back through the out parameter; it is reachable only through the interface.
 		/// </summary>
-		extern bool IDualODBCDataset_v2_3.this[[MarshalAs(UnmanagedType.BStr)] out string bstrError]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern bool IDualODBCDataset_v2_3.get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern int IDualODBCDataset_v2_3.Copy([MarshalAs(UnmanagedType.BStr), In] string Name);

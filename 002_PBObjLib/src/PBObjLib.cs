@@ -105,7 +105,7 @@ namespace PBObjLib
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
-		public void add_NewDisplay(EProcBook_NewDisplayEventHandler A_1)
+		public event EProcBook_NewDisplayEventHandler NewDisplay { add
 		{
 			bool lockTaken = false;
 			try
@@ -128,7 +128,7 @@ namespace PBObjLib
 				eProcBook_SinkHelper.m_dwCookie = pdwCookie;
 				// The delegate is set after Advise, so an event raised in between reaches a sink
 				// whose delegate is still null and is ignored.
-				eProcBook_SinkHelper.m_NewDisplayDelegate = A_1;
+				eProcBook_SinkHelper.m_NewDisplayDelegate = value;
 				this.m_aEventSinkHelpers.Add(eProcBook_SinkHelper);
 			}
 			finally
@@ -140,7 +140,7 @@ namespace PBObjLib
 			}
 		}
 		
-		public void remove_NewDisplay(EProcBook_NewDisplayEventHandler A_1)
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -156,7 +156,7 @@ namespace PBObjLib
 						// Delegate equality needs the same target and method. A handler built
 						// again from the same instance method matches, but an equivalent lambda
 						// does not.
-						var flag2 = eProcBook_SinkHelper.m_NewDisplayDelegate != null && eProcBook_SinkHelper.m_NewDisplayDelegate.Equals(A_1);
+						var flag2 = eProcBook_SinkHelper.m_NewDisplayDelegate != null && eProcBook_SinkHelper.m_NewDisplayDelegate.Equals(value);
 						if (flag2)
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -167,7 +167,7 @@ namespace PBObjLib
 							bool flag3 = count <= 1;
 							if (flag3)
 							{
-								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								this.m_ConnectionPoint = null;
 								this.m_aEventSinkHelpers = null;
 							}
@@ -186,9 +186,9 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 		
-		public void add_BeforeSave(EProcBook_BeforeSaveEventHandler A_1)
+		public event EProcBook_BeforeSaveEventHandler BeforeSave { add
 		{
 			bool lockTaken = false;
 			try
@@ -203,7 +203,7 @@ namespace PBObjLib
 				var pdwCookie = 0;
 				this.m_ConnectionPoint.Advise(eProcBook_SinkHelper, out pdwCookie);
 				eProcBook_SinkHelper.m_dwCookie = pdwCookie;
-				eProcBook_SinkHelper.m_BeforeSaveDelegate = A_1;
+				eProcBook_SinkHelper.m_BeforeSaveDelegate = value;
 				this.m_aEventSinkHelpers.Add(eProcBook_SinkHelper);
 			}
 			finally
@@ -215,7 +215,7 @@ namespace PBObjLib
 			}
 		}
 		
-		public void remove_BeforeSave(EProcBook_BeforeSaveEventHandler A_1)
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -228,7 +228,7 @@ namespace PBObjLib
 					for (int i = 0; i < count; i++)
 					{
 						var eProcBook_SinkHelper = (EProcBook_SinkHelper)this.m_aEventSinkHelpers[i];
-						var flag2 = eProcBook_SinkHelper.m_BeforeSaveDelegate != null && eProcBook_SinkHelper.m_BeforeSaveDelegate.Equals(A_1);
+						var flag2 = eProcBook_SinkHelper.m_BeforeSaveDelegate != null && eProcBook_SinkHelper.m_BeforeSaveDelegate.Equals(value);
 						if (flag2)
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -236,7 +236,7 @@ namespace PBObjLib
 							bool flag3 = count <= 1;
 							if (flag3)
 							{
-								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								this.m_ConnectionPoint = null;
 								this.m_aEventSinkHelpers = null;
 							}
@@ -252,9 +252,9 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 		
-		public void add_AfterSave(EProcBook_AfterSaveEventHandler A_1)
+		public event EProcBook_AfterSaveEventHandler AfterSave { add
 		{
 			bool lockTaken = false;
 			try
@@ -269,7 +269,7 @@ namespace PBObjLib
 				var pdwCookie = 0;
 				this.m_ConnectionPoint.Advise(eProcBook_SinkHelper, out pdwCookie);
 				eProcBook_SinkHelper.m_dwCookie = pdwCookie;
-				eProcBook_SinkHelper.m_AfterSaveDelegate = A_1;
+				eProcBook_SinkHelper.m_AfterSaveDelegate = value;
 				this.m_aEventSinkHelpers.Add(eProcBook_SinkHelper);
 			}
 			finally
@@ -281,7 +281,7 @@ namespace PBObjLib
 			}
 		}
 		
-		public void remove_AfterSave(EProcBook_AfterSaveEventHandler A_1)
+		remove
 		{
 			bool lockTaken = false;
 			try
@@ -294,7 +294,7 @@ namespace PBObjLib
 					for (int i = 0; i < count; i++)
 					{
 						var eProcBook_SinkHelper = (EProcBook_SinkHelper)this.m_aEventSinkHelpers[i];
-						var flag2 = eProcBook_SinkHelper.m_AfterSaveDelegate != null && eProcBook_SinkHelper.m_AfterSaveDelegate.Equals(A_1);
+						var flag2 = eProcBook_SinkHelper.m_AfterSaveDelegate != null && eProcBook_SinkHelper.m_AfterSaveDelegate.Equals(value);
 						if (flag2)
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -302,7 +302,7 @@ namespace PBObjLib
 							bool flag3 = count <= 1;
 							if (flag3)
 							{
-								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								this.m_ConnectionPoint = null;
 								this.m_aEventSinkHelpers = null;
 							}
@@ -318,7 +318,7 @@ namespace PBObjLib
 					Monitor.Exit(this);
 				}
 			}
-		}
+		} }
 		 
 		public EProcBook_EventProvider(object A_1)
 		{
@@ -329,8 +329,15 @@ namespace PBObjLib
 		
 		public void Dispose()
 		{
-			// GC.SuppressFinalize stops the finalizer from running the same cleanup a second time.
-			this.Finalize();
+			// Does at once the cleanup a finalizer would do: unadvises every sink still listed and
+			// releases the connection point.
+			lock (this) if (m_ConnectionPoint != null)
+			{
+				foreach (EProcBook_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+				if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

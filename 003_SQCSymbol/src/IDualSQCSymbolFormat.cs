@@ -1,5 +1,6 @@
 namespace SQCSymbol {
     using System.Runtime.InteropServices;
+    using XYPlot;
         
         
 /// <summary>
@@ -19,7 +20,7 @@ namespace SQCSymbol {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(14)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetMarker([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.MarkersEnum MarkerType, ref int MarkerStyle, ref int lMarkerColor) ;
+        void GetMarker([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.MarkersEnum MarkerType, ref int MarkerStyle, ref int lMarkerColor) ;
         
         /// <summary>
         /// Style is passed as pbTrendMARKERSTYLE here but read back as a plain int by GetMarker.
@@ -27,7 +28,7 @@ namespace SQCSymbol {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(15)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void SetMarker([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.MarkersEnum MarkerType, pbTrendMARKERSTYLE MarkerStyle, int lMarkerColor) ;
+        void SetMarker([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.MarkersEnum MarkerType, pbTrendMARKERSTYLE MarkerStyle, int lMarkerColor) ;
         
         /// <summary>
         /// Out values come back through ref ints. Callers must initialise them before the call, as
@@ -35,7 +36,7 @@ namespace SQCSymbol {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(16)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetPen([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.PensEnum PenType, ref int PenStyle, ref int lPenColor) ;
+        void GetPen([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.PensEnum PenType, ref int PenStyle, ref int lPenColor) ;
         
         /// <summary>
         /// Style takes pbTrendLINESTYLE here, while GetPen returns it as an int. Keep the enum's
@@ -43,7 +44,7 @@ namespace SQCSymbol {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void SetPen([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.PensEnum PenType, pbTrendLINESTYLE PenStyle, int lPenColor) ;
+        void SetPen([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.PensEnum PenType, pbTrendLINESTYLE PenStyle, int lPenColor) ;
         
         /// <summary>
         /// Reads the colour of one zone, chosen by ZonesEnum, into lZoneColor. The enum is
@@ -51,14 +52,14 @@ namespace SQCSymbol {
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetZone([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.ZonesEnum ZoneType, ref int lZoneColor) ;
+        void GetZone([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.ZonesEnum ZoneType, ref int lZoneColor) ;
         
         /// <summary>
         /// Colour is a plain 32-bit int, the same as the other colour members of this interface.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(19)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void SetZone([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] SQCSymbol.ZonesEnum ZoneType, int lZoneColor) ;
+        void SetZone([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] global::SQCSymbol.ZonesEnum ZoneType, int lZoneColor) ;
         
         /// <summary>
         /// Put-by-value setter for Font, taking the dispatch ID 22 that the Font property shares.

@@ -194,5 +194,15 @@ namespace SQCSymbol
         string GetResolvedLimitTag([In] LimitEnum Limit);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2a)]
         pbTagInfoType GetResolvedLimitTagInfoType([In] LimitEnum Limit);
+        /// <summary>
+        /// The chart tag's counterparts of the limit trio above: its tag-info type, and the tag it
+        /// resolves to with that tag's own type.
+        /// </summary>
+        [DispId(0x20)]
+        pbTagInfoType ChartTagInfoType { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x20)] get; }
+        [DispId(0x24)]
+        string ResolvedChartTag { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x28)]
+        pbTagInfoType ResolvedChartTagInfoType { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x28)] get; }
     }
 }

@@ -2122,5 +2122,24 @@ namespace SQCSymbol
             get;
         }
 		#endregion
+
+		#region EPISQCSymbol_Event Members
+        public virtual extern event EPISQCSymbol_ClickEventHandler Click;
+        public virtual extern event EPISQCSymbol_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event EPISQCSymbol_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event EPISQCSymbol_MoveEventHandler Move;
+        public virtual extern event EPISQCSymbol_BeforeDeleteEventHandler BeforeDelete;
+        public virtual extern event EPISQCSymbol_DataUpdateEventHandler DataUpdate;
+        public virtual extern event EPISQCSymbol_DataRefreshEventHandler DataRefresh;
+        public virtual extern event EPISQCSymbol_DropCursorEventHandler DropCursor;
+        public virtual extern event EPISQCSymbol_TimeRangeChangeEventHandler TimeRangeChange;
+        public virtual extern event EPISQCSymbol_ZoomEventHandler Zoom;
+        public virtual extern event EPISQCSymbol_DefinitionChangeEventHandler DefinitionChange;
+        public virtual extern event EPISQCSymbol_AlarmEventHandler Alarm;
+        public virtual extern event EPISQCSymbol_LimitChangeEventHandler LimitChange;
+        public virtual extern event EPISQCSymbol_DropCursorUTCEventHandler DropCursorUTC;
+        public virtual extern event EPISQCSymbol_TimeRangeChangeUTCEventHandler TimeRangeChangeUTC;
+        public virtual extern event EPISQCSymbol_CursorRemovedEventHandler CursorRemoved;
+		#endregion
 	}
 }

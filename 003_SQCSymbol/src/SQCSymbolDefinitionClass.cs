@@ -232,6 +232,12 @@ namespace SQCSymbol
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     [DispId(42)]
     public virtual extern PBObjLib.pbTagInfoType GetResolvedLimitTagInfoType([In] LimitEnum Limit);
+    [DispId(32)]
+    public virtual extern PBObjLib.pbTagInfoType ChartTagInfoType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+    [DispId(36)]
+    public virtual extern string ResolvedChartTag { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+    [DispId(40)]
+    public virtual extern PBObjLib.pbTagInfoType ResolvedChartTagInfoType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     /// <summary>
     /// The members below are explicit implementations for each interface version. They are
     /// reachable only through a reference of that interface type, and each maps onto the same

@@ -36,9 +36,7 @@ namespace OSIsoft.PB.Utilities
 				try
 				{
 					outlookInitialized = true;
-					Type Outlook = Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046"));
-					
-					var Maps = Activator.CreateInstance(Outlook) as Microsoft.Office.Interop.Outlook.Application;
+					var Maps = new Microsoft.Office.Interop.Outlook.Application();
 					isAccessible = (Maps != null);
 
 					if (Marshal.IsComObject(Maps))
@@ -65,9 +63,7 @@ namespace OSIsoft.PB.Utilities
 		{
 			bool success = false;
 
-			Type Outlook = Type.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046"));
-
-			Microsoft.Office.Interop.Outlook.Application app = Activator.CreateInstance(Outlook) as Microsoft.Office.Interop.Outlook.Application;
+			Microsoft.Office.Interop.Outlook.Application app = new Microsoft.Office.Interop.Outlook.Application();
 			Microsoft.Office.Interop.Outlook._MailItem mailItem = CreateMessage(app, to, cc, from, body, subject, attachments);
 
 			if(showComposer)
@@ -79,9 +75,9 @@ namespace OSIsoft.PB.Utilities
 				mailItem.Send();
 			}
 
-			Marshal.ReleaseComObject(mailItem);
+			Interop.ReleaseCOM(mailItem);
 			mailItem = null;
-			Marshal.ReleaseComObject(app);
+			Interop.ReleaseCOM(app);
 			GC.Collect();
 
 			return success;

@@ -15,7 +15,10 @@ namespace OSIsoft.PB.Utilities
 			NONE = 0,
 			BAR_CONVERTED = 1,
 			ERROR_CREATING_SYMBOLS = 2,
-			ERROR_ADDING_TRACE = 3 
+			ERROR_ADDING_TRACE = 3,
+			WARNING1 = BAR_CONVERTED,
+			ERROR1 = ERROR_CREATING_SYMBOLS,
+			ERROR3 = ERROR_ADDING_TRACE
 		}
 
 		//For PDP values, we tokenize the input using 'tab' delimiter.
@@ -254,11 +257,8 @@ namespace OSIsoft.PB.Utilities
 													try
 													{
 														PBObjLib.Application pbApp = pbDisplay.Application;
-														// The COM reference to the application is released
-														// before the login call, which is given the same
-														// variable.
-														System.Runtime.InteropServices.Marshal.ReleaseComObject(pbApp);
 														SDK.DefaultLogin(ref pbApp, ref oPISDKServer);
+														Interop.ReleaseCOM(pbApp);
 													}
 													catch (Exception)
 													{

@@ -14,7 +14,9 @@ namespace OSIsoft.PB.Utilities
 			None=0,
 			UTCTimeRange,
 			StringTimeRange,
-			Scroll
+			Scroll,
+			Set,
+			ScrollBy
 		}
        
         /// <summary>

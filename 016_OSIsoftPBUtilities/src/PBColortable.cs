@@ -353,7 +353,7 @@ namespace OSIsoft.PB.Utilities
                 LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(b, e.AffectedBounds);
         }
-        protected virtual void CommonButtonBackgroundRendering(Rectangle backArea, Graphics graphics,
+        protected virtual void CommonButtonBackgroundRendering(Rectangle backArea, System.Drawing.Graphics graphics,
             MyButtonStyle style)
         {
             Color c1, c2, c3;

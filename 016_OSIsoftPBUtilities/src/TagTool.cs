@@ -332,6 +332,23 @@ namespace OSIsoft.PB.Utilities
         }
 
         /// <summary>
+        /// Builds TagDetails for a data source of the current symbol (a trace name or the symbol's
+        /// tag) the way GetTagInfo does, and keeps them for the trend's own time range.
+        /// </summary>
+        public TagDetails ProcessTag(string tagName, bool showUOM)
+        {
+            m_tag = new TagDetails();
+            m_tag.symbol = m_symbol;
+            m_tag.tagName = m_tag.listTagName = m_tag.resolvedTagName = tagName;
+            m_tag.showUOM = showUOM;
+            m_tag.tagInfoType = pbTagInfoType.pbPITag;
+            GetTagInfo(ref m_tag, string.Empty);
+            if (m_tag.PIServer != null)
+                GetTrendStartEndUTCTime();
+            return m_tag;
+        }
+
+        /// <summary>
         /// Builds TagDetails from a multistate. Times come from the multistate's end time, and the
         /// number format is always "G7". listTagName copies tagName, which for a PI tag is the
         /// rebuilt server/tag form.
@@ -455,7 +472,7 @@ namespace OSIsoft.PB.Utilities
             Server s = null;
             if (!string.IsNullOrEmpty(sServerName))
             {
-                PISDK.PISDK sdk = new PISDKClass();
+                global::PISDK.PISDK sdk = new PISDKClass();
                 s = sdk.Servers[sServerName];
             }
             return s;

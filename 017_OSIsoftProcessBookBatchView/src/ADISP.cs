@@ -274,6 +274,9 @@ namespace OSIsoft.ProcessBook.BatchView
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(65564)]
         public virtual extern bool Flip([System.Runtime.InteropServices.In()] PBObjLib.pbFlipType FlipType);
+
+        [System.Runtime.InteropServices.DispId(65545)]
+        public virtual extern string Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] get; }
         #endregion
         
         #region IDualBatchTrend_v3_015
@@ -334,6 +337,21 @@ namespace OSIsoft.ProcessBook.BatchView
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern bool IDualBatchTrend_v3_015.Flip([System.Runtime.InteropServices.In()] PBObjLib.pbFlipType FlipType);
         #endregion
+
+        #region EBatchTrend_Event
+        public virtual extern event EBatchTrend_ClickEventHandler Click;
+        public virtual extern event EBatchTrend_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event EBatchTrend_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event EBatchTrend_MoveEventHandler Move;
+        public virtual extern event EBatchTrend_BeforeDeleteEventHandler BeforeDelete;
+        public virtual extern event EBatchTrend_DataUpdateEventHandler DataUpdate;
+        public virtual extern event EBatchTrend_DataRefreshEventHandler DataRefresh;
+        public virtual extern event EBatchTrend_DropCursorEventHandler DropCursor;
+        public virtual extern event EBatchTrend_TimeRangeChangeEventHandler TimeRangeChange;
+        public virtual extern event EBatchTrend_ZoomEventHandler Zoom;
+        public virtual extern event EBatchTrend_BatchCompleteEventHandler BatchComplete;
+        public virtual extern event EBatchTrend_BatchAlignEventHandler BatchAlign;
+        #endregion
     }
     #endregion
     #region BatchTrendDefClass
@@ -363,6 +381,9 @@ namespace OSIsoft.ProcessBook.BatchView
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(12)]
         public virtual extern void SetStartAndEndTime([System.Runtime.InteropServices.In()] OSIsoft.ProcessBook.BatchView.pbTIMELABELTYPE alabel, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] OSIsoft.ProcessBook.BatchView.BatchTimeAlias pSDisp, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] OSIsoft.ProcessBook.BatchView.BatchTimeAlias pEDisp);
+
+        [System.Runtime.InteropServices.DispId(1)]
+        public virtual extern OSIsoft.ProcessBook.BatchView.Tags Tags { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
         #endregion
     }
     #endregion

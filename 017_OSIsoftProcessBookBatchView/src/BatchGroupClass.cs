@@ -481,5 +481,18 @@ namespace OSIsoft.ProcessBook.BatchView
         extern bool IDualBatchSymGroup_v3_015.SetSearchCriteria(
             [In] [MarshalAs(UnmanagedType.Interface)] PIBatchSearch.SearchCriteria pSearchCriteria,
             [In] bool bExecuteSearch = true);
+
+        public virtual extern event EBatchSymGroup_ClickEventHandler Click;
+        public virtual extern event EBatchSymGroup_BeforeRightClickEventHandler BeforeRightClick;
+        public virtual extern event EBatchSymGroup_BeforeDoubleClickEventHandler BeforeDoubleClick;
+        public virtual extern event EBatchSymGroup_MoveEventHandler Move;
+        public virtual extern event EBatchSymGroup_BeforeDeleteEventHandler BeforeDelete;
+        public virtual extern event EBatchSymGroup_DataUpdateEventHandler DataUpdate;
+        public virtual extern event EBatchSymGroup_DataRefreshEventHandler DataRefresh;
+        public virtual extern event EBatchSymGroup_DropCursorEventHandler DropCursor;
+        public virtual extern event EBatchSymGroup_TimeRangeChangeEventHandler TimeRangeChange;
+        public virtual extern event EBatchSymGroup_ZoomEventHandler Zoom;
+        public virtual extern event EBatchSymGroup_BatchCompleteEventHandler BatchComplete;
+        public virtual extern event EBatchSymGroup_BatchAlignEventHandler BatchAlign;
     }
 }

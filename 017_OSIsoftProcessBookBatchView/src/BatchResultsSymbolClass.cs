@@ -206,5 +206,22 @@ namespace OSIsoft.ProcessBook.BatchView
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IDualBatchResultsSymbol_v3_015.RefreshFast();
 
+        public virtual extern event EBatchResultsSymbol_ItemAddEventHandler ItemAdd;
+        public virtual extern event EBatchResultsSymbol_ItemChangeEventHandler ItemChange;
+        public virtual extern event EBatchResultsSymbol_ItemRemoveEventHandler ItemRemove;
+        public virtual extern event EBatchResultsSymbol_SelectionChangeEventHandler SelectionChange;
+        public virtual extern event EBatchResultsSymbol_ColumnAddEventHandler ColumnAdd;
+        public virtual extern event EBatchResultsSymbol_ColumnChangeEventHandler ColumnChange;
+        public virtual extern event EBatchResultsSymbol_ColumnRemoveEventHandler ColumnRemove;
+        public virtual extern event EBatchResultsSymbol_ColumnReorderEventHandler ColumnReorder;
+        public virtual extern event EBatchResultsSymbol_ColumnSortEventHandler ColumnSort;
+        public virtual extern event EBatchResultsSymbol_SortRankChangeEventHandler SortRankChange;
+        public virtual extern event EBatchResultsSymbol_DoubleClickEventHandler DoubleClick;
+        public virtual extern event EBatchResultsSymbol_MouseDownEventHandler MouseDown;
+        public virtual extern event EBatchResultsSymbol_MouseMoveEventHandler MouseMove;
+        public virtual extern event EBatchResultsSymbol_MouseUpEventHandler MouseUp;
+        public virtual extern event EBatchResultsSymbol_KeyDownEventHandler KeyDown;
+        public virtual extern event EBatchResultsSymbol_KeyPressEventHandler KeyPress;
+        public virtual extern event EBatchResultsSymbol_KeyUpEventHandler KeyUp;
     }
 }

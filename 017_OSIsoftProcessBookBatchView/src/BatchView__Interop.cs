@@ -64,7 +64,7 @@ namespace OSIsoft.ProcessBook.BatchView {
         /// compile.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(65540)]
-        OSIsoft.PBObjLib.LineStyle LineStyle {
+        PBObjLib.LineStyle LineStyle {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
             [System.Runtime.InteropServices.DispIdAttribute(65540)]
@@ -76,7 +76,7 @@ namespace OSIsoft.ProcessBook.BatchView {
         /// Returned through the interface pointer as-is, typed as the object library's Application.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(65541)]
-        OSIsoft.PBObjLib.Application Application {
+        PBObjLib.Application Application {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.DispIdAttribute(65541)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -109,7 +109,7 @@ namespace OSIsoft.ProcessBook.BatchView {
         }
         
         [System.Runtime.InteropServices.DispIdAttribute(65544)]
-        OSIsoft.PBObjLib.IDualFont Font {
+        PBObjLib.IDualFont Font {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [System.Runtime.InteropServices.DispIdAttribute(65544)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -286,7 +286,7 @@ namespace OSIsoft.ProcessBook.BatchView {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(65556)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        OSIsoft.PBObjLib.MultiState GetMultiState();
+        PBObjLib.MultiState GetMultiState();
         
         /// <summary>
         /// Takes and returns IDispatch, so any dispatch object can be passed in. The shown
@@ -362,14 +362,14 @@ namespace OSIsoft.ProcessBook.BatchView {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(65563)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        OSIsoft.PBObjLib.MultiState CreateMultiState([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string TagName);
+        PBObjLib.MultiState CreateMultiState([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string TagName);
         
         /// <summary>
         /// Uses the object library's flip enum. It is marshalled as its underlying integer.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(65564)]
-        bool Flip([System.Runtime.InteropServices.InAttribute()] OSIsoft.PBObjLib.pbFlipType FlipType);
+        bool Flip([System.Runtime.InteropServices.InAttribute()] PBObjLib.pbFlipType FlipType);
     }
     
     /// <summary>

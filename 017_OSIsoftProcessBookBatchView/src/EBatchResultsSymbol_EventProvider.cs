@@ -12,7 +12,7 @@ using System;
 /// from several threads are serialized.
 /// </summary>
 [ClassInterface(ClassInterfaceType.None)]
-internal sealed class EBatchResultsSymbol_EventProvider : EBatchResultsSymbol_Event, IDisposable 
+internal sealed partial class EBatchResultsSymbol_EventProvider : EBatchResultsSymbol_Event, IDisposable 
 {
 	/// <summary>
 	/// Only a weak reference to the symbol is held, so subscribing to its events does not by itself

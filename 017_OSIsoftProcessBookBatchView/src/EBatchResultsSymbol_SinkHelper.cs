@@ -7,7 +7,7 @@ namespace OSIsoft.ProcessBook.BatchView
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public sealed  class EBatchResultsSymbol_SinkHelper 
-        : PIBatchResultsCtrls.EBatchResultsSymbol
+        : EBatchResultsSymbol
     {
 
 
@@ -19,39 +19,39 @@ namespace OSIsoft.ProcessBook.BatchView
         /// Each event has one public delegate field, which the owning code sets or combines
         /// directly. A null field means nobody listens, and that event is then dropped.
         /// </summary>
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ItemAddEventHandler
+        public EBatchResultsSymbol_ItemAddEventHandler
             m_ItemAddDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ItemChangeEventHandler
+        public EBatchResultsSymbol_ItemChangeEventHandler
             m_ItemChangeDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ItemRemoveEventHandler
+        public EBatchResultsSymbol_ItemRemoveEventHandler
             m_ItemRemoveDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_SelectionChangeEventHandler
+        public EBatchResultsSymbol_SelectionChangeEventHandler
             m_SelectionChangeDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ColumnAddEventHandler
+        public EBatchResultsSymbol_ColumnAddEventHandler
             m_ColumnAddDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ColumnChangeEventHandler
+        public EBatchResultsSymbol_ColumnChangeEventHandler
             m_ColumnChangeDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ColumnRemoveEventHandler
+        public EBatchResultsSymbol_ColumnRemoveEventHandler
             m_ColumnRemoveDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ColumnReorderEventHandler
+        public EBatchResultsSymbol_ColumnReorderEventHandler
             m_ColumnReorderDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_ColumnSortEventHandler
+        public EBatchResultsSymbol_ColumnSortEventHandler
             m_ColumnSortDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_SortRankChangeEventHandler
+        public EBatchResultsSymbol_SortRankChangeEventHandler
             m_SortRankChangeDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_DoubleClickEventHandler
+        public EBatchResultsSymbol_DoubleClickEventHandler
             m_DoubleClickDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_MouseDownEventHandler
+        public EBatchResultsSymbol_MouseDownEventHandler
             m_MouseDownDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_MouseMoveEventHandler
+        public EBatchResultsSymbol_MouseMoveEventHandler
             m_MouseMoveDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_MouseUpEventHandler
+        public EBatchResultsSymbol_MouseUpEventHandler
             m_MouseUpDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_KeyDownEventHandler
+        public EBatchResultsSymbol_KeyDownEventHandler
             m_KeyDownDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_KeyPressEventHandler
+        public EBatchResultsSymbol_KeyPressEventHandler
             m_KeyPressDelegate;
-        public PIBatchResultsCtrls.EBatchResultsSymbol_KeyUpEventHandler
+        public EBatchResultsSymbol_KeyUpEventHandler
             m_KeyUpDelegate;
         /// <summary>
         /// Starts at 0 in the constructor. The helper itself never reads or changes it.

@@ -9,7 +9,7 @@ namespace OSIsoft.ProcessBook.BatchView
 	/// its own sink helper advised on the source's connection point, and the connection point is
 	/// released when the last handler is removed.
 	/// </summary>
-	internal sealed class EBatchSymGroup_EventProvider: EBatchSymGroup_Event, IDisposable
+	internal sealed partial class EBatchSymGroup_EventProvider: EBatchSymGroup_Event, IDisposable
 	{
 		/// <summary>
 		/// The source is held weakly, so this provider does not keep the COM object alive; Init
@@ -901,7 +901,7 @@ namespace OSIsoft.ProcessBook.BatchView
 	/// Event provider for the batch search symbol; it uses the same lazy connection point and weak
 	/// source reference as the group provider above.
 	/// </summary>
-	internal sealed class EBatchSearchSymbol_EventProvider: EBatchSearchSymbol_Event, IDisposable
+	internal sealed partial class EBatchSearchSymbol_EventProvider: EBatchSearchSymbol_Event, IDisposable
 	{
 		private System.WeakReference m_wkConnectionPointContainer;
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;

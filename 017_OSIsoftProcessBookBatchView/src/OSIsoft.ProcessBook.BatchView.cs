@@ -78,7 +78,7 @@ namespace OSIsoft.ProcessBook.BatchView
             }
             return;
         }
-        public void DataUpdate(OSIsoft.PIBatchCommon.LiveBatch A_1, int A_2) 
+        public void DataUpdate(LiveBatch A_1, int A_2) 
         { 
             if (m_DataUpdateDelegate != null) {
                 m_DataUpdateDelegate( A_1, A_2); return; 
@@ -92,7 +92,7 @@ namespace OSIsoft.ProcessBook.BatchView
             }
             return;
         }
-        public void DropCursor(OSIsoft.ProcessBook.Cursor A_1, string A_2) 
+        public void DropCursor(Cursor A_1, string A_2) 
         { 
             if (m_DropCursorDelegate != null) {
                 m_DropCursorDelegate( A_1, A_2); return; 
@@ -113,14 +113,14 @@ namespace OSIsoft.ProcessBook.BatchView
             }
             return;
         }
-        public void BatchComplete(OSIsoft.PIBatchCommon.LiveBatch A_1) 
+        public void BatchComplete(LiveBatch A_1) 
         { 
             if (m_BatchCompleteDelegate != null) {
                 m_BatchCompleteDelegate( A_1); return; 
             }
             return;
         }
-        public void BatchAlign(OSIsoft.PIBatchCommon.LiveBatch A_1, string A_2, string A_3, OSIsoft.PIBatchCommon.LiveBatch A_4, string A_5, string A_6) 
+        public void BatchAlign(LiveBatch A_1, string A_2, string A_3, LiveBatch A_4, string A_5, string A_6) 
         { 
             if (m_BatchAlignDelegate != null) {
                 m_BatchAlignDelegate( A_1, A_2, A_3, A_4, A_5, A_6); return; 
@@ -134,7 +134,7 @@ namespace OSIsoft.ProcessBook.BatchView
 	// ComEvents from a EBatchTrend_Sink to multiple underlying clients 
 	//
 
-	sealed internal class  EBatchTrend_EventProvider : EBatchTrend_Event, IDisposable { 
+	sealed internal partial class  EBatchTrend_EventProvider : EBatchTrend_Event, IDisposable { 
         /// <summary>
         /// Held weakly so this provider does not keep the COM source alive; Init dereferences
         /// Target, so the source must still be alive whenever the first handler is added.

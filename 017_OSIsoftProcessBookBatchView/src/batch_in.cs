@@ -205,11 +205,16 @@ namespace OSIsoft.ProcessBook.BatchView
         PBObjLib.MultiState CreateMultiState([In, MarshalAs(UnmanagedType.BStr)] string TagName);
         [DispId(0x1001c), MethodImpl(MethodImplOptions.InternalCall)]
         bool Flip([In] PBObjLib.pbFlipType FlipType);
+        /// <summary>
+        /// The trend's symbol name. Unlike the members above, it is not in the base interface.
+        /// </summary>
+        [DispId(0x10009)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10009)] get; }
     }
 
     /// <summary>
     /// This interface has no base interface, so its vtable starts directly after IDispatch. Only
-    /// the two members declared here are reachable through it.
+    /// the members declared here are reachable through it.
     /// </summary>
     [Guid("18036CB6-C693-11D2-BF03-00104B2E26BA"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IDualBatchTrendDef
@@ -227,5 +232,10 @@ namespace OSIsoft.ProcessBook.BatchView
         /// </summary>
         [DispId(12), MethodImpl(MethodImplOptions.InternalCall)]
         void SetStartAndEndTime([In] pbTIMELABELTYPE alabel, [In, MarshalAs(UnmanagedType.Interface)] BatchTimeAlias pSDisp, [In, MarshalAs(UnmanagedType.Interface)] BatchTimeAlias pEDisp);
+        /// <summary>
+        /// The tags the trend plots.
+        /// </summary>
+        [DispId(1)]
+        Tags Tags { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
     }
 }

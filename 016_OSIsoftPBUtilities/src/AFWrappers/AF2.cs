@@ -103,7 +103,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
 
             // A path that is not found leaves mAttribute null, so the next line throws.
             mAttribute = AFAttribute.FindAttribute(sText.Substring(nStartPos, nPathLen), null);
-            PISDK.PIPoint pt = mAttribute.RawPIPoint as PISDK.PIPoint;/*AF point */
+            global::PISDK.PIPoint pt = mAttribute.RawPIPoint as global::PISDK.PIPoint;/*AF point */
 
             if (pt != null)
                 return pt.PathName;

@@ -16,6 +16,11 @@ namespace OSIsoft.PB.Utilities.AFWrappers
         protected AF.AFIdentity identity;
         protected AF.UI.AFMenu afmenu;
 
+        public WrappedAFGridViewBase(AF.AFIdentity ident)
+        {
+            identity = ident;
+        }
+
         //
         // Summary:
         //     Use this method to populate the control with a list of AF objects. Do not use

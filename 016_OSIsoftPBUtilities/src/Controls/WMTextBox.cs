@@ -67,7 +67,7 @@ namespace OSIsoft.PB.Utilities.Controls
                 waterMarkFont != null)
             {
                     // The watermark shows only for empty text and a non-empty WaterMark.
-                    TextRenderer.DrawText(Graphics.FromHwnd(this.Handle), WaterMark, waterMarkFont, this.ClientRectangle, SystemColors.GrayText, this.BackColor, TextFormatFlags.Default);
+                    TextRenderer.DrawText(System.Drawing.Graphics.FromHwnd(this.Handle), WaterMark, waterMarkFont, this.ClientRectangle, SystemColors.GrayText, this.BackColor, TextFormatFlags.Default);
             }
         }
 	}

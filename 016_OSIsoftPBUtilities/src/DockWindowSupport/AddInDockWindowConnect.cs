@@ -246,7 +246,7 @@ namespace OSIsoft.PB.Utilities.DockWindowSupport
 
                     if (menuButton != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(menuButton);
+                        Interop.ReleaseCOM(menuButton);
                         menuButton = null;
                     }
 
@@ -574,8 +574,8 @@ namespace OSIsoft.PB.Utilities.DockWindowSupport
                 views.Remove(ViewName);
                 PBObjLib.PBDockWindows dockWindowCollection = application.DockWindows;
                 dockWindowCollection.Remove(di.dockWindow.Title);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(views);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(dockWindowCollection);
+                Interop.ReleaseCOM(views);
+                Interop.ReleaseCOM(dockWindowCollection);
             }
             if (di.toolBarButton != null && application != null)
             {
@@ -604,7 +604,7 @@ namespace OSIsoft.PB.Utilities.DockWindowSupport
             }
             if (di.dockWindow != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(di.dockWindow);
+                Interop.ReleaseCOM(di.dockWindow);
                 di.dockWindow = null;
             }
             // Forces a collection so runtime callable wrappers still held are finalised and the
@@ -747,9 +747,7 @@ namespace OSIsoft.PB.Utilities.DockWindowSupport
                                 displayInfo.userControl.BindControl(this, application, displayInfo.dockWindow, null);
                             }
                         }
-                        // Throws when the view is null, because ReleaseComObject rejects null; the
-                        // catch below then shows the message.
-                        Marshal.ReleaseComObject(aChartControlView);
+                        Interop.ReleaseCOM(aChartControlView);
                     }
                     // Not reached after an exception, so a failed attempt can be retried on the
                     // next activation.

@@ -31,7 +31,12 @@ namespace OSIsoft.PB.Utilities.Exceptions
         /// This is an error message.
 
         /// 
-        Error = 3
+        Error = 3,
+        /// 
+        /// The same as Information.
+
+        /// 
+        Info = Information
     };
 
 	#endregion

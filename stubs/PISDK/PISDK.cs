@@ -1,3 +1,4 @@
+// Part of the PI data stand-in: the PI SDK interfaces first declared in 018_SvgConverter (moved here).
 namespace PISDK
 {
 
@@ -11,7 +12,6 @@ namespace PISDK
 	/// summaries. They are passed to PointAttributes.CommonAttribute as a fast alternative to
 	/// looking an attribute up by its name string.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeIdentifier("0ee075ce-8c31-11d1-bd73-0060b0290178", "PISDK.CommonAttributeConstants")]
 	public enum CommonAttributeConstants
 	{
 		/// <summary>
@@ -243,7 +243,6 @@ namespace PISDK
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("E56BEEA7-60FB-11D1-BD64-0060B0290178")]
 	[DefaultMember("Name")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface DigitalState
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -272,7 +271,6 @@ namespace PISDK
 	[System.Runtime.InteropServices.InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	[System.Runtime.InteropServices.Guid("D98D7924-FC97-4131-9853-9D112B6F9728")]
 	[DefaultMember("Restorer")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface IPIGlobalRestorer
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -291,7 +289,6 @@ namespace PISDK
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("72AE6733-602E-11D1-BD64-0060B0290178")]
 	[DefaultMember("Name")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface PIPoint
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -341,7 +338,6 @@ namespace PISDK
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("72AE6732-602E-11D1-BD64-0060B0290178")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface PIPoints : System.Collections.IEnumerable
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -361,7 +357,6 @@ namespace PISDK
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("72AE673D-602E-11D1-BD64-0060B0290178")]
 	[DefaultMember("Value")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface PointAttribute
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -382,7 +377,6 @@ namespace PISDK
 
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("72AE6738-602E-11D1-BD64-0060B0290178")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface PointAttributes : System.Collections.IEnumerable
 	{
 		/// <summary>
@@ -411,7 +405,6 @@ namespace PISDK
 	/// The values are not in ascending order and are not dense. Digital is 101 and Timestamp is
 	/// 104, so checks have to compare named constants, never ranges.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeIdentifier("0ee075ce-8c31-11d1-bd73-0060b0290178", "PISDK.PointTypeConstants")]
 	public enum PointTypeConstants
 	{
 		/// <summary>
@@ -463,7 +456,6 @@ namespace PISDK
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("3BCB2DC6-5F66-11D1-BD64-0060B0290178")]
 	[DefaultMember("Name")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface Server
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -501,6 +493,10 @@ namespace PISDK
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			get;
 		}
+		PITimeServer.PITimeZoneInfo PITimeZoneInfo
+		{
+			get;
+		}
 	}
 
 	/// <summary>
@@ -509,7 +505,6 @@ namespace PISDK
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("3BCB2DC3-5F66-11D1-BD64-0060B0290178")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface Servers : System.Collections.IEnumerable
 	{
 		[System.Runtime.InteropServices.DispId(0)]
@@ -541,7 +536,6 @@ namespace PISDK
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("E56BEEA6-60FB-11D1-BD64-0060B0290178")]
-	[System.Runtime.InteropServices.TypeIdentifier()]
 	public interface StateSet : System.Collections.IEnumerable
 	{
 		[System.Runtime.InteropServices.DispId(1)]

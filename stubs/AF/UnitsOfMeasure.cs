@@ -1,0 +1,60 @@
+// Part of the AF stand-in (stands in for the AF SDK, which no registry serves): units of measure and their conversion.
+namespace OSIsoft.AF.UnitsOfMeasure
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Xml.Linq;
+
+    /// <summary>UOMs found by abbreviation (exact case, as "mbar" and "Mbar" differ); unknown gives null.</summary>
+    public class UOMs : List<UOM>
+    {
+        public UOM this[string abbreviation] => Find(u => u.Abbreviation == abbreviation);
+    }
+
+    public class UOMDatabase
+    {
+        public UOMs UOMs { get; } = new UOMs();
+    }
+
+    public class UOMClass
+    {
+        internal UOMClass(XElement x, UOMs all)
+        {
+            foreach (XElement u in x.Elements("UOM"))
+            {
+                UOMs.Add(new UOM(u, this));
+                all.Add(UOMs[UOMs.Count - 1]);
+            }
+        }
+
+        public UOMs UOMs { get; } = new UOMs();
+    }
+
+    /// <summary>A unit whose value v is v * factor + offset in its class's canonical unit.</summary>
+    public class UOM
+    {
+        readonly double factor, offset;
+
+        internal UOM(XElement x, UOMClass uomClass)
+        {
+            Abbreviation = (string)x.Attribute("abbreviation");
+            factor = (double?)x.Attribute("factor") ?? 1;
+            offset = (double?)x.Attribute("offset") ?? 0;
+            Class = uomClass;
+        }
+
+        public string Abbreviation { get; }
+
+        public UOMClass Class { get; }
+
+        /// <summary>Converts a value in this unit to another unit of the same class.</summary>
+        public double Convert(double value, UOM toUOM)
+        {
+            if (toUOM.Class != Class)
+                throw new InvalidOperationException("Cannot convert from '" + Abbreviation + "' to '" + toUOM.Abbreviation + "'");
+            return (value * factor + offset - toUOM.offset) / toUOM.factor;
+        }
+
+        public override string ToString() => Abbreviation;
+    }
+}

@@ -1,0 +1,153 @@
+// Part of the PI data stand-in: the PI SDK's servers, points, attributes and state sets, read from pidata.xml.
+namespace PISDK
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.IO;
+    using System.Runtime.InteropServices;
+    using System.Xml.Linq;
+    using PITimeServer;
+
+    public interface PISDK
+    {
+        Servers Servers { get; }
+    }
+
+    public interface StateSets : IEnumerable
+    {
+        StateSet this[string key] { get; }
+    }
+
+    /// <summary>All instances share the servers read once from the file named by PISDK_DATA, else
+    /// pidata.xml next to this assembly (the file's top comment describes its format).</summary>
+    public class PISDKClass : PISDK
+    {
+        static ServersClass all;
+
+        public Servers Servers => all ?? (all = Load());
+
+        static ServersClass Load()
+        {
+            string file = Environment.GetEnvironmentVariable("PISDK_DATA")
+                ?? Path.Combine(Path.GetDirectoryName(typeof(PISDKClass).Assembly.Location), "pidata.xml");
+            ServersClass servers = new ServersClass();
+            double now = PITimeText.Now;
+            foreach (XElement s in XDocument.Load(file).Root.Elements("server"))
+            {
+                string zone = (string)s.Attribute("timezone");
+                ServerClass server = new ServerClass
+                {
+                    Name = (string)s.Attribute("name"),
+                    Connected = (string)s.Attribute("connected") != "false",
+                    PITimeZoneInfo = new PITimeZoneInfoClass { Zone = zone == null ? TimeZoneInfo.Local : TimeZoneInfo.FindSystemTimeZoneById(zone) },
+                };
+                foreach (XElement e in s.Elements("stateset"))
+                {
+                    StateSetClass set = new StateSetClass();
+                    foreach (XElement state in e.Elements("state"))
+                        set.States.Add(new DigitalStateClass { Name = state.Value, Code = set.States.Count });
+                    server.StateSets.Items[(string)e.Attribute("name")] = set;
+                }
+                foreach (XElement e in s.Elements("point"))
+                {
+                    PIPointClass point = new PIPointClass { Server = server };
+                    foreach (XAttribute a in e.Attributes())
+                        point.PointAttributes.Items[a.Name.LocalName] = new PointAttributeClass { Value = Typed(a.Name.LocalName.ToLowerInvariant(), a.Value) };
+                    foreach (XElement v in e.Elements("v"))
+                        point.Values.Add(new KeyValuePair<double, object>(PITimeText.Parse((string)v.Attribute("t"), now, server.PITimeZoneInfo),
+                            double.TryParse(v.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : (object)v.Value));
+                    point.Values.Sort((x, y) => x.Key.CompareTo(y.Key));
+                    server.PIPoints.Items[point.Name] = point;
+                }
+                servers.Items[server.Name] = server;
+                if (servers.DefaultServer == null)
+                    servers.DefaultServer = server;
+            }
+            return servers;
+        }
+
+        static object Typed(string name, string value)
+        {
+            if (name == "pointtype")
+                return (short)(PointTypeConstants)Enum.Parse(typeof(PointTypeConstants), "pttyp" + value, true);
+            if (name == "displaydigits")
+                return short.Parse(value, CultureInfo.InvariantCulture);
+            return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : (object)value;
+        }
+    }
+
+    /// <summary>Items by name, case-insensitive; an unknown name throws as the SDK does.</summary>
+    class Named<T> : IEnumerable
+    {
+        internal readonly Dictionary<string, T> Items = new Dictionary<string, T>(StringComparer.OrdinalIgnoreCase);
+
+        public T this[string key] => Items.TryGetValue(key, out T item) ? item : throw new COMException("'" + key + "' not found", unchecked((int)0x80040000));
+
+        public IEnumerator GetEnumerator() => Items.Values.GetEnumerator();
+    }
+
+    class ServersClass : Named<Server>, Servers
+    {
+        public Server DefaultServer { get; set; }
+    }
+
+    class ServerClass : Server, IClockSource
+    {
+        public string Name { get; set; }
+        public bool Connected { get; set; }
+        public PIPointsClass PIPoints { get; } = new PIPointsClass();
+        public StateSetsClass StateSets { get; } = new StateSetsClass();
+        public PITimeZoneInfo PITimeZoneInfo { get; set; }
+        public string Description => Name;
+        public PITimeZoneInfo TimeZoneInfo => PITimeZoneInfo;
+        public double UTCSeconds => PITimeText.Now;
+        PIPoints Server.PIPoints => PIPoints;
+        StateSets Server.StateSets => StateSets;
+    }
+
+    class PIPointsClass : Named<PIPoint>, PIPoints
+    {
+    }
+
+    class PIPointClass : PIPoint
+    {
+        internal ServerClass Server;
+        internal readonly List<KeyValuePair<double, object>> Values = new List<KeyValuePair<double, object>>();
+        public PointAttributesClass PointAttributes { get; } = new PointAttributesClass();
+        public string Name => (string)PointAttributes["tag"].Value;
+        public string PathName => @"\\" + Server.Name + @"\" + Name;
+        public PointTypeConstants PointType => (PointTypeConstants)(short)PointAttributes["pointtype"].Value;
+        PointAttributes PIPoint.PointAttributes => PointAttributes;
+    }
+
+    class PointAttributesClass : Named<PointAttribute>, PointAttributes
+    {
+        public PointAttribute CommonAttribute(CommonAttributeConstants attribute) => this[attribute.ToString().Substring("cmnatr".Length)];
+    }
+
+    class PointAttributeClass : PointAttribute
+    {
+        public object Value { get; set; }
+    }
+
+    class StateSetsClass : Named<StateSet>, StateSets
+    {
+    }
+
+    class StateSetClass : StateSet
+    {
+        internal readonly List<DigitalState> States = new List<DigitalState>();
+        public int Count => States.Count;
+        public DigitalState this[object key] => States.Find(s => key is string name ? string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase) : s.Code == Convert.ToInt32(key))
+            ?? throw new COMException("State '" + key + "' not found", unchecked((int)0x80040000));
+        public IEnumerator GetEnumerator() => States.GetEnumerator();
+    }
+
+    class DigitalStateClass : DigitalState
+    {
+        public string Name { get; set; }
+        public int Code { get; set; }
+    }
+}
