@@ -68,7 +68,7 @@ namespace OSIsoft.PB.ToolBars.Browser
                 // the add-in's settings file.
                 AppSettings settings = new AppSettings("OSIsoft.PB.ToolBars.Browser.dll");
                 FileInfo fi = new FileInfo(settings.FilePath);
-                return fi.DirectoryName + "\\OSIsoft.PB.ToolBars.Browser.Bookmarks.xml";
+                return Path.Combine(fi.DirectoryName, "OSIsoft.PB.ToolBars.Browser.Bookmarks.xml");
             }
         }
 

@@ -450,9 +450,7 @@ namespace OSIsoft.PB.ToolBars.Browser
         private static string CreateEmptyExportFile()
         {
             string fileName = null;
-            // The resource text is appended straight onto the folder path, so any separator must
-            // come from the resource value.
-            string tempFileName = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Properties.Resources.BookmarksDefaultExportFile;
+            string tempFileName = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Properties.Resources.BookmarksDefaultExportFile);
             string testFileName = tempFileName + Properties.Resources.BookmarksDefaultExportFileExtension;
 
             if (!System.IO.File.Exists(testFileName))

@@ -231,6 +231,92 @@ namespace OSIsoft.PB.ToolBars.Browser
             }
             return returnValue;
         }
+
+        /// <summary>
+        /// Creates the managers for the application and hooks its document events.
+        /// </summary>
+        private void InitializePBAppDependentData()
+        {
+            historyManager = new HistoryMgr(procBookApp, toolStripComboBoxAddress, toolStripButtonBack, toolStripSplitButtonNext);
+            bookmarkManager = new BookmarkMgr(procBookApp, toolStripButtonAddBookmark, toolStripComboBoxAddress);
+            if (!string.IsNullOrEmpty(bookmarkManager.ErrorLoading))
+            {
+                timerBookmarkLoadingDelayShow.Tick += new EventHandler(TimerBookmarkLoadingDelayShowHandler);
+                timerBookmarkLoadingDelayShow.Start();
+            }
+            procBookApp.OpenDisplay += new EApplication_OpenDisplayEventHandler(ProcBookApp_OpenDisplay);
+            procBookApp.NewDisplay += new EApplication_NewDisplayEventHandler(ProcBookApp_NewDisplay);
+            procBookApp.OpenProcbook += new EApplication_OpenProcbookEventHandler(ProcBookApp_OpenProcbook);
+            procBookApp.NewProcbook += new EApplication_NewProcbookEventHandler(ProcBookApp_NewProcbook);
+            procBookApp.DisplayActivate += new EApplication_DisplayActivateEventHandler(ProcBookApp_DisplayActivate);
+            procBookApp.DisplayDeactivate += new EApplication_DisplayDeactivateEventHandler(ProcBookApp_DisplayDeactivate);
+            procBookApp.ProcbookActivate += new EApplication_ProcbookActivateEventHandler(ProcBookApp_ProcbookActivate);
+            procBookApp.ProcbookDeactivate += new EApplication_ProcbookDeactivateEventHandler(ProcBookApp_ProcbookDeactivate);
+        }
+
+        /// <summary>
+        /// Unhooks the events, removes the organizer and saves and drops the managers; a second
+        /// call finds no managers and does nothing.
+        /// </summary>
+        private void CleanupPBAppDependentData()
+        {
+            timerBookmarkLoadingDelayShow.Stop();
+            timerBookmarkLoadingDelayShow.Tick -= new EventHandler(TimerBookmarkLoadingDelayShowHandler);
+            if (historyManager == null)
+            {
+                return;
+            }
+            procBookApp.OpenDisplay -= new EApplication_OpenDisplayEventHandler(ProcBookApp_OpenDisplay);
+            procBookApp.NewDisplay -= new EApplication_NewDisplayEventHandler(ProcBookApp_NewDisplay);
+            procBookApp.OpenProcbook -= new EApplication_OpenProcbookEventHandler(ProcBookApp_OpenProcbook);
+            procBookApp.NewProcbook -= new EApplication_NewProcbookEventHandler(ProcBookApp_NewProcbook);
+            procBookApp.DisplayActivate -= new EApplication_DisplayActivateEventHandler(ProcBookApp_DisplayActivate);
+            procBookApp.DisplayDeactivate -= new EApplication_DisplayDeactivateEventHandler(ProcBookApp_DisplayDeactivate);
+            procBookApp.ProcbookActivate -= new EApplication_ProcbookActivateEventHandler(ProcBookApp_ProcbookActivate);
+            procBookApp.ProcbookDeactivate -= new EApplication_ProcbookDeactivateEventHandler(ProcBookApp_ProcbookDeactivate);
+            if (organizerDockWindow != null)
+            {
+                organizerDockWindow.Show -= new EPBDockWindow_ShowEventHandler(DockWindow_Show);
+                procBookApp.DockWindows.Remove(organizerDockWindow.Title);
+                organizerDockWindow = null;
+            }
+            if (organizerControl != null)
+            {
+                organizerControl.Dispose();
+                organizerControl = null;
+            }
+            organizerCreated = false;
+            historyManager.Dispose();
+            historyManager = null;
+            bookmarkManager.Dispose();
+            bookmarkManager = null;
+        }
+
+        /// <summary>
+        /// Shows the organizer dock window, creating it on first use, on the History or the
+        /// Bookmarks tab.
+        /// </summary>
+        private void ShowOrganizer(bool history)
+        {
+            if (!organizerCreated)
+            {
+                organizerDockWindow = procBookApp.DockWindows.Add(pbDockWindowType.pbTypeSingleViewWindow, Resources.OrganizerTitle, pbDockPosition.pbDockLeft, false);
+                organizerDockWindow.Show += new EPBDockWindow_ShowEventHandler(DockWindow_Show);
+                PBControlView view = organizerDockWindow.Views.Add(pbViewType.pbControlViewType, Resources.OrganizerTitle) as PBControlView;
+                organizerControl = view.CreateControl("OSIsoft.PB.ToolBars.Browser.Organizer") as Organizer;
+                organizerControl.SetManagers(bookmarkManager, historyManager);
+                organizerCreated = true;
+            }
+            organizerDockWindow.Visible = true;
+            if (history)
+            {
+                organizerControl.SetFocusOnHistory();
+            }
+            else
+            {
+                organizerControl.SetFocusOnBookmarks();
+            }
+        }
         #endregion
 
         #region PB events handling Helpers methods
@@ -500,9 +586,9 @@ namespace OSIsoft.PB.ToolBars.Browser
         private void TimerBookmarkLoadingDelayShowHandler(object sender, EventArgs e)
         {
             timerBookmarkLoadingDelayShow.Stop();
-            // Shows the bookmark load error after a delay; this handler is not attached in the
-            // constructor.
-            SetAddressWarning(string.Format(Resources.LoadError, bookmarkManager.ErrorLoading));
+            // Shows the bookmark load error after a delay; InitializePBAppDependentData attaches
+            // this handler.
+            SetAddressWarning(string.Format(Resources.LoadError, BookmarkMgr.ConfigFileName, bookmarkManager.ErrorLoading));
         }
 
         private void TimerNextButtonDisableEventProcessor(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace OSIsoft.PB.ToolBars.Browser
         /// lookup does not walk the list.
         /// </summary>
         private Hashtable historyItemsDictionary;
-        private Application procBookApp;
+        private PBObjLib.Application procBookApp;
         /// <summary>
         /// Addresses loaded from the FILE1..FILE10 settings of the last session; they are never
         /// turned into browse items.
@@ -60,7 +60,7 @@ namespace OSIsoft.PB.ToolBars.Browser
         /// <param name="next">Next Button</param>
         [SuppressMessage("Microsoft.Usage", "CA1806:DoNotIgnoreMethodResults", Justification = "NEEDS REVISION")]
         [CLSCompliant(false)]
-        public HistoryMgr(Application procBookApp, ToolStripComboBox address, ToolStripItem previous, ToolStripItem next)
+        public HistoryMgr(PBObjLib.Application procBookApp, ToolStripComboBox address, ToolStripItem previous, ToolStripItem next)
         {
             if (procBookApp != null)
             {

@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Outlook
                 text.AppendLine("Status: " + how).AppendLine("To: " + To).AppendLine("CC: " + CC).AppendLine("Subject: " + Subject);
                 foreach (var file in files)
                 {
-                    string copy = name + "-" + file.Value;
+                    string copy = name + "-" + Path.GetFileName(file.Value);
                     File.Copy(file.Key, Path.Combine(Outbox, copy), true);
                     text.AppendLine("Attachment: " + copy);
                 }

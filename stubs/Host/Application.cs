@@ -1,0 +1,404 @@
+// Part of the host stand-in (stands in for the desktop host program): the application and its documents, displays and books read from XML files of its own.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using PBObjLib;
+using IOPath = System.IO.Path;
+
+namespace Host
+{
+	/// <summary>
+	/// The application. It works without a window (Form null): opening, activating and closing
+	/// documents and switching the mode raise the EApplication events all the same.
+	/// </summary>
+	public class Application : Obj
+	{
+		internal MainForm Form;
+		internal readonly List<Doc> Documents = new List<Doc>();
+		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu;
+		Doc active;
+		bool runMode = true;
+
+		public Application() : base(typeof(EApplication))
+		{
+			// As on Windows, the per-user INI files live under %APPDATA%, in a folder per UI language.
+			if (Environment.GetEnvironmentVariable("APPDATA") == null)
+				Environment.SetEnvironmentVariable("APPDATA", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
+			Directory.CreateDirectory(IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "PISYSTEM", "PI-PROCESSBOOK", OSIsoft.PB.Utilities.EnvNativeMethods.GetCurrUILanguage()));
+			Displays = new Displays(this);
+			ProcBooks = new ProcBooks(this);
+			DockWindows = new PBDockWindows(this);
+			CommandBars = new PBCommandBars(this);
+			PBCommandBarControls menu = CommandBars.ActiveMenuBar.Controls;
+			FileMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "File");
+			// The add-ins look the View menu up by the caption in the shared library's resources.
+			ViewMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, new ResourceManager("OSIsoft.PB.Utilities.Resources", typeof(OSIsoft.PB.Utilities.AppSettings).Assembly).GetString("IDS_PB_VIEW_MENU"));
+			ModeMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Mode");
+		}
+
+		public string Name => "PROCBOOK";
+
+		// The host version the add-ins were written for.
+		public string Version => "3.2.0";
+
+		/// <summary>True in run mode, false in design mode; a BeforeModeChange sink may cancel a switch.</summary>
+		public bool RunMode
+		{
+			get => runMode;
+			set
+			{
+				if (value == runMode || (bool)Raise("BeforeModeChange", false)[0])
+					return;
+				runMode = value;
+				Raise("AfterModeChange", value);
+			}
+		}
+
+		public Display ActiveDisplay => active as Display;
+
+		public ProcBook ActiveProcBook => active as ProcBook ?? (active as Display)?.Book;
+
+		public Displays Displays { get; }
+
+		public ProcBooks ProcBooks { get; }
+
+		public PBCommandBars CommandBars { get; }
+
+		public PBDockWindows DockWindows { get; }
+
+		/// <summary>Opens a display (.pdi, .svg), a book (.piw, book.piw!label) or, for any other file, starts it.</summary>
+		internal void OpenFile(string path)
+		{
+			string ext = IOPath.GetExtension(path).ToLowerInvariant();
+			if (ext.StartsWith(".piw"))
+				ProcBooks.Open(path, 0);
+			else if (ext == ".pdi" || ext == ".svg")
+				Displays.Open(path, true);
+			else
+				Process.Start(path);
+		}
+
+		internal void Opened(Doc doc, string eventName)
+		{
+			if (doc is Display display)
+			{
+				Displays.List.Add(display);
+				display.Book?.Displays.List.Add(display);
+			}
+			else
+				ProcBooks.List.Add((ProcBook)doc);
+			Documents.Add(doc);
+			Raise(eventName, doc);
+			Activate(doc);
+		}
+
+		internal void Activate(Doc doc)
+		{
+			if (doc == active || doc != null && !Documents.Contains(doc))
+				return;
+			Doc previous = active;
+			active = doc;
+			if (previous != null)
+				Raise(previous is Display ? "DisplayDeactivate" : "ProcbookDeactivate", previous);
+			if (doc != null)
+			{
+				Form?.ShowDoc(doc);
+				Raise(doc is Display ? "DisplayActivate" : "ProcbookActivate", doc);
+			}
+		}
+
+		internal void Close(Doc doc)
+		{
+			if (!Documents.Remove(doc))
+				return;
+			if (doc is Display display)
+			{
+				Displays.List.Remove(display);
+				display.Book?.Displays.List.Remove(display);
+			}
+			else
+			{
+				ProcBooks.List.Remove((ProcBook)doc);
+				foreach (Display d in ((ProcBook)doc).Displays.List.ToArray())
+					Close(d);
+			}
+			if (doc == active)
+				Activate(null);
+			if (doc is Display)
+				Raise("TerminateDisplay", doc);
+			Form?.CloseDoc(doc);
+			if (active == null && Documents.Count > 0)
+				Activate(Documents[Documents.Count - 1]);
+		}
+
+		internal static XElement Read(string file)
+		{
+			try
+			{
+				return XDocument.Load(file).Root;
+			}
+			catch (Exception e)
+			{
+				throw new COMException(file + ": " + e.Message);
+			}
+		}
+
+		/// <summary>The types of the loaded assemblies outside the framework.</summary>
+		internal static IEnumerable<Type> Types() => AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.GlobalAssemblyCache && !a.IsDynamic).SelectMany(a =>
+		{
+			try
+			{
+				return a.GetTypes();
+			}
+			catch (ReflectionTypeLoadException e)
+			{
+				return e.Types.Where(t => t != null).ToArray();
+			}
+		});
+
+		/// <summary>Creates the managed type whose [ProgId] (else full name) is progId, in any case.</summary>
+		internal static object Create(string progId)
+		{
+			Type type = Types().FirstOrDefault(t => !t.IsAbstract && string.Equals(t.GetCustomAttribute<ProgIdAttribute>()?.Value ?? t.FullName, progId, StringComparison.OrdinalIgnoreCase));
+			return type != null ? Activator.CreateInstance(type) : throw new COMException("Host stand-in: no class for " + progId);
+		}
+
+		/// <summary>Creates the control by ProgId and sites it in parent, filling it.</summary>
+		internal static Control Site(Control parent, string progId, bool fitParent = false)
+		{
+			var control = (Control)Create(progId);
+			// An ActiveX slot takes the size the control was designed with.
+			if (fitParent)
+				parent.Size = control.Size;
+			control.Dock = DockStyle.Fill;
+			parent.Controls.Add(control);
+			control.BringToFront();
+			return control;
+		}
+	}
+
+	/// <summary>An open display or book.</summary>
+	public abstract class Doc : Obj
+	{
+		internal readonly Application App;
+		internal readonly string Caption;
+
+		protected Doc(Application app, string path, string caption, Type events) : base(events)
+		{
+			App = app;
+			Path = path;
+			Caption = caption;
+		}
+
+		internal override string Key => Path;
+
+		public string Path { get; }
+	}
+
+	/// <summary>
+	/// A display: &lt;display name= start= end= width= height=&gt;&lt;symbol .../&gt;...&lt;/display&gt;.
+	/// One opened from a book entry has the path book.piw!label.
+	/// </summary>
+	public class Display : Doc
+	{
+		internal readonly ProcBook Book;
+		internal readonly int Width, Height;
+
+		internal Display(Application app, string path, ProcBook book, XElement x) : base(app, path, (string)x.Attribute("name") ?? IOPath.GetFileName(path), typeof(EDisplay))
+		{
+			Book = book;
+			StartTime = (string)x.Attribute("start") ?? "*-8h";
+			EndTime = (string)x.Attribute("end") ?? "*";
+			Width = (int?)x.Attribute("width") ?? 400;
+			Height = (int?)x.Attribute("height") ?? 300;
+			Symbols.List.AddRange(x.Elements("symbol").Select(s => new Symbol(s)));
+		}
+
+		public bool IsPDI => Book == null && !Path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
+
+		public string StartTime { get; }
+
+		public string EndTime { get; }
+
+		public Symbols Symbols { get; } = new Symbols();
+
+		public Application Application => App;
+
+		public void Activate() => App.Activate(this);
+
+		public void Close(object save) => App.Close(this);
+	}
+
+	public class Displays : Items<Display>
+	{
+		readonly Application app;
+
+		internal Displays(Application app)
+		{
+			this.app = app;
+		}
+
+		public Display Open(string fileName, object flags) => Load(fileName, IOPath.GetFullPath(fileName), null);
+
+		public Display Add(object title = null)
+		{
+			var display = new Display(app, "", null, new XElement("display", new XAttribute("name", title as string ?? "Display " + (app.Displays.Count + 1))));
+			app.Opened(display, "NewDisplay");
+			return display;
+		}
+
+		internal Display Load(string file, string path, ProcBook book)
+		{
+			var display = new Display(app, path, book, Application.Read(file));
+			app.Opened(display, "OpenDisplay");
+			return display;
+		}
+	}
+
+	/// <summary>A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.</summary>
+	public class Symbol : Obj
+	{
+		internal readonly string Kind;
+		internal readonly string[] Tags;
+
+		internal Symbol(XElement x)
+		{
+			Kind = (string)x.Attribute("type");
+			Type = (int)(pbSYMBOLTYPE)Enum.Parse(typeof(pbSYMBOLTYPE), "pbSymbol" + Kind, true);
+			Name = (string)x.Attribute("name") ?? "";
+			Left = (int?)x.Attribute("left") ?? 0;
+			Top = (int?)x.Attribute("top") ?? 0;
+			Width = (int?)x.Attribute("width") ?? 100;
+			Height = (int?)x.Attribute("height") ?? 20;
+			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
+		internal override string Key => Name;
+
+		public string Name { get; }
+
+		public int Type { get; }
+
+		public int Left { get; }
+
+		public int Top { get; }
+
+		public int Width { get; }
+
+		public int Height { get; }
+	}
+
+	public class Symbols : Items<Symbol>
+	{
+	}
+
+	/// <summary>A book: &lt;book&gt;&lt;entry label= type="display|command" action=/&gt;...&lt;/book&gt;.</summary>
+	public class ProcBook : Doc
+	{
+		internal ProcBook(Application app, string path, XElement x) : base(app, path, (string)x.Attribute("name") ?? IOPath.GetFileName(path), null)
+		{
+			Displays = new Displays(app);
+			Entries.List.AddRange(x.Elements("entry").Select(e => new Entry(this, e)));
+		}
+
+		public Displays Displays { get; }
+
+		public Entries Entries { get; } = new Entries();
+
+		public bool Activate()
+		{
+			App.Activate(this);
+			return true;
+		}
+
+		public bool Close(object save, object fileName)
+		{
+			App.Close(this);
+			return true;
+		}
+	}
+
+	public class ProcBooks : Items<ProcBook>
+	{
+		readonly Application app;
+
+		internal ProcBooks(Application app)
+		{
+			this.app = app;
+		}
+
+		/// <summary>Opens a book; for book.piw!label it then runs the entry with that label.</summary>
+		public object Open(string fileName, object flags)
+		{
+			int bang = fileName.LastIndexOf('!');
+			if (bang > 0 && !File.Exists(fileName))
+			{
+				var opened = (ProcBook)Open(fileName.Substring(0, bang), flags);
+				opened.Entries.Item(fileName.Substring(bang + 1))?.Execute(true);
+				return opened;
+			}
+			var book = new ProcBook(app, IOPath.GetFullPath(fileName), Application.Read(fileName));
+			app.Opened(book, "OpenProcbook");
+			return book;
+		}
+
+		public object Add(object title = null)
+		{
+			var book = new ProcBook(app, "", new XElement("book", new XAttribute("name", title as string ?? "Book " + (Count + 1))));
+			app.Opened(book, "NewProcbook");
+			return book;
+		}
+	}
+
+	/// <summary>A book entry: a display (Type 1) or a command (Type 2); a relative action that names a file next to the book is made full.</summary>
+	public class Entry : Obj
+	{
+		readonly ProcBook book;
+
+		internal Entry(ProcBook book, XElement x)
+		{
+			this.book = book;
+			Label = (string)x.Attribute("label") ?? "";
+			Type = (string)x.Attribute("type") == "command" ? 2 : 1;
+			Action = (string)x.Attribute("action") ?? "";
+			string full = book.Path == "" ? Action : IOPath.Combine(IOPath.GetDirectoryName(book.Path), Action);
+			if (File.Exists(full))
+				Action = full;
+		}
+
+		internal override string Key => Label;
+
+		public string Label { get; }
+
+		public int Type { get; }
+
+		public string Action { get; }
+
+		/// <summary>A display entry opens (or activates) its display inside the book; a command entry opens or starts its action.</summary>
+		public bool Execute(object isNew)
+		{
+			if (Type == 2)
+			{
+				book.App.OpenFile(Action);
+				return true;
+			}
+			Display open = book.Displays.Item(book.Path + "!" + Label);
+			if (open != null)
+				open.Activate();
+			else
+				book.App.Displays.Load(Action, book.Path + "!" + Label, book);
+			return true;
+		}
+	}
+
+	public class Entries : Items<Entry>
+	{
+	}
+}

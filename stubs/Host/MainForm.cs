@@ -1,0 +1,241 @@
+// Part of the host stand-in (stands in for the desktop host program): its window (menu, command bars, dock panes, a child window per open display or book) and Main.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Extensibility;
+using PBObjLib;
+
+// The tests drive the stand-in's classes directly too.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
+namespace Host
+{
+	class MainForm : Form
+	{
+		static readonly DockStyle[] docks = { DockStyle.Left, DockStyle.Top, DockStyle.Right, DockStyle.Bottom };
+		readonly ToolStripPanel[] panels = docks.Select(d => new ToolStripPanel { Dock = d }).ToArray();
+		readonly Application app;
+
+		internal MainForm(Application app)
+		{
+			this.app = app;
+			app.Form = this;
+			Text = "Host (stand-in for the desktop host program)";
+			IsMdiContainer = true;
+			Size = new Size(1000, 700);
+			// Docking goes from the last control added inwards: menu, bar panels, panes, then the MDI area.
+			Controls.AddRange(panels);
+			MainMenuStrip = app.CommandBars.ActiveMenuBar.Strip as MenuStrip;
+			Controls.Add(MainMenuStrip);
+			PBCommandBarControls file = app.FileMenu.Controls;
+			file.Add(pbControlType.pbControlButton, "Open...", OpenFile);
+			file.Add(pbControlType.pbControlButton, "New display", () => app.Displays.Add());
+			file.Add(pbControlType.pbControlButton, "New book", () => app.ProcBooks.Add());
+			file.Add(pbControlType.pbControlButton, "Close", () => ActiveMdiChild?.Close());
+			file.Add(pbControlType.pbControlButton, "Exit", Close);
+			var run = (ToolStripMenuItem)app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Run mode", () => app.RunMode = !app.RunMode).Tool;
+			((ToolStripMenuItem)app.ModeMenu.Tool).DropDownOpening += (s, e) => run.Checked = app.RunMode;
+			MdiChildActivate += (s, e) =>
+			{
+				if (ActiveMdiChild is DocForm child)
+					app.Activate(child.Doc);
+			};
+		}
+
+		/// <summary>The window that shows a bar or pane: its floating window, else itself.</summary>
+		internal static Control Frame(Control c) => c.Parent as FloatForm ?? c;
+
+		internal static void Detach(Control c)
+		{
+			var floating = c.Parent as FloatForm;
+			c.Parent?.Controls.Remove(c);
+			floating?.Dispose();
+		}
+
+		/// <summary>Puts a bar or pane at an edge (0 left, 1 top, 2 right, 3 bottom) or in a floating window (4).</summary>
+		internal void Place(Control c, int position, string title, bool visible)
+		{
+			if (position != 4 || !(c.Parent is FloatForm))
+			{
+				Detach(c);
+				if (position == 4)
+				{
+					var floating = new FloatForm { Text = title, ClientSize = c.Size, Owner = this };
+					c.Dock = DockStyle.Fill;
+					floating.Controls.Add(c);
+				}
+				else if (c is ToolStrip strip)
+					panels[position].Join(strip);
+				else
+				{
+					c.Dock = docks[position];
+					Controls.Add(c);
+					Controls.SetChildIndex(c, 1);
+				}
+			}
+			Frame(c).Visible = visible;
+		}
+
+		internal void ShowDoc(Doc doc)
+		{
+			DocForm child = MdiChildren.OfType<DocForm>().FirstOrDefault(f => f.Doc == doc && !f.Gone) ?? new DocForm(doc) { MdiParent = this };
+			child.Show();
+			child.Activate();
+		}
+
+		internal void CloseDoc(Doc doc) => MdiChildren.OfType<DocForm>().FirstOrDefault(f => f.Doc == doc && !f.Gone)?.Close();
+
+		void OpenFile()
+		{
+			using (var dialog = new OpenFileDialog { Filter = "Displays and books (*.pdi;*.svg;*.piw)|*.pdi;*.svg;*.piw|All files (*.*)|*.*" })
+			{
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				try
+				{
+					app.OpenFile(dialog.FileName);
+				}
+				catch (Exception e)
+				{
+					MessageBox.Show(this, e.Message, Text);
+				}
+			}
+		}
+
+		/// <summary>Host.exe [--progid ProgId]... [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+			var progIds = new List<string>();
+			var files = new List<string>();
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i] == "--progid" && i + 1 < args.Length)
+					progIds.Add(args[++i]);
+				else
+					files.Add(args[i]);
+			}
+			foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+			{
+				try
+				{
+					Assembly.LoadFrom(dll);
+				}
+				catch (BadImageFormatException)
+				{
+				}
+			}
+			if (progIds.Count == 0)
+				progIds.AddRange(Application.Types().Where(t => !t.IsAbstract && typeof(IDTExtensibility2).IsAssignableFrom(t)).Select(t => t.GetCustomAttribute<ProgIdAttribute>()?.Value).Where(id => id != null));
+			var app = new Application();
+			var form = new MainForm(app);
+			var addIns = new List<IDTExtensibility2>();
+			foreach (string progId in progIds)
+			{
+				try
+				{
+					var addIn = (IDTExtensibility2)Application.Create(progId);
+					Array custom = new object[0];
+					addIn.OnConnection(Proxy.Wrap(app), ext_ConnectMode.ext_cm_Startup, null, ref custom);
+					addIns.Add(addIn);
+				}
+				catch (Exception e)
+				{
+					Console.Error.WriteLine("Host: add-in " + progId + ": " + e);
+				}
+			}
+			form.Shown += (s, e) =>
+			{
+				foreach (string file in files)
+				{
+					try
+					{
+						app.OpenFile(file);
+					}
+					catch (Exception x)
+					{
+						Console.Error.WriteLine("Host: " + x.Message);
+					}
+				}
+			};
+			form.FormClosed += (s, e) =>
+			{
+				foreach (IDTExtensibility2 addIn in addIns)
+				{
+					try
+					{
+						Array custom = new object[0];
+						addIn.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
+					}
+					catch (Exception x)
+					{
+						Console.Error.WriteLine("Host: add-in " + addIn + ": " + x);
+					}
+				}
+			};
+			System.Windows.Forms.Application.Run(form);
+		}
+	}
+
+	class FloatForm : Form
+	{
+		internal FloatForm()
+		{
+			FormBorderStyle = FormBorderStyle.SizableToolWindow;
+			ControlBox = false;
+			ShowInTaskbar = false;
+			StartPosition = FormStartPosition.Manual;
+		}
+	}
+
+	/// <summary>The child window of a display (its symbols as boxes: a value symbol shows its tag) or of a book (its entries; double-click runs one).</summary>
+	class DocForm : Form
+	{
+		internal readonly Doc Doc;
+		internal bool Gone;
+
+		internal DocForm(Doc doc)
+		{
+			Doc = doc;
+			Text = doc.Caption;
+			FormClosed += (s, e) =>
+			{
+				Gone = true;
+				doc.App.Close(doc);
+			};
+			if (doc is ProcBook book)
+			{
+				var list = new ListBox { Dock = DockStyle.Fill };
+				list.Items.AddRange(book.Entries.List.Select(x => (object)x.Label).ToArray());
+				list.DoubleClick += (s, e) =>
+				{
+					if (list.SelectedIndex >= 0)
+						book.Entries.List[list.SelectedIndex].Execute(true);
+				};
+				Controls.Add(list);
+				ClientSize = new Size(240, 300);
+				return;
+			}
+			var display = (Display)doc;
+			DoubleBuffered = true;
+			BackColor = Color.White;
+			ClientSize = new Size(display.Width, display.Height);
+			Paint += (s, e) =>
+			{
+				foreach (Symbol symbol in display.Symbols.List)
+				{
+					var box = new Rectangle(symbol.Left, display.Height - symbol.Top, symbol.Width, symbol.Height);
+					string tags = string.Join(", ", symbol.Tags);
+					string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
+					e.Graphics.DrawRectangle(Pens.SteelBlue, box);
+					TextRenderer.DrawText(e.Graphics, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				}
+			};
+		}
+	}
+}
