@@ -66,6 +66,9 @@ namespace Host
 				if (position == 4)
 				{
 					var floating = new FloatForm { Text = title, ClientSize = c.Size, Owner = this };
+					// A floating bar's window takes the size the bar needs as controls join it.
+					if (c is ToolStrip)
+						c.Layout += (s, e) => floating.ClientSize = c.PreferredSize;
 					c.Dock = DockStyle.Fill;
 					floating.Controls.Add(c);
 				}
@@ -151,6 +154,9 @@ namespace Host
 			}
 			form.Shown += (s, e) =>
 			{
+				// Floating bars and panes placed before the main window showed stay above it.
+				foreach (Form floating in form.OwnedForms)
+					floating.BringToFront();
 				foreach (string file in files)
 				{
 					try

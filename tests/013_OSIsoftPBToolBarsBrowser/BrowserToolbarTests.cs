@@ -28,9 +28,14 @@ namespace Tests.Browser
             a = Write("a.pdi", "<display name=\"A\"/>");
             b = Write("b.pdi", "<display name=\"B\"/>");
             book = Write("book.piw", "<book name=\"Book\"><entry label=\"A\" type=\"display\" action=\"a.pdi\"/></book>");
+            Forget();
+            Start();
+        }
+
+        static void Forget()
+        {
             File.Delete(new AppSettings("OSIsoft.PB.ToolBars.Browser.dll").FilePath);
             File.Delete(BookmarkMgr.ConfigFileName);
-            Start();
         }
 
         string Write(string name, string xml)
@@ -59,6 +64,7 @@ namespace Tests.Browser
 
         public void Dispose()
         {
+            Forget();
             Directory.Delete(dir, true);
         }
 
