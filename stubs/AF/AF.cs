@@ -184,11 +184,3 @@ namespace OSIsoft.AF
         }
     }
 }
-
-namespace OSIsoft.AF.Time
-{
-    // The namespace the 016 and 009 AF code imports; nothing in it is called yet.
-    static class Namespace
-    {
-    }
-}

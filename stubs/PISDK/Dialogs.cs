@@ -11,11 +11,3 @@ namespace PISDKDlg
         }
     }
 }
-
-namespace PISDKCommonDlg
-{
-    // The namespace the 016 AF wrappers import; nothing in it is called yet.
-    static class Namespace
-    {
-    }
-}

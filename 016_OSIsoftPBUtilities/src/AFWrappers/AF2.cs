@@ -1,12 +1,10 @@
 namespace OSIsoft.PB.Utilities.AFWrappers
 {
     using PISDK;
-    using PISDKCommonDlg;
     using System;
     using OSIsoft.AF;
     using OSIsoft.AF.PI;
     using OSIsoft.AF.Asset;
-    using OSIsoft.AF.Time;
     using OSIsoft.AF.Data;
     using OSIsoft.AF.Search;
     using OSIsoft.AF.UnitsOfMeasure;

@@ -7,7 +7,6 @@ namespace OSIsoft.PB.Utilities.AFWrappers
     using OSIsoft.AF.Asset;
     using PISDK;
     using OSIsoft.AF.UI;
-    using PISDKCommonDlg;
     using System.Collections.Generic;
     using System.Windows.Forms;
 

@@ -6,7 +6,6 @@ namespace OSIsoft.PB.Utilities.AFWrappers
     using PISDK;
     using OSIsoft.AF.Asset;
     using OSIsoft.AF.UI;
-    using PISDKCommonDlg;
     using System.Collections.Generic;
 
     public class WrappedAFListView : AFListView

@@ -2,7 +2,6 @@ namespace OSIsoft.PB.Utilities.AFWrappers
 {
     using PISDK;
     using OSIsoft.AF.UI;
-    using PISDKCommonDlg;
 
     /// <summary>
     /// <para>The AFTreeView class is the OSIsoft.AF.UI class that represents a set of AF objects.

@@ -8,7 +8,6 @@ namespace OSIsoft.PB.Utilities.AFWrappers
     using OSIsoft.AF.UI;
     using OSIsoft.AF.UI.PropertyPage;
 
-    using PISDKCommonDlg;
 
     public class WrappedAFViewControl : AFViewControl, IDisposable 
     {
