@@ -139,6 +139,10 @@ namespace OSIsoft.AF
         internal override IEnumerable<AFObject> Children => Databases;
 
         public void Connect(bool prompt, IWin32Window owner) => ConnectionInfo.IsConnected = true;
+
+        public void Connect() => ConnectionInfo.IsConnected = true;
+
+        public void Disconnect() => ConnectionInfo.IsConnected = false;
     }
 
     /// <summary>The first database is the default.</summary>

@@ -89,7 +89,10 @@ namespace OSIsoft.AF.Asset
             ConfigString = (string)x.Attribute("config") ?? "";
             if (ConfigString != "")
                 DataReference = new AFDataReference(ConfigString, PISystem.UOMDatabase.UOMs);
+            value = (string)x.Attribute("value");
         }
+
+        readonly string value;
 
         public string ConfigString { get; }
 
@@ -111,6 +114,18 @@ namespace OSIsoft.AF.Asset
         public object RawPIPoint => DataReference?.PointPath == null ? null : PI.PIPoints.Find(DataReference.PointPath);
 
         public static AFAttribute FindAttribute(string path, object relativeTo) => FindObject(path, relativeTo as AFObject) as AFAttribute;
+
+        /// <summary>The attribute's static value from the data file (value=).</summary>
+        public AFValue GetValue() => new AFValue(value);
+    }
+
+    public class AFValue
+    {
+        internal AFValue(object value) => Value = value;
+
+        public object Value { get; }
+
+        public override string ToString() => Value?.ToString() ?? "";
     }
 }
 

@@ -41,9 +41,16 @@ namespace Host
 			// The add-ins look the View menu up by the caption in the shared library's resources.
 			ViewMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, new ResourceManager("OSIsoft.PB.Utilities.Resources", typeof(OSIsoft.PB.Utilities.AppSettings).Assembly).GetString("IDS_PB_VIEW_MENU"));
 			ModeMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Mode");
+			CommandBars.Add("Standard", pbBarPosition.pbBarTop);
 		}
 
+		// The property Application (the application itself): C# lets no class have a member of its
+		// own name, so its getter is written as the method the proxy calls for it.
+		public Application get_Application() => this;
+
 		public string Name => "PROCBOOK";
+
+		public pbTimeFormat TimeFormat => pbTimeFormat.pbPITimeFormat;
 
 		// The host version the add-ins were written for.
 		public string Version => "3.2.0";
@@ -218,7 +225,7 @@ namespace Host
 			EndTime = (string)x.Attribute("end") ?? "*";
 			Width = (int?)x.Attribute("width") ?? 400;
 			Height = (int?)x.Attribute("height") ?? 300;
-			Symbols.List.AddRange(x.Elements("symbol").Select(s => new Symbol(s)));
+			Symbols.List.AddRange(x.Elements("symbol").Select(Symbol.Create));
 		}
 
 		public bool IsPDI => Book == null && !Path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
@@ -228,6 +235,8 @@ namespace Host
 		public string EndTime { get; }
 
 		public Symbols Symbols { get; } = new Symbols();
+
+		public SelectedSymbols SelectedSymbols { get; } = new SelectedSymbols();
 
 		public Application Application => App;
 
@@ -262,11 +271,31 @@ namespace Host
 		}
 	}
 
-	/// <summary>A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.</summary>
+	/// <summary>
+	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.
+	/// A tag starting "AF2." is a dataset tag, any other a PI tag; a tag resolves to itself.
+	/// </summary>
 	public class Symbol : Obj
 	{
 		internal readonly string Kind;
 		internal readonly string[] Tags;
+
+		/// <summary>The symbol of the kind its type names: value, bar, trend, xyplot, sqc and composite have classes of their own.</summary>
+		internal static Symbol Create(XElement x)
+		{
+			switch (((string)x.Attribute("type") ?? "").ToLowerInvariant())
+			{
+				case "value": return new Value(x);
+				case "bar": return new Bar(x);
+				case "trend": return new Trend(x);
+				case "xyplot": return new XYPlot(x);
+				case "sqc": return new SQCSymbol(x);
+				case "composite": return new Composite(x);
+				default: return new Symbol(x);
+			}
+		}
+
+		internal static pbTagInfoType InfoType(string tag) => tag.StartsWith("AF2.") ? pbTagInfoType.pbDataSet : pbTagInfoType.pbPITag;
 
 		internal Symbol(XElement x)
 		{
@@ -293,10 +322,145 @@ namespace Host
 		public int Width { get; }
 
 		public int Height { get; }
+
+		public bool IsMultiState => false;
+
+		/// <summary>The tag that TagInfoType tells of: the first.</summary>
+		internal virtual string CurrentTag => Tags.FirstOrDefault() ?? "";
+
+		public string GetTagName(int index) => index >= 1 && index <= Tags.Length ? Tags[index - 1] : "";
+
+		public string GetResolvedTagName(int index) => GetTagName(index);
+
+		public pbTagInfoType TagInfoType => InfoType(CurrentTag);
+
+		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
 	}
 
 	public class Symbols : Items<Symbol>
 	{
+	}
+
+	public class SelectedSymbols : Items<Symbol>
+	{
+	}
+
+	public class Value : Symbol
+	{
+		internal Value(XElement x) : base(x)
+		{
+		}
+	}
+
+	public class Bar : Symbol
+	{
+		internal Bar(XElement x) : base(x)
+		{
+		}
+	}
+
+	/// <summary>A trend: a trace per tag; TagInfoType tells of the current trace.</summary>
+	public class Trend : Symbol
+	{
+		internal Trend(XElement x) : base(x)
+		{
+		}
+
+		public int TraceCount => Tags.Length;
+
+		public short CurrentTrace { get; set; } = 1;
+
+		internal override string CurrentTag => GetTagName(CurrentTrace);
+	}
+
+	/// <summary>A group: &lt;symbol type="composite"&gt; holding &lt;symbol&gt;s.</summary>
+	public class Composite : Symbol
+	{
+		internal Composite(XElement x) : base(x)
+		{
+			GroupedSymbols.List.AddRange(x.Elements("symbol").Select(Create));
+		}
+
+		public GroupedSymbols GroupedSymbols { get; } = new GroupedSymbols();
+	}
+
+	public class GroupedSymbols : Items<Symbol>
+	{
+	}
+
+	/// <summary>An XY plot: its definition holds a tag each.</summary>
+	public class XYPlot : Symbol
+	{
+		internal XYPlot(XElement x) : base(x)
+		{
+		}
+
+		public XYDefinition GetDefinition() => new XYDefinition(Tags);
+	}
+
+	public class XYDefinition : Obj
+	{
+		internal XYDefinition(string[] tags)
+		{
+			Tags.List.AddRange(tags.Select(t => new XYTag(t)));
+		}
+
+		public XYTags Tags { get; } = new XYTags();
+	}
+
+	public class XYTags : Items<XYTag>
+	{
+	}
+
+	public class XYTag : Obj
+	{
+		internal XYTag(string tag)
+		{
+			TagName = tag;
+		}
+
+		public string TagName { get; }
+
+		public string ResolvedTagName => TagName;
+
+		public pbTagInfoType TagInfoType => Symbol.InfoType(TagName);
+
+		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
+	}
+
+	/// <summary>An SQC chart: its first tag is the chart and the source tag; its limits are inactive.</summary>
+	public class SQCSymbol : Symbol
+	{
+		internal SQCSymbol(XElement x) : base(x)
+		{
+		}
+
+		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag);
+	}
+
+	public class SQCSymbolDefinition : Obj
+	{
+		internal SQCSymbolDefinition(string tag)
+		{
+			ChartTag = tag;
+		}
+
+		public string ChartTag { get; }
+
+		public string SourceTag => ChartTag;
+
+		public string ResolvedChartTag => ChartTag;
+
+		public pbTagInfoType ChartTagInfoType => Symbol.InfoType(ChartTag);
+
+		public pbTagInfoType ResolvedChartTagInfoType => ChartTagInfoType;
+
+		/// <summary>The status -10101010 marks a limit inactive.</summary>
+		public void GetLimit(global::SQCSymbol.LimitEnum limit, out int status, out object value)
+		{
+			status = -10101010;
+			value = null;
+		}
 	}
 
 	/// <summary>A book: &lt;book&gt;&lt;entry label= type="display|command" action=/&gt;...&lt;/book&gt;.</summary>

@@ -44,7 +44,7 @@ namespace Host
 			this.name = name;
 			Strip = strip;
 			strip.Text = name;
-			Controls = new PBCommandBarControls(strip.Items, strip is MenuStrip);
+			Controls = new PBCommandBarControls(app, strip.Items, strip is MenuStrip);
 		}
 
 		internal override string Key => name;
@@ -82,11 +82,13 @@ namespace Host
 	/// <summary>The controls of a bar or a popup: buttons, popups and ActiveX slots (other types are made buttons).</summary>
 	public class PBCommandBarControls : Items<PBCommandBarControl>
 	{
+		internal readonly Application App;
 		readonly ToolStripItemCollection items;
 		readonly bool menu;
 
-		internal PBCommandBarControls(ToolStripItemCollection items, bool menu)
+		internal PBCommandBarControls(Application app, ToolStripItemCollection items, bool menu)
 		{
+			App = app;
 			this.items = items;
 			this.menu = menu;
 		}
@@ -143,6 +145,7 @@ namespace Host
 	{
 		internal PBCommandBarButton(PBCommandBarControls owner, ToolStripItem tool, Action action) : base(owner, tool, typeof(ECommandBarButtonEvents))
 		{
+			Application = owner.App;
 			tool.Click += (s, e) =>
 			{
 				if (!(bool)Raise("Click", this, false)[1])
@@ -151,13 +154,19 @@ namespace Host
 		}
 
 		public bool Visible { get => Tool.Available; set => Tool.Available = value; }
+
+		public Application Application { get; }
+
+		public bool Enabled { get => Tool.Enabled; set => Tool.Enabled = value; }
+
+		public string ToolTipText { get => Tool.ToolTipText; set => Tool.ToolTipText = value; }
 	}
 
 	public class PBCommandBarPopup : PBCommandBarControl
 	{
 		internal PBCommandBarPopup(PBCommandBarControls owner, ToolStripDropDownItem tool) : base(owner, tool)
 		{
-			Controls = new PBCommandBarControls(tool.DropDownItems, true);
+			Controls = new PBCommandBarControls(owner.App, tool.DropDownItems, true);
 		}
 
 		public PBCommandBarControls Controls { get; }

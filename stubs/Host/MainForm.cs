@@ -32,6 +32,7 @@ namespace Host
 			Controls.AddRange(panels);
 			MainMenuStrip = app.CommandBars.ActiveMenuBar.Strip as MenuStrip;
 			Controls.Add(MainMenuStrip);
+			app.CommandBars.Item("Standard").Position = pbBarPosition.pbBarTop;
 			PBCommandBarControls file = app.FileMenu.Controls;
 			file.Add(pbControlType.pbControlButton, "Open...", OpenFile);
 			file.Add(pbControlType.pbControlButton, "New display", () => app.Displays.Add());
@@ -199,7 +200,10 @@ namespace Host
 		}
 	}
 
-	/// <summary>The child window of a display (its symbols as boxes: a value symbol shows its tag) or of a book (its entries; double-click runs one).</summary>
+	/// <summary>
+	/// The child window of a display (its symbols as boxes: a value symbol shows its tag; a click selects a symbol,
+	/// Ctrl+click adds one, the selected ones have a thick frame) or of a book (its entries; double-click runs one).
+	/// </summary>
 	class DocForm : Form
 	{
 		internal readonly Doc Doc;
@@ -231,17 +235,37 @@ namespace Host
 			DoubleBuffered = true;
 			BackColor = Color.White;
 			ClientSize = new Size(display.Width, display.Height);
-			Paint += (s, e) =>
+			Paint += (s, e) => Draw(e.Graphics, display, display.Symbols.List);
+			MouseClick += (s, e) =>
 			{
-				foreach (Symbol symbol in display.Symbols.List)
-				{
-					var box = new Rectangle(symbol.Left, display.Height - symbol.Top, symbol.Width, symbol.Height);
-					string tags = string.Join(", ", symbol.Tags);
-					string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
-					e.Graphics.DrawRectangle(Pens.SteelBlue, box);
-					TextRenderer.DrawText(e.Graphics, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-				}
+				Symbol hit = display.Symbols.List.LastOrDefault(x => Box(display, x).Contains(e.Location));
+				if ((ModifierKeys & Keys.Control) == 0)
+					display.SelectedSymbols.List.Clear();
+				if (hit != null && !display.SelectedSymbols.List.Contains(hit))
+					display.SelectedSymbols.List.Add(hit);
+				display.Raise("SelectionChange");
+				Invalidate();
 			};
+		}
+
+		static Rectangle Box(Display display, Symbol symbol) => new Rectangle(symbol.Left, display.Height - symbol.Top, symbol.Width, symbol.Height);
+
+		void Draw(Graphics g, Display display, IEnumerable<Symbol> symbols)
+		{
+			foreach (Symbol symbol in symbols)
+			{
+				Rectangle box = Box(display, symbol);
+				using (var frame = new Pen(Color.SteelBlue, display.SelectedSymbols.List.Contains(symbol) ? 3 : 1))
+					g.DrawRectangle(frame, box);
+				if (symbol is Composite group)
+				{
+					Draw(g, display, group.GroupedSymbols.List);
+					continue;
+				}
+				string tags = string.Join(", ", symbol.Tags);
+				string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
+				TextRenderer.DrawText(g, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			}
 		}
 	}
 }

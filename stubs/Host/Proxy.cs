@@ -1,5 +1,6 @@
 // Part of the host stand-in (stands in for the desktop host program): the proxy that hands its objects to the add-ins, and their event sources.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,8 +14,8 @@ using System.Runtime.Remoting.Proxies;
 namespace Host
 {
 	/// <summary>
-	/// Shows a stand-in object as the PBObjLib interfaces named as its class and base classes
-	/// (class Display as PBObjLib.Display, ...) and forwards each call to the target's public member of the same name
+	/// Shows a stand-in object as the PBObjLib, PBSymLib, XYPlot and SQCSymbol interfaces named as its class and base classes
+	/// (class Display as PBObjLib.Display, Value as PBSymLib.Value, ...) and forwards each call to the target's public member of the same name
 	/// and argument count. One proxy per target, so the add-ins see the same object every time.
 	/// </summary>
 	public class Proxy : RealProxy, IRemotingTypeInfo
@@ -24,12 +25,15 @@ namespace Host
 		readonly Type[] coclasses;
 		readonly Dictionary<Type, object> providers = new Dictionary<Type, object>();
 
+		// A type of each library whose interfaces the stand-in classes are shown as.
+		static readonly Type[] libraries = { typeof(PBObjLib.Application), typeof(PBSymLib.Value), typeof(global::XYPlot.XYTag), typeof(global::SQCSymbol.SQCSymbolDefinition) };
+
 		Proxy(object target) : base(typeof(MarshalByRefObject))
 		{
 			this.target = target;
 			var types = new List<Type>();
 			for (Type t = target.GetType(); t != null; t = t.BaseType)
-				types.Add(typeof(PBObjLib.Application).Assembly.GetType("PBObjLib." + t.Name));
+				types.AddRange(libraries.Select(l => l.Assembly.GetType(l.Namespace + "." + t.Name)));
 			coclasses = types.Where(t => t != null).ToArray();
 		}
 
@@ -152,6 +156,9 @@ namespace Host
 		internal readonly List<T> List = new List<T>();
 
 		public int Count => List.Count;
+
+		/// <summary>The items as the add-ins see them.</summary>
+		public IEnumerator GetEnumerator() => List.Select(Proxy.Wrap).GetEnumerator();
 
 		public T Item(object selector)
 		{

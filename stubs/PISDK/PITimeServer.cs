@@ -31,6 +31,8 @@ namespace PITimeServer
         PITime ReferenceTime { get; set; }
         string InputString { get; set; }
         double UTCSeconds { get; }
+        string OutputString { get; }
+        bool LocaleIndependent { get; set; }
         PITimeZoneInfo TimeZoneInfo { get; set; }
         void SetClockSource(IClockSource source);
     }

@@ -9,6 +9,7 @@ namespace OSIsoft.PB.PIVisionLink
     using SQCSymbol;    
     using OSIsoft.PB.Utilities.Controls;
     using OSIsoft.PB.Utilities.Events;  
+    using ConnectionPoint = OSIsoft.PB.Utilities.Events.ConnectionPoint;
 
     /* This Connect class is used by the PI Vision Link add-in.
      * It activates only on PROCBOOK.

@@ -40,7 +40,7 @@ namespace OSIsoft.PB.PIVisionLink
 
                 // if we have a group of symbols, recursively 
                 // call into the function to get the tags.
-                if (curSym.Type == pbSymbolTypes.pbComposite)
+                if (curSym.Type == (int)pbSYMBOLTYPE.pbSymbolComposite)
                 {
                     Composite group = curSym as Composite;
                     if (group != null)
@@ -166,7 +166,7 @@ namespace OSIsoft.PB.PIVisionLink
                 PITimeServer.DynamicTime dt = new PITimeServer.DynamicTimeClass();
                 // The output format follows the application's 24-hour setting so the computed
                 // start matches how the host writes times.
-                dt.LocaleIndependent = (app.TimeFormat == pbTimeFormat.pbTimeFormat24);
+                dt.LocaleIndependent = (app.TimeFormat == pbTimeFormat.pbPITimeFormat);
                 // With the display end as reference, a default such as "*-8h" resolves to eight
                 // hours before that end rather than before now.
                 dt.ReferenceTime = referenceTime as PITimeServer.PITime;

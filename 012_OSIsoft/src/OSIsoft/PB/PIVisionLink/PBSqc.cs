@@ -7,9 +7,9 @@ namespace OSIsoft.PB.PIVisionLink
     // Represents a PI SQC symbol
     public class PBSqc : PBSymbol
     {
-        SQCSymbol.SQCSymbol sqcSymbol;
+        global::SQCSymbol.SQCSymbol sqcSymbol;
 
-        public PBSqc(SQCSymbol.SQCSymbol sqcSymbol) : base(null)
+        public PBSqc(global::SQCSymbol.SQCSymbol sqcSymbol) : base(null)
         {
             this.sqcSymbol = sqcSymbol;
         }

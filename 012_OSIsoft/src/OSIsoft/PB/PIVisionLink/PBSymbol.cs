@@ -84,7 +84,7 @@ namespace OSIsoft.PB.PIVisionLink
             {
                 // A fully resolved point is rebuilt as server-qualified, double slash, server,
                 // slash, tag; any other form passes the bare tag name.
-                tagname = new PBTag(((PBObjLib.IDualMultiState)multistate).TagInfoType == PBObjLib.pbTagInfoType.pbPointInfoTypeFullyResolved ? $"{Properties.Resources.STR_DOUBLE_SLASH}{((PBObjLib.IDualMultiState)multistate).GetPtServerName()}{Properties.Resources.STR_SLASH}{((PBObjLib.IDualMultiState)multistate).GetPtTagName()}" : ((PBObjLib.IDualMultiState)multistate).GetPtTagName(), ((PBObjLib.IDualMultiState)multistate).TagInfoType, ((PBObjLib.IDualMultiState)multistate).GetResolvedTagName(), ((PBObjLib.IDualMultiState)multistate).ResolvedTagInfoType).GetPIorAFTagName();
+                tagname = new PBTag(((PBObjLib.IDualMultiState)multistate).TagInfoType == PBObjLib.pbTagInfoType.pbPITag ? $"{Properties.Resources.STR_DOUBLE_SLASH}{((PBObjLib.IDualMultiState)multistate).GetPtServerName()}{Properties.Resources.STR_SLASH}{((PBObjLib.IDualMultiState)multistate).GetPtTagName()}" : ((PBObjLib.IDualMultiState)multistate).GetPtTagName(), ((PBObjLib.IDualMultiState)multistate).TagInfoType, ((PBObjLib.IDualMultiState)multistate).GetResolvedTagName(), ((PBObjLib.IDualMultiState)multistate).ResolvedTagInfoType).GetPIorAFTagName();
             }
             return tagname;
         }

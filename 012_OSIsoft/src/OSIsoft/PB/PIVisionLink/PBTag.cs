@@ -2,6 +2,7 @@ namespace OSIsoft.PB.PIVisionLink
 {
     using System;
     using PBSymLib;
+    using PBObjLib;
 
     public class PBTag
     {
@@ -30,14 +31,14 @@ namespace OSIsoft.PB.PIVisionLink
             {
                 tag = TagName;
             }
-            else if (TagType == pbTagInfoType.pbAFTag)
+            else if (TagType == pbTagInfoType.pbDataSet)
             {
                 if (IsAFTag(TagName))
                 {
                     tag = StripAFPrefixAndUOM(TagName);
                 }
             }
-            else if (TagType == pbTagInfoType.pbSpecialTag && ResolvedTagType == pbTagInfoType.pbPITag)
+            else if (TagType == pbTagInfoType.pbContext && ResolvedTagType == pbTagInfoType.pbPITag)
             {
                 tag = ResolvedTagName;
             }

@@ -14,13 +14,13 @@ namespace OSIsoft.PB.PIVisionLink
         /// <summary>
         /// The PB XYPlot gadget.
         /// </summary>
-        private XYPlot.XYPlot xyPlot;
+        private global::XYPlot.XYPlot xyPlot;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PBXYPlot"/> class.
         /// </summary>
         /// <param name="xyPlot">The XY Plot.</param>
-        public PBXYPlot(XYPlot.XYPlot xyPlot)
+        public PBXYPlot(global::XYPlot.XYPlot xyPlot)
             : base(null)
         {
             this.xyPlot = xyPlot;
@@ -57,7 +57,7 @@ namespace OSIsoft.PB.PIVisionLink
                     // Each tag is released after its name is yielded, so this runs only when the
                     // caller asks for the next item; a stopped enumeration leaves the last tag
                     // unreleased.
-                    Marshal.ReleaseComObject(xyTag);
+                    Interop.ReleaseCOM(xyTag);
                 }
             }
         }

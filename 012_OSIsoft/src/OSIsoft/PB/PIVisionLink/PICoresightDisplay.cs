@@ -17,7 +17,7 @@ namespace OSIsoft.PB.PIVisionLink
         /// </summary>
         private readonly int maxUrlLength = 2000;
 
-        public void LinkToPICoresight(Display display, Application app, PICoresightConfig piCoresightConfig)
+        public void LinkToPICoresight(Display display, PBObjLib.Application app, PICoresightConfig piCoresightConfig)
         {
             StringBuilder urlBuilder = new StringBuilder(maxUrlLength)
                 .Append(piCoresightConfig.CoresightUrl)
