@@ -16,7 +16,8 @@ dotnet build All.slnx -c Release -nologo -v q
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 export MONO_IOMAP=all
 rm -f tests/results.xml
-timeout 1200 xvfb-run -a mono "$runner" tests/bin/Release/Tests.dll -noshadow -noappdomain -xml tests/results.xml || true
+# One test at a time: WinForms under Mono lays out text through a library that is not thread-safe.
+timeout 1200 xvfb-run -a mono "$runner" tests/bin/Release/Tests.dll -noshadow -noappdomain -parallel none -xml tests/results.xml || true
 python3 - <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
