@@ -3,7 +3,6 @@ using OSIsoft.PB.ToolTipStatistics;
 
 using PISDK;
 using PISDKCommon;
-using XYPlotServerFree;
 
 namespace OSIsoft.PB.ToolTipStatistics
 {

@@ -250,6 +250,14 @@ namespace OSIsoft.PB.ToolTipStatistics
         {
         }
 
+        void EApplication.OpenDisplay(Display aDisplay)
+        {
+        }
+
+        void EApplication.TerminateDisplay(Display aDisplay)
+        {
+        }
+
         void EApplication.NewProcbook(ProcBook aNewProcbook)
         {
         }

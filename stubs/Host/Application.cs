@@ -243,6 +243,9 @@ namespace Host
 		public void Activate() => App.Activate(this);
 
 		public void Close(object save) => App.Close(this);
+
+		/// <summary>The tooltip of a symbol: the host's own text (its tags) as the ToolTipText sinks leave it.</summary>
+		internal string ToolTipText(Symbol symbol) => (string)Raise("ToolTipText", string.Join(", ", symbol.Tags), symbol)[0];
 	}
 
 	public class Displays : Items<Display>

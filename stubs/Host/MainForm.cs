@@ -202,7 +202,7 @@ namespace Host
 
 	/// <summary>
 	/// The child window of a display (its symbols as boxes: a value symbol shows its tag; a click selects a symbol,
-	/// Ctrl+click adds one, the selected ones have a thick frame) or of a book (its entries; double-click runs one).
+	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip) or of a book (its entries; double-click runs one).
 	/// </summary>
 	class DocForm : Form
 	{
@@ -245,6 +245,21 @@ namespace Host
 					display.SelectedSymbols.List.Add(hit);
 				display.Raise("SelectionChange");
 				Invalidate();
+			};
+			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
+			var tip = new ToolTip();
+			Symbol hovered = null;
+			MouseMove += (s, e) =>
+			{
+				Symbol at = display.Symbols.List.LastOrDefault(y => Box(display, y).Contains(e.Location));
+				if (at == hovered)
+					return;
+				hovered = at;
+				string text = at != null && doc.App.RunMode ? display.ToolTipText(at) : "";
+				if (text == "")
+					tip.Hide(this);
+				else
+					tip.Show(text, this, e.X + 12, e.Y + 18);
 			};
 		}
 

@@ -322,6 +322,13 @@ namespace PISDK
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 			get;
 		}
+		/// <summary>
+		/// The point's archive: summaries of its archived values.
+		/// </summary>
+		PIData Data
+		{
+			get;
+		}
 		[System.Runtime.InteropServices.DispId(8)]
 		PointAttributes PointAttributes
 		{

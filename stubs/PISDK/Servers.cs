@@ -119,6 +119,7 @@ namespace PISDK
         public string Name => (string)PointAttributes["tag"].Value;
         public string PathName => @"\\" + Server.Name + @"\" + Name;
         public PointTypeConstants PointType => (PointTypeConstants)(short)PointAttributes["pointtype"].Value;
+        public PIData Data => new PIDataClass(this);
         PointAttributes PIPoint.PointAttributes => PointAttributes;
     }
 
