@@ -3,6 +3,8 @@ using OSIsoft.AF;
 
 namespace OSIsoft.PB.FoundationAFControls
 {
+	public delegate void AFCtlEventHandler(object sender, AFCtlEventArgs e);
+
 	public class AFCtlEventArgs : System.EventArgs
 	{
 		/// <summary>

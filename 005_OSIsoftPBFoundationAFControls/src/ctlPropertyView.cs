@@ -54,6 +54,16 @@ namespace OSIsoft.PB.FoundationAFControls
 			}
 		}
 
+		public event AFCtlEventHandler ItemDoubleClick;
+
+		protected virtual void OnItemDoubleClick(AFCtlEventArgs e)
+		{
+			if (ItemDoubleClick != null)
+			{
+				ItemDoubleClick(this, e);
+			}
+		}
+
 		public void SetViewFocus()
 		{
 		}

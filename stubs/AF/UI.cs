@@ -7,14 +7,64 @@ namespace OSIsoft.AF.UI
     using System.ComponentModel;
     using System.Linq;
     using System.Windows.Forms;
+    using Microsoft.Win32;
     using OSIsoft.AF.Asset;
     using OSIsoft.AF.Search;
     using OSIsoft.AF.UI.PropertyPage;
 
-    /// <summary>A tree of systems, databases and elements.</summary>
+    /// <summary>A tree of systems, databases and elements. Its context menu is an AFMenu whose Refresh reads the
+    /// selected node's object again from the data file.</summary>
     public class AFTreeView : TreeView
     {
+        object root;
+
+        public AFTreeView()
+        {
+            AFMenu menu = new AFMenu();
+            menu.Items.Add(new ToolStripMenuItem("Refresh") { MergeIndex = (int)AFMenu.MenuCommand.Refresh });
+            menu.Execute = command =>
+            {
+                if (command == AFMenu.MenuCommand.Refresh && SelectedNode is AFTreeNode node && node.AFObject != null)
+                {
+                    (node.AFObject as AFElement)?.Refresh();
+                    (node.AFObject as AFDatabase)?.Refresh();
+                    node.Nodes.Clear();
+                    foreach (AFObject child in node.AFObject.Children)
+                        node.Nodes.Add(Node(child));
+                }
+            };
+            ContextMenuStrip = menu;
+        }
+
         public object AFSelection => SelectedNode?.Tag;
+
+        public bool ReadOnly { get; set; }
+
+        /// <summary>The object or list the tree shows at its top.</summary>
+        public object AFRoot
+        {
+            get => root;
+            set => SetAFRoot(value, null, null);
+        }
+
+        /// <summary>A list's objects, else the object, as the top nodes; null empties the tree.</summary>
+        public void SetAFRoot(object afobject, object afcontext, string path)
+        {
+            root = afobject;
+            Nodes.Clear();
+            foreach (AFObject o in (afobject as IList ?? new[] { afobject }).OfType<AFObject>())
+                Nodes.Add(Node(o));
+        }
+
+        /// <summary>Adds a node titled with the search result's text, holding its results, below the parent or at the top.</summary>
+        public TreeNode Create(TreeNode parent, AFSearchResult searchResult)
+        {
+            AFTreeNode node = new AFTreeNode(searchResult.Text, searchResult);
+            foreach (AFObject o in searchResult.SearchResults.OfType<AFObject>())
+                node.Nodes.Add(Node(o));
+            (parent?.Nodes ?? Nodes).Add(node);
+            return node;
+        }
 
         /// <summary>Selects the object, else the one the path names (relative to the context, or absolute); an
         /// attribute selects its element. An object the tree holds nowhere brings its system's tree in first.</summary>
@@ -43,11 +93,31 @@ namespace OSIsoft.AF.UI
 
         static TreeNode Node(AFObject o)
         {
-            TreeNode node = new TreeNode(o.Name) { Tag = o };
+            TreeNode node = new AFTreeNode(o.Name, o);
             foreach (AFObject child in o.Children)
                 node.Nodes.Add(Node(child));
             return node;
         }
+    }
+
+    /// <summary>A node of an AFTreeView: an AF object, or a search result.</summary>
+    public class AFTreeNode : TreeNode
+    {
+        internal AFTreeNode(string text, object tag) : base(text) => Tag = tag;
+
+        public AFObject AFObject => Tag as AFObject;
+    }
+
+    /// <summary>Elements found in a database, shown in a tree under the result's text.</summary>
+    public class AFSearchResult
+    {
+        public AFSearchResult(AFDatabase database) => Database = database;
+
+        public AFDatabase Database { get; }
+
+        public string Text { get; set; }
+
+        public IAFList SearchResults { get; set; }
     }
 
     /// <summary>A list of AF objects by name.</summary>
@@ -114,7 +184,7 @@ namespace OSIsoft.AF.UI
                 if (!e.Cancel)
                     OnMenuOpening(sender, e);
             };
-            menu.ItemClicked += (sender, e) => OnMenuItemClicked(sender, new MenuItemClickedEventArgs(e.ClickedItem));
+            menu.MenuItemClicked += (sender, e) => OnMenuItemClicked(sender, e);
             ContextMenuStrip = menu;
         }
 
@@ -143,6 +213,12 @@ namespace OSIsoft.AF.UI
         {
             Rows.Clear();
             base.Fill();
+            OnCollectionRedrawnEvent(EventArgs.Empty);
+        }
+
+        /// <summary>Called after each fill of the grid, its rows in place.</summary>
+        protected virtual void OnCollectionRedrawnEvent(EventArgs e)
+        {
         }
 
         internal override void AddItem(ListViewItem item)
@@ -190,17 +266,63 @@ namespace OSIsoft.AF.UI
 
         public bool Hidden { get; internal set; }
 
+        public bool ReadOnly { get; set; }
+
         public object Tag { get; set; }
     }
+
+    /// <summary>Holds a grid page's grid; SetAFGridViewBase swaps another one in.</summary>
+    public class AFGridView : UserControl
+    {
+        public AFGridView() => SetAFGridViewBase(new AFGridViewBase());
+
+        internal AFGridViewBase Grid { get; private set; }
+
+        internal event ItemDoubleClickEventHandler ItemDoubleClick;
+
+        public void SetAFGridViewBase(AFGridViewBase grid)
+        {
+            if (Grid != null)
+            {
+                Controls.Remove(Grid);
+                Grid.Dispose();
+            }
+            Grid = grid;
+            grid.Dock = DockStyle.Fill;
+            grid.MouseDoubleClick += (sender, e) => ItemDoubleClick?.Invoke(this, new SelectionChangeEventArgs(grid.AFSelection));
+            Controls.Add(grid);
+        }
+    }
+
+    public class SelectionChangeEventArgs : EventArgs
+    {
+        public SelectionChangeEventArgs(object selectedObject) => SelectedObject = selectedObject;
+
+        public object SelectedObject { get; }
+    }
+
+    public delegate void ItemDoubleClickEventHandler(object sender, SelectionChangeEventArgs e);
+
+    public delegate void SelectionCommittedEventHandler(object sender, SelectionChangeEventArgs e);
 
     public class AFHitTestInfo
     {
         public AFGridViewRow Row { get; internal set; }
     }
 
-    /// <summary>A context menu that carries what its commands act on.</summary>
+    /// <summary>A context menu that carries what its commands act on. An item's MergeIndex is its command; a click
+    /// goes to MenuItemClicked, and the menu carries out its own command unless a handler marks it Handled.</summary>
     public class AFMenu : ContextMenuStrip
     {
+        public enum MenuCommand
+        {
+            Refresh = 1
+        }
+
+        internal Action<MenuCommand> Execute;
+
+        public event MenuItemClickedEventHandler MenuItemClicked;
+
         public object AFObject { get; set; }
 
         public object AFContext { get; set; }
@@ -210,17 +332,136 @@ namespace OSIsoft.AF.UI
         public string AFPath { get; set; }
 
         public bool ReadOnly { get; set; }
+
+        /// <summary>Moves the item, or puts it, before the item of the command; at the end when there is none.</summary>
+        public static void InsertTheMenuItemBefore(ToolStripItemCollection items, ToolStripItem item, MenuCommand command)
+        {
+            ToolStripItem before = items.Cast<ToolStripItem>().FirstOrDefault(i => i.MergeIndex == (int)command);
+            if (before == item)
+                return;
+            items.Remove(item);
+            items.Insert(before == null ? items.Count : items.IndexOf(before), item);
+        }
+
+        /// <summary>Puts a separator after the item, unless one is there.</summary>
+        public static void InsertTheSeparatorAfter(ToolStripItemCollection items, ToolStripItem item)
+        {
+            int i = items.IndexOf(item) + 1;
+            if (i > 0 && !(i < items.Count && items[i] is ToolStripSeparator))
+                items.Insert(i, new ToolStripSeparator());
+        }
+
+        protected override void OnItemClicked(ToolStripItemClickedEventArgs e)
+        {
+            base.OnItemClicked(e);
+            MenuItemClickedEventArgs args = new MenuItemClickedEventArgs(e.ClickedItem);
+            MenuItemClicked?.Invoke(this, args);
+            if (!args.Handled)
+                Execute?.Invoke((MenuCommand)e.ClickedItem.MergeIndex);
+        }
     }
+
+    public delegate void MenuItemClickedEventHandler(object sender, MenuItemClickedEventArgs e);
 
     public class MenuItemClickedEventArgs : EventArgs
     {
         public MenuItemClickedEventArgs(ToolStripItem clickedItem) => ClickedItem = clickedItem;
 
         public ToolStripItem ClickedItem { get; }
+
+        public bool Handled { get; set; }
     }
 
+    /// <summary>How a search box's text is matched: bit 1 looks for the text anywhere in a name, bit 2 ignores case.</summary>
+    [Flags]
+    public enum AFUITextSearchOption
+    {
+        Exact = 0,
+        Contains = 1,
+        IgnoreCase = 2
+    }
+
+    /// <summary>A search box: Enter raises SearchChanged, emptying it SearchCleared. Its context menu sets the text
+    /// search option and, when added, whether children are searched too.</summary>
     public class AFSimpleSearchInputCtrl : TextBox
     {
+        public delegate void SearchChangedEventHandler(object sender, EventArgs e);
+
+        public delegate void SearchClearedEventHandler(object sender, EventArgs e);
+
+        public delegate void AFTextSearchOptionChangedEventHandler(object sender, EventArgs e);
+
+        public delegate void IncludeChildrenChangedEventHandler(object sender, EventArgs e);
+
+        readonly ToolStripMenuItem contains = new ToolStripMenuItem("Contains") { CheckOnClick = true, Checked = true };
+        readonly ToolStripMenuItem ignoreCase = new ToolStripMenuItem("Ignore case") { CheckOnClick = true, Checked = true };
+        readonly ToolStripMenuItem includeChildren = new ToolStripMenuItem("Include children") { CheckOnClick = true };
+
+        public AFSimpleSearchInputCtrl()
+        {
+            ContextMenu = null; // Mono's own edit menu would stand in front of the strip
+            ContextMenuStrip = new ContextMenuStrip();
+            ContextMenuStrip.Items.AddRange(new ToolStripItem[] { contains, ignoreCase });
+            contains.CheckedChanged += (sender, e) => AFTextSearchOptionChanged?.Invoke(this, e);
+            ignoreCase.CheckedChanged += (sender, e) => AFTextSearchOptionChanged?.Invoke(this, e);
+            includeChildren.CheckedChanged += (sender, e) => IncludeChildrenChangedEvent?.Invoke(this, e);
+        }
+
+        public event SearchChangedEventHandler SearchChanged;
+
+        public event SearchClearedEventHandler SearchCleared;
+
+        public event AFTextSearchOptionChangedEventHandler AFTextSearchOptionChanged;
+
+        public event IncludeChildrenChangedEventHandler IncludeChildrenChangedEvent;
+
+        public AFUITextSearchOption AFUITextSearchOption
+        {
+            get => (contains.Checked ? AFUITextSearchOption.Contains : 0) | (ignoreCase.Checked ? AFUITextSearchOption.IgnoreCase : 0);
+            set
+            {
+                contains.Checked = (value & AFUITextSearchOption.Contains) != 0;
+                ignoreCase.Checked = (value & AFUITextSearchOption.IgnoreCase) != 0;
+            }
+        }
+
+        public bool IncludeChildrenChecked
+        {
+            get => includeChildren.Checked;
+            set => includeChildren.Checked = value;
+        }
+
+        public bool AddIncludeChildrenToMenu
+        {
+            get => ContextMenuStrip.Items.Contains(includeChildren);
+            set
+            {
+                if (value)
+                    ContextMenuStrip.Items.Add(includeChildren);
+                else
+                    ContextMenuStrip.Items.Remove(includeChildren);
+            }
+        }
+
+        public bool Opened { get; set; }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                SearchChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Text.Length == 0)
+                SearchCleared?.Invoke(this, e);
+        }
+
         public void UpdateTextAndMakeVisible(string text, bool focus)
         {
             Text = text;
@@ -237,9 +478,24 @@ namespace OSIsoft.AF.UI
         object context, filter;
         string path;
 
-        public AFViewControl() => Controls.Add(page);
+        public AFViewControl()
+        {
+            Controls.Add(page);
+            page.View.ItemDoubleClick += (sender, e) => ItemDoubleClick?.Invoke(this, e);
+        }
+
+        /// <summary>A double-click on a row, with the row's object.</summary>
+        public event ItemDoubleClickEventHandler ItemDoubleClick;
 
         public object AFObject { get; private set; }
+
+        /// <summary>The stand-in shows no path label above the grid.</summary>
+        public bool DisplayPathLabel { get; set; }
+
+        public long HelpContext { get; set; }
+
+        /// <summary>Passed on to the grid when it is filled.</summary>
+        public bool ReadOnly { get; set; }
 
         public object AFSelection
         {
@@ -259,7 +515,11 @@ namespace OSIsoft.AF.UI
             DoUpdateLoad();
         }
 
-        public void DoUpdateLoad() => page.Grid.SetAFCollection(AFObject as IList ?? (AFObject as AFElement)?.Attributes, context, path, filter);
+        public void DoUpdateLoad()
+        {
+            page.Grid.ReadOnly = ReadOnly;
+            page.Grid.SetAFCollection(AFObject as IList ?? (AFObject as AFElement)?.Attributes, context, path, filter);
+        }
 
         protected override void OnLoad(EventArgs e)
         {
@@ -269,7 +529,135 @@ namespace OSIsoft.AF.UI
         }
     }
 
-    /// <summary>Finds a database's elements by name mask, root element, category and template.</summary>
+    /// <summary>Picks a system and one of its databases from the data file; a pick by the user raises SelectionCommitted
+    /// with the database. A system picked gets its default database.</summary>
+    public class AFDatabasePicker : UserControl
+    {
+        readonly ComboBox systems = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 100 };
+        readonly ComboBox databases = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 104 };
+
+        public AFDatabasePicker()
+        {
+            Height = systems.Height;
+            databases.Width = Width - databases.Left;
+            databases.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            systems.Items.AddRange(AFObject.Systems.ToArray());
+            systems.SelectedIndexChanged += (sender, e) =>
+            {
+                databases.Items.Clear();
+                databases.Items.AddRange(PISystem.Databases.ToArray());
+                databases.SelectedItem = PISystem.Databases.DefaultDatabase;
+            };
+            systems.SelectionChangeCommitted += (sender, e) => SelectionCommitted?.Invoke(this, new SelectionChangeEventArgs(AFDatabase));
+            databases.SelectionChangeCommitted += (sender, e) => SelectionCommitted?.Invoke(this, new SelectionChangeEventArgs(AFDatabase));
+            Controls.Add(databases);
+            Controls.Add(systems);
+        }
+
+        public event SelectionCommittedEventHandler SelectionCommitted;
+
+        public PISystem PISystem
+        {
+            get => systems.SelectedItem as PISystem;
+            set => systems.SelectedItem = value;
+        }
+
+        /// <summary>Setting a database selects its system too.</summary>
+        public AFDatabase AFDatabase
+        {
+            get => databases.SelectedItem as AFDatabase;
+            set
+            {
+                PISystem = value?.PISystem;
+                databases.SelectedItem = value;
+            }
+        }
+
+        public bool EnablePISystem
+        {
+            get => systems.Enabled;
+            set => systems.Enabled = value;
+        }
+
+        /// <summary>The stand-in's picker has no navigation buttons; these settings are kept only.</summary>
+        public bool EnableNavigation { get; set; }
+
+        public bool ShowBegin { get; set; }
+
+        public bool ShowDelete { get; set; }
+
+        public bool ShowEnd { get; set; }
+
+        public bool ShowFind { get; set; }
+
+        public bool ShowNavigation { get; set; }
+
+        public bool ShowNew { get; set; }
+
+        public bool ShowNext { get; set; }
+
+        public bool ShowPrevious { get; set; }
+    }
+
+    /// <summary>A search box's settings, as a search by name takes them.</summary>
+    public class SearchOptions
+    {
+        readonly AFUITextSearchOption textSearchOption;
+
+        public SearchOptions(AFSearchField searchField, AFUITextSearchOption textSearchOption, bool includeChildren, int maxCount)
+        {
+            AFSearchField = searchField;
+            this.textSearchOption = textSearchOption;
+            IncludeChildren = includeChildren;
+            MaxCount = maxCount;
+        }
+
+        public AFSearchField AFSearchField { get; }
+
+        public bool IncludeChildren { get; }
+
+        public int MaxCount { get; }
+
+        /// <summary>The name mask for the typed text: "*text*" when the option is Contains, else the text as typed.</summary>
+        public string ApplySearchOption(string text) => (textSearchOption & AFUITextSearchOption.Contains) != 0 ? "*" + text + "*" : text;
+    }
+
+    public static class UserSettings
+    {
+        /// <summary>The most objects a search returns.</summary>
+        public static int MaximumQueryCount { get; set; } = 1000;
+    }
+
+    public static class AFHelper
+    {
+        /// <summary>The database of a database, an element, a list's first object or a search result; else null.</summary>
+        public static AFDatabase GetDatabase(object afobject)
+        {
+            switch (afobject)
+            {
+                case AFDatabase database:
+                    return database;
+                case AFElement element:
+                    return element.Database;
+                case AFSearchResult result:
+                    return result.Database;
+                case IList list:
+                    return list.Count > 0 ? GetDatabase(list[0]) : null;
+                default:
+                    return null;
+            }
+        }
+    }
+
+    public static class DrawingHelper
+    {
+        /// <summary>Shows the exception's message, after the message when one is given.</summary>
+        public static void DisplayErrorMessage(Control owner, string caption, string message, Exception ex) =>
+            MessageBox.Show(owner, string.IsNullOrEmpty(message) ? ex.Message : message + Environment.NewLine + ex.Message, caption ?? owner?.Text ?? "");
+    }
+
+    /// <summary>Finds a database's elements by name mask, root element, category and template. Closed with OK, it
+    /// returns the whole result, or only the selected elements when ReturnEntireQuery is false.</summary>
     public class ElementSearchDialog : Form
     {
         readonly TextBox name = new TextBox { Dock = DockStyle.Top, Text = "*" };
@@ -281,6 +669,14 @@ namespace OSIsoft.AF.UI
             Button search = new Button { Dock = DockStyle.Top, Text = "Search" };
             Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
             search.Click += (sender, e) => Search(Database);
+            ok.Click += (sender, e) =>
+            {
+                if (!ReturnEntireQuery)
+                {
+                    Elements = new AFNamedCollectionList<AFElement>();
+                    Elements.AddRange(results.SelectedItems.Cast<AFElement>());
+                }
+            };
             Controls.AddRange(new Control[] { results, search, name, ok });
             AcceptButton = ok;
         }
@@ -310,6 +706,36 @@ namespace OSIsoft.AF.UI
 
         public int MaximumQueryCount { get; set; } = 1000;
 
+        public bool MultiSelect
+        {
+            get => results.SelectionMode == SelectionMode.MultiExtended;
+            set => results.SelectionMode = value ? SelectionMode.MultiExtended : SelectionMode.One;
+        }
+
+        /// <summary>The stand-in's dialog shows no system or database picker: it searches the Database set.</summary>
+        public bool EnableDatabase { get; set; }
+
+        public bool EnablePISystem { get; set; }
+
+        public bool ReturnEntireQuery { get; set; } = true;
+
+        /// <summary>The key below the user's Software key where the last criteria are kept.</summary>
+        public string RegistryLocation { get; set; }
+
+        /// <summary>Takes the criteria kept under RegistryLocation, if any.</summary>
+        public void CollectSearchCriteria()
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\" + RegistryLocation))
+                ElementName = key?.GetValue("ElementName") as string ?? ElementName;
+        }
+
+        /// <summary>Keeps the criteria under RegistryLocation.</summary>
+        public void SaveSearchCriteria()
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + RegistryLocation))
+                key.SetValue("ElementName", ElementName);
+        }
+
         public void Search(AFDatabase database)
         {
             Database = database;
@@ -329,7 +755,9 @@ namespace OSIsoft.AF.UI.PropertyPage
     /// <summary>A search box over a grid; typing hides the rows whose name does not contain the text.</summary>
     public class AFGridPage : UserControl
     {
-        internal readonly AFGridViewBase Grid = new AFGridViewBase { Dock = DockStyle.Fill };
+        internal readonly AFGridView View = new AFGridView { Dock = DockStyle.Fill };
+
+        internal AFGridViewBase Grid => View.Grid;
 
         public AFGridPage()
         {
@@ -339,7 +767,7 @@ namespace OSIsoft.AF.UI.PropertyPage
                 Grid.Filter = search.Text;
                 Grid.Fill();
             };
-            Controls.Add(Grid);
+            Controls.Add(View);
             Controls.Add(search);
         }
     }
