@@ -668,6 +668,7 @@ namespace OSIsoft.AF.UI
             Text = "Element Search";
             Button search = new Button { Dock = DockStyle.Top, Text = "Search" };
             Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
+            Button cancel = new Button { Dock = DockStyle.Bottom, Text = "Cancel", DialogResult = DialogResult.Cancel };
             search.Click += (sender, e) => Search(Database);
             ok.Click += (sender, e) =>
             {
@@ -677,8 +678,9 @@ namespace OSIsoft.AF.UI
                     Elements.AddRange(results.SelectedItems.Cast<AFElement>());
                 }
             };
-            Controls.AddRange(new Control[] { results, search, name, ok });
+            Controls.AddRange(new Control[] { results, search, name, ok, cancel });
             AcceptButton = ok;
+            CancelButton = cancel;
         }
 
         public PISystem PISystem { get; set; }
