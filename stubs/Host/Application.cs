@@ -25,6 +25,7 @@ namespace Host
 		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu;
 		Doc active;
 		bool runMode = true;
+		bool redraw = true;
 
 		public Application() : base(typeof(EApplication))
 		{
@@ -65,6 +66,18 @@ namespace Host
 					return;
 				runMode = value;
 				Raise("AfterModeChange", value);
+			}
+		}
+
+		/// <summary>False holds back the repainting of displays; true again repaints them.</summary>
+		public bool Redraw
+		{
+			get => redraw;
+			set
+			{
+				redraw = value;
+				if (value)
+					Form?.Repaint(null);
 			}
 		}
 
@@ -242,6 +255,12 @@ namespace Host
 
 		public void Activate() => App.Activate(this);
 
+		public void Refresh()
+		{
+			if (App.Redraw)
+				App.Form?.Repaint(this);
+		}
+
 		public void Close(object save) => App.Close(this);
 
 		/// <summary>The tooltip of a symbol: the host's own text (its tags) as the ToolTipText sinks leave it.</summary>
@@ -281,7 +300,7 @@ namespace Host
 	public class Symbol : Obj
 	{
 		internal readonly string Kind;
-		internal readonly string[] Tags;
+		internal string[] Tags;
 
 		/// <summary>The symbol of the kind its type names: value, bar, trend, xyplot, sqc and composite have classes of their own.</summary>
 		internal static Symbol Create(XElement x)
@@ -318,13 +337,13 @@ namespace Host
 
 		public int Type { get; }
 
-		public int Left { get; }
+		public int Left { get; set; }
 
-		public int Top { get; }
+		public int Top { get; set; }
 
-		public int Width { get; }
+		public int Width { get; set; }
 
-		public int Height { get; }
+		public int Height { get; set; }
 
 		public bool IsMultiState => false;
 
@@ -338,10 +357,30 @@ namespace Host
 		public pbTagInfoType TagInfoType => InfoType(CurrentTag);
 
 		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
+
+		/// <summary>The tag of a value or bar symbol.</summary>
+		public void SetTagName(string tagName) => Tags = new[] { tagName };
 	}
 
 	public class Symbols : Items<Symbol>
 	{
+		static readonly Dictionary<pbSYMBOLTYPE, int[]> sizes = new Dictionary<pbSYMBOLTYPE, int[]>
+		{
+			[pbSYMBOLTYPE.pbSymbolValue] = new[] { 120, 24 },
+			[pbSYMBOLTYPE.pbSymbolBar] = new[] { 80, 240 },
+			[pbSYMBOLTYPE.pbSymbolTrend] = new[] { 300, 150 },
+			[pbSYMBOLTYPE.pbSymbolXYPlot] = new[] { 240, 180 },
+		};
+
+		/// <summary>Appends a symbol of the kind with the kind's default size, named after the kind and its number.</summary>
+		public Symbol Add(pbSYMBOLTYPE type, object progId)
+		{
+			string kind = Enum.GetNames(typeof(pbSYMBOLTYPE)).First(n => n.StartsWith("pbSymbol") && Enum.Parse(typeof(pbSYMBOLTYPE), n).Equals(type)).Substring("pbSymbol".Length);
+			int[] size = sizes.TryGetValue(type, out int[] s) ? s : new[] { 100, 20 };
+			Symbol symbol = Symbol.Create(new XElement("symbol", new XAttribute("type", kind.ToLowerInvariant()), new XAttribute("name", kind + (Count + 1)), new XAttribute("width", size[0]), new XAttribute("height", size[1])));
+			List.Add(symbol);
+			return symbol;
+		}
 	}
 
 	public class SelectedSymbols : Items<Symbol>
@@ -371,6 +410,8 @@ namespace Host
 
 		public int TraceCount => Tags.Length;
 
+		public void AddTrace(string tagName) => Tags = Tags.Append(tagName).ToArray();
+
 		public short CurrentTrace { get; set; } = 1;
 
 		internal override string CurrentTag => GetTagName(CurrentTrace);
@@ -398,7 +439,10 @@ namespace Host
 		{
 		}
 
+		/// <summary>A copy of the definition; its tags take effect through SetDefinition.</summary>
 		public XYDefinition GetDefinition() => new XYDefinition(Tags);
+
+		public void SetDefinition(XYDefinition definition) => Tags = definition.Tags.List.Select(t => t.TagName).ToArray();
 	}
 
 	public class XYDefinition : Obj
@@ -413,6 +457,27 @@ namespace Host
 
 	public class XYTags : Items<XYTag>
 	{
+		public XYTag Add(string tag, bool isXTag)
+		{
+			var added = new XYTag(tag);
+			List.Add(added);
+			return added;
+		}
+	}
+
+	/// <summary>Text dropped on a display, offered as Unicode text (clipboard format 13).</summary>
+	public class PBDataObject : Obj
+	{
+		readonly string text;
+
+		internal PBDataObject(string text)
+		{
+			this.text = text;
+		}
+
+		public bool GetFormat(int format) => format == 13;
+
+		public object GetData(int format) => format == 13 ? text : null;
 	}
 
 	public class XYTag : Obj

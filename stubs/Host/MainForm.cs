@@ -92,6 +92,13 @@ namespace Host
 			child.Activate();
 		}
 
+		/// <summary>Repaints the window of the display given, or of every display.</summary>
+		internal void Repaint(Doc doc)
+		{
+			foreach (DocForm child in MdiChildren.OfType<DocForm>().Where(f => doc == null || f.Doc == doc))
+				child.Invalidate();
+		}
+
 		internal void CloseDoc(Doc doc) => MdiChildren.OfType<DocForm>().FirstOrDefault(f => f.Doc == doc && !f.Gone)?.Close();
 
 		void OpenFile()
@@ -201,8 +208,9 @@ namespace Host
 	}
 
 	/// <summary>
-	/// The child window of a display (its symbols as boxes: a value symbol shows its tag; a click selects a symbol,
-	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip) or of a book (its entries; double-click runs one).
+	/// The child window of a display (its symbols as boxes: a value symbol shows its tag, others their tags; a click selects a symbol,
+	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip; text dropped raises OnOleDrop)
+	/// or of a book (its entries; double-click runs one).
 	/// </summary>
 	class DocForm : Form
 	{
@@ -235,6 +243,16 @@ namespace Host
 			DoubleBuffered = true;
 			BackColor = Color.White;
 			ClientSize = new Size(display.Width, display.Height);
+			// Dropped text goes to the display's sinks as a data object, at the point in display units (y upward).
+			AllowDrop = true;
+			DragEventHandler over = (s, e) => e.Effect = e.Data.GetDataPresent(typeof(string)) ? DragDropEffects.Copy : DragDropEffects.None;
+			DragEnter += over;
+			DragOver += over;
+			DragDrop += (s, e) =>
+			{
+				Point p = PointToClient(new Point(e.X, e.Y));
+				display.Raise("OnOleDrop", new PBDataObject((string)e.Data.GetData(typeof(string))), (int)e.Effect, p.X, display.Height - p.Y, false);
+			};
 			Paint += (s, e) => Draw(e.Graphics, display, display.Symbols.List);
 			MouseClick += (s, e) =>
 			{

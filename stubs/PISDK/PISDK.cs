@@ -337,6 +337,10 @@ namespace PISDK
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			get;
 		}
+		Server Server
+		{
+			get;
+		}
 	}
 
 	/// <summary>
@@ -504,6 +508,8 @@ namespace PISDK
 		{
 			get;
 		}
+		/// <summary>The points whose tag matches the mask (* any text, ? one character, any case).</summary>
+		PointList GetPoints(string tagMask);
 	}
 
 	/// <summary>

@@ -6,13 +6,20 @@ namespace PISDK
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
+    using System.Linq;
     using System.Runtime.InteropServices;
+    using System.Text.RegularExpressions;
     using System.Xml.Linq;
     using PITimeServer;
 
     public interface PISDK
     {
         Servers Servers { get; }
+    }
+
+    public interface PointList : IEnumerable
+    {
+        int Count { get; }
     }
 
     public interface StateSets : IEnumerable
@@ -105,6 +112,13 @@ namespace PISDK
         public double UTCSeconds => PITimeText.Now;
         PIPoints Server.PIPoints => PIPoints;
         StateSets Server.StateSets => StateSets;
+
+        /// <summary>The points whose tag matches the mask: * stands for any text, ? for one character, in any case.</summary>
+        public PointList GetPoints(string tagMask)
+        {
+            var mask = new Regex("^" + Regex.Escape(tagMask ?? "").Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
+            return new PointListClass(PIPoints.Items.Values.Where(p => mask.IsMatch(p.Name)));
+        }
     }
 
     class PIPointsClass : Named<PIPoint>, PIPoints
@@ -121,6 +135,14 @@ namespace PISDK
         public PointTypeConstants PointType => (PointTypeConstants)(short)PointAttributes["pointtype"].Value;
         public PIData Data => new PIDataClass(this);
         PointAttributes PIPoint.PointAttributes => PointAttributes;
+        Server PIPoint.Server => Server;
+    }
+
+    class PointListClass : List<PIPoint>, PointList
+    {
+        internal PointListClass(IEnumerable<PIPoint> points) : base(points)
+        {
+        }
     }
 
     class PointAttributesClass : Named<PointAttribute>, PointAttributes

@@ -6,6 +6,7 @@ using OSIsoft.PB.DataFavoritesAddin.Properties;
 using PBObjLib;
 using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.Events;
+using ConnectionPoint = OSIsoft.PB.Utilities.Events.ConnectionPoint;
 
 namespace OSIsoft.PB.DataFavoritesAddin
 {
@@ -174,19 +175,19 @@ namespace OSIsoft.PB.DataFavoritesAddin
                 {
                     if (m_menuButtonDisplay != null)
                     {
-                        Marshal.ReleaseComObject(m_menuButtonDisplay);
+                        Interop.ReleaseCOM(m_menuButtonDisplay);
                         m_menuButtonDisplay = null;
                     }
 
                     if (m_menuButton != null)
                     {
-                        Marshal.ReleaseComObject(m_menuButton);
+                        Interop.ReleaseCOM(m_menuButton);
                         m_menuButton = null;
                     }
 
                     if (m_menuButtonProcbook != null)
                     {
-                        Marshal.ReleaseComObject(m_menuButtonProcbook);
+                        Interop.ReleaseCOM(m_menuButtonProcbook);
                         m_menuButtonProcbook = null;
                     }
 
@@ -230,8 +231,8 @@ namespace OSIsoft.PB.DataFavoritesAddin
                         // OnConnection.
                         dockWindows.Remove(m_dockWindow.Title);
 
-                        Marshal.ReleaseComObject(dockViews);
-                        Marshal.ReleaseComObject(dockWindows);
+                        Interop.ReleaseCOM(dockViews);
+                        Interop.ReleaseCOM(dockWindows);
                     }
 
                     // The control is disposed only after its view is removed from the panel.
@@ -242,12 +243,12 @@ namespace OSIsoft.PB.DataFavoritesAddin
 
                     if (m_dockWindow != null)
                     {
-                        Marshal.ReleaseComObject(m_dockWindow);
+                        Interop.ReleaseCOM(m_dockWindow);
                     }
 
                     if (m_application != null)
                     {
-                        Marshal.ReleaseComObject(m_application);
+                        Interop.ReleaseCOM(m_application);
                     }
 
                     // A forced collection makes the runtime wrappers released above let go of
@@ -457,6 +458,60 @@ namespace OSIsoft.PB.DataFavoritesAddin
             }
             catch (Exception exc)
             {
+            }
+        }
+
+        /// <summary>
+        /// Finds the menu item the host keeps for the dock window, captioned with its title, and
+        /// makes it visible. The popup that holds it is the one searched, as its caption is the
+        /// host's own.
+        /// </summary>
+        private void AddMenuButton(ref PBCommandBarButton menuButton)
+        {
+            PBCommandBars CommandBars = null;
+            PBCommandBar MenuBar = null;
+            PBCommandBarControls MenuControls = null;
+            try
+            {
+                if (m_application != null)
+                {
+                    if (menuButton != null)
+                    {
+                        Interop.ReleaseCOM(menuButton);
+                        menuButton = null;
+                    }
+
+                    CommandBars = m_application.CommandBars;
+                    MenuBar = CommandBars.ActiveMenuBar;
+                    if (MenuBar == null)
+                    {
+                        throw new Exception(Resources.IDS_ERROR_NO_ACTIVEMENU);
+                    }
+                    MenuControls = MenuBar.Controls;
+                    foreach (PBCommandBarControl control in MenuControls)
+                    {
+                        PBCommandBarPopup popup = control as PBCommandBarPopup;
+                        if (popup != null)
+                        {
+                            menuButton = popup.Controls.Item(m_sDataFavorites) as PBCommandBarButton;
+                            if (menuButton != null)
+                            {
+                                menuButton.Visible = true;
+                                return;
+                            }
+                        }
+                    }
+                    throw new Exception(Resources.IDS_ERROR_CREATING_MENU);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Interop.ReleaseCOM(MenuControls);
+                Interop.ReleaseCOM(MenuBar);
+                Interop.ReleaseCOM(CommandBars);
             }
         }
 

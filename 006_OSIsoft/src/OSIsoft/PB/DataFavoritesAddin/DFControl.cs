@@ -338,9 +338,9 @@ namespace OSIsoft.PB.DataFavoritesAddin
                             // descriptor. An entry that is entirely empty is skipped.
                             string[] sColumns = alFavoritesList[i].ToString().Split(OSIsoft.PB.Utilities.DragDrop.DELIM, StringSplitOptions.RemoveEmptyEntries);
                             if (sColumns.Length >= 2)
-                                dataGridFavorites.Rows.Add(sColumns[0],sColumns[1],GridOrigin.Favorites.GetHashCode().ToString());
+                                dataGridFavorites.Rows.Add(sColumns[0],sColumns[1]);
                             else if (sColumns.Length > 0)
-                                dataGridFavorites.Rows.Add(sColumns[0],"",GridOrigin.Favorites.GetHashCode().ToString());
+                                dataGridFavorites.Rows.Add(sColumns[0],"");
                         }
                     }
                 }
@@ -625,6 +625,89 @@ namespace OSIsoft.PB.DataFavoritesAddin
         
         
 
+
+        /// <summary>
+        /// Lists the points of every server whose tag matches the mask; a server that is not
+        /// connected is logged in first, as a drop on a display does.
+        /// </summary>
+        private void SearchTags()
+        {
+            try
+            {
+                ClearError();
+                Cursor = Cursors.WaitCursor;
+                dataGridSearch.Rows.Clear();
+                bool bServerFound = false;
+                foreach (Server server in m_pisdk.Servers)
+                {
+                    Server aServer = server;
+                    if (!aServer.Connected)
+                    {
+                        try
+                        {
+                            SDK.DefaultLogin(ref m_application, ref aServer);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+                    if (aServer.Connected)
+                    {
+                        bServerFound = true;
+                        AddSearchRows(aServer.GetPoints(txtMask.Text));
+                    }
+                }
+                if (!bServerFound)
+                {
+                    SetWarning(Properties.Resources.IDS_ERROR_NOSERVER);
+                }
+            }
+            catch (Exception ex)
+            {
+                SetError(ex.Message);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        private void btnTagSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClearError();
+                if (m_dlgTagSearch == null)
+                {
+                    SetError(Properties.Resources.IDS_ERROR_TAGSEARCHDLG_MISSING);
+                    return;
+                }
+                // Cancel returns no points and leaves the results as they were.
+                PointList points = m_dlgTagSearch.Show();
+                if (points.Count > 0)
+                {
+                    dataGridSearch.Rows.Clear();
+                    AddSearchRows(points);
+                }
+            }
+            catch (Exception ex)
+            {
+                SetError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// A point of the default server is listed by its tag, any other by its full path, the
+        /// forms a drop on a display reads.
+        /// </summary>
+        private void AddSearchRows(PointList points)
+        {
+            foreach (PIPoint point in points)
+            {
+                string sSource = (point.Server.Name == m_pisdk.Servers.DefaultServer.Name) ? point.Name : point.PathName;
+                dataGridSearch.Rows.Add(sSource, point.PointAttributes["descriptor"].Value);
+            }
+        }
         #endregion
 
         #region Toolstrip1 events & eventhandlers

@@ -148,13 +148,10 @@ namespace OSIsoft.PB.DataFavoritesAddin
                 {
                     if (dt.Length >= 2)
                     {
-                        // The third column is restamped with this grid's origin, so rows taken
-                        // from another grid count as this grid's own afterwards.
                         Rows.Insert(index, new Object[]
                             {
                                 dt[0],
-                                dt[1],
-                                DropLocation.GetHashCode().ToString()
+                                dt[1]
                             }
                         );
                     }
@@ -163,8 +160,7 @@ namespace OSIsoft.PB.DataFavoritesAddin
                         Rows.Insert(index, new Object[]
                             {
                                 dt[0],
-                                "",
-                                DropLocation.GetHashCode().ToString()
+                                ""
                             }
                         );
                     }
