@@ -4,6 +4,7 @@ namespace OSIsoft.PB.Utilities
     using PBSymLib;
     using PISDK;
     using PITimeServer;
+    using pbTagInfoType = PBObjLib.pbTagInfoType;
     using System;
     using System.Globalization;
 

@@ -18,7 +18,7 @@ namespace SvgConverter
 		{
 			// Each attribute is created from a fresh MSXML document; setNamedItem then attaches it
 			// to oElem in its own document.
-			var oAttr = (MSXML2.IXMLDOMAttribute) ((MSXML2.DOMDocument30) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F5078F32-C551-11D3-89B9-0000F81FE221")))).createNode(MSXML2.tagDOMNodeType.NODE_ATTRIBUTE, sAttributeName, sURI);
+			var oAttr = (MSXML2.IXMLDOMAttribute) new MSXML2.DOMDocument30().createNode(MSXML2.tagDOMNodeType.NODE_ATTRIBUTE, sAttributeName, sURI);
 
 			// Case-sensitive match: only the exact name "PBD:PtTagName" has its value lower-cased;
 			// every other value goes through BoolString_EN.
@@ -99,6 +99,38 @@ namespace SvgConverter
 			}
 			
 			return bReturn;
+		}
+
+		/// <summary>
+		/// The inverse of setNamedValues: each space-separated "name,value" pair of the list is
+		/// decoded with UnCleanString and added to the collection.
+		/// </summary>
+		public void restoreNamedValues(PBObjLib.PBNamedValues callNamedValues, string sValues)
+		{
+			foreach (string sPair in Strings.Split(Strings.Trim(sValues), " "))
+			{
+				int iComma = Strings.InStr(sPair, ",");
+				if (iComma > 0)
+					callNamedValues.Add(Globals_Renamed.UnCleanString(Strings.Left(sPair, iComma - 1)), Globals_Renamed.UnCleanString(Strings.Mid(sPair, iComma + 1)));
+			}
+		}
+
+		/// <summary>
+		/// The symbol the element stands for (the display's last one) joins each layer its
+		/// PB:Layers child names; a layer the display does not have yet is added.
+		/// </summary>
+		public void AddSymbol2Layers(PBObjLib.Display oDisplay, MSXML2.IXMLDOMElement oElem)
+		{
+			MSXML2.IXMLDOMNodeList oLayers = oElem.selectNodes("PB:Layers/PB:Layer");
+			if (oLayers.length == 0)
+				return;
+			PBObjLib.Symbol oSymbol = oDisplay.Symbols.Item(oDisplay.Symbols.Count);
+			foreach (MSXML2.IXMLDOMElement oLayerElem in oLayers)
+			{
+				string sName = Conversions.ToString(oLayerElem.getAttribute("id"));
+				PBObjLib.Layer oLayer = oDisplay.Layers.Item(sName) ?? ((IDualLayers)oDisplay.Layers).Add(sName, System.Reflection.Missing.Value);
+				oLayer.LayerSymbols.Add(oSymbol);
+			}
 		}
 	}
 }

@@ -62,12 +62,12 @@ namespace SvgConverter {
 		/// changed.
 		/// </summary>
 		internal void ExtractSvgProperties(PBObjLib.Symbol oPbSymbol) {
-			if (oPbSymbol.GetCapability((short)PBObjLib.PBSYMBOL_CAPABILITIES.pbsTransformRotation) && oPbSymbol.Type != PBObjLib.PBSYMBOL_TYPES.pbsPenSymbol) {
+			if (oPbSymbol.GetCapability((short)PBObjLib.PBSYMBOL_CAPABILITIES.pbsTransformRotation) && oPbSymbol.Type != (int)PBObjLib.PBSYMBOL_TYPES.pbsPenSymbol) {
 				// This symbol supports rotation and is NOT a pen symbol
 				var eLocal = oPbSymbol.Type;
 				// For arcs the rotation comes from the endpoints, and only that amount is taken
 				// off the current Rotation, so any remainder stays on the symbol.
-				if (eLocal == PBObjLib.PBSYMBOL_TYPES.pbsArcSymbol && Globals_Renamed.gbSupportsSVGEndpoints) {
+				if (eLocal == (int)PBObjLib.PBSYMBOL_TYPES.pbsArcSymbol && Globals_Renamed.gbSupportsSVGEndpoints) {
 					// This symbol is an arc - we've already checked if it supports PBSvgEndpoints
 					// Ignoring the TransformRotation, compute the rotation from the arc PbSvgEndpoints
 					short wRotationArc = ComputeArcRotation(((PBSymLib.IDualArc)oPbSymbol).svgEndpoints2);

@@ -554,7 +554,7 @@ namespace SvgConverter
 
 		public static string GetFileNameFromPath(string sPathAndFileName)
 		{
-			int iPos = Strings.InStrRev(sPathAndFileName, "\\");
+			int iPos = Math.Max(Strings.InStrRev(sPathAndFileName, "\\"), Strings.InStrRev(sPathAndFileName, "/"));
 			string sFileName;
 			if (iPos > 0)
 			{

@@ -14,9 +14,7 @@ namespace SvgConverter
 		{
 			
 			string SvgColorRet;
-			var sRed = new Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString(2);
-			var sGreen = new Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString(2);
-			var sBlue = new Microsoft.VisualBasic.Compatibility.VB6.FixedLengthString(2);
+			string sRed, sGreen, sBlue;
 
 			if (lPbColor < 0)
 			{
@@ -26,31 +24,31 @@ namespace SvgConverter
 			{
                 // The last two hex digits are the low byte, which becomes red, so the stored value
                 // holds blue in its high byte and red in its low byte.
-                sRed.Value = Strings.Right(Conversion.Hex(lPbColor), 2);
+                sRed = Strings.Right(Conversion.Hex(lPbColor), 2);
                 // A single hex digit, as for a value of 5, is padded to "05" so every channel
                 // stays two characters wide.
-                if (Strings.Len(Strings.Trim(sRed.Value)) == 1)
+                if (Strings.Len(Strings.Trim(sRed)) == 1)
 				{
-                    sRed.Value = "0" + Strings.Left(sRed.Value, 1);
+                    sRed = "0" + Strings.Left(sRed, 1);
 				}
 				
-                sGreen.Value = "00";
+                sGreen = "00";
 				// Green exists only when the hex text has at least four digits; for 0x1234, Mid
 				// from position 1 takes "12" and red is "34".
 				if (Strings.Len(Conversion.Hex(lPbColor)) >= 4)
 				{
-                    sGreen.Value = Strings.Mid(Conversion.Hex(lPbColor), checked(Strings.Len(Conversion.Hex(lPbColor)) - 3), 2);
+                    sGreen = Strings.Mid(Conversion.Hex(lPbColor), checked(Strings.Len(Conversion.Hex(lPbColor)) - 3), 2);
 				}
 				
-                sBlue.Value = "00";
+                sBlue = "00";
 				// Blue needs six hex digits; with 0xFF8040 red is "40", green "80", blue "FF",
 				// giving "#4080FF".
 				if (Strings.Len(Conversion.Hex(lPbColor)) >= 6)
 				{
-                    sBlue.Value = Strings.Mid(Conversion.Hex(lPbColor), checked(Strings.Len(Conversion.Hex(lPbColor)) - 5), 2);
+                    sBlue = Strings.Mid(Conversion.Hex(lPbColor), checked(Strings.Len(Conversion.Hex(lPbColor)) - 5), 2);
 				}
 				
-                SvgColorRet = "#" + sRed.Value + sGreen.Value + sBlue.Value;
+                SvgColorRet = "#" + sRed + sGreen + sBlue;
 			}
 			else
 			{
@@ -209,7 +207,7 @@ namespace SvgConverter
 
 						if (lAngle != 0)
 						{
-                            oSvgPGElem.setAttribute("transform", "rotate(" + Microsoft.VisualBasic.Compatibility.VB6.Support.Format(lAngle, "0") + "," + Conversions.ToString(lEndx) + "," + Conversions.ToString(lEndy) + ")");
+                            oSvgPGElem.setAttribute("transform", "rotate(" + Strings.Format(lAngle, "0") + "," + Conversions.ToString(lEndx) + "," + Conversions.ToString(lEndy) + ")");
 						}
 					}
 					else
@@ -366,7 +364,7 @@ namespace SvgConverter
 
                             if (lAngle != 0)
                             {
-                                oSvgPGElem.setAttribute("transform", "rotate(" + Microsoft.VisualBasic.Compatibility.VB6.Support.Format(lAngle, "0") + "," + Conversions.ToString(lEndx) + "," + Conversions.ToString(lEndy) + ")");
+                                oSvgPGElem.setAttribute("transform", "rotate(" + Strings.Format(lAngle, "0") + "," + Conversions.ToString(lEndx) + "," + Conversions.ToString(lEndy) + ")");
                             }
                         }
                         else
@@ -447,6 +445,46 @@ namespace SvgConverter
 			}
 			
 			return DetermineLineStyleRet;
+		}
+
+		/// <summary>
+		/// The value met most often in the collection (the first of equals), or an empty string
+		/// when it is empty.
+		/// </summary>
+		private string SelectStyle(ref Collection collStyle)
+		{
+			string sBest = "";
+			int iBest = 0;
+			for (int i = 1; i <= collStyle.Count; i++)
+			{
+				string sValue = Conversions.ToString(collStyle[i]);
+				int iCount = 0;
+				for (int k = 1; k <= collStyle.Count; k++)
+					if (Conversions.ToString(collStyle[k]) == sValue)
+						iCount++;
+				if (iCount > iBest)
+				{
+					sBest = sValue;
+					iBest = iCount;
+				}
+			}
+			return sBest;
+		}
+
+		/// <summary>
+		/// The inverse of GetSvgColor: "#RRGGBB" gives red in the low byte and blue in the high
+		/// one; "none" gives -1.
+		/// </summary>
+		internal int GetPbColor(ref string sSvgColor)
+		{
+			string sColor = Strings.Trim(sSvgColor);
+			if (Strings.StrComp(sColor, "none", CompareMethod.Text) == 0)
+				return -1;
+			sColor = Strings.Replace(sColor, "#", "");
+			int lRed = Convert.ToInt32(Strings.Mid(sColor, 1, 2), 16);
+			int lGreen = Convert.ToInt32(Strings.Mid(sColor, 3, 2), 16);
+			int lBlue = Convert.ToInt32(Strings.Mid(sColor, 5, 2), 16);
+			return lRed + lGreen * 256 + lBlue * 65536;
 		}
     }
 }

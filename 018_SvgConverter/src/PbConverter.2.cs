@@ -6,7 +6,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using MSXML2;
 using OSIsoft.PB.Utilities;
-using OSIsoft.PBSymLib;
 using PBObjLib;
 using PISDKCommon;
 using VBIDE;
@@ -26,8 +25,7 @@ namespace SvgConverter
         private string GetTagByPersistStr(ref string sPersistStr)
         {
             var GetTagByPersistStr =
-                ((PISDK.PIPoint)((PISDK.IPIGlobalRestorer)(PISDK.PISDK)Activator.CreateInstance(
-                        Marshal.GetTypeFromCLSID(new Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178"))))
+                ((PISDK.PIPoint)((PISDK.IPIGlobalRestorer)new PISDK.PISDK())
                     .Restorer.RestoreObject(sPersistStr, null)).PathName;
             return GetTagByPersistStr;
         }
@@ -65,7 +63,7 @@ namespace SvgConverter
                 }
                 else
                 {
-                    if (PBSymbol.Type == (short)SymbolType.pbSymbolTypeComposite)
+                    if (PBSymbol.Type == (short)pbSYMBOLTYPE.pbSymbolComposite)
                     {
                         PBObjLib.Composite oComposite = (PBObjLib.Composite)PBSymbol;
                         PBObjLib.Symbol pGetSymbol = GetSymbolFromComposite(ref oComposite, ref sSymbolId);
@@ -89,35 +87,35 @@ namespace SvgConverter
         /// </summary>
         private PBObjLib.Symbol GetSymbolFromComposite(ref PBObjLib.Composite Comp, ref string sSymbolId)
         {
-            PBObjLib.Symbol GetSymbolFromComposite = null;
+            PBObjLib.Symbol oFound = null;
             // Search this composite...
             foreach (PBObjLib.Symbol tempLoopVar_oSymbol in Comp.GroupedSymbols)
             {
                 PBObjLib.Symbol oSymbol = tempLoopVar_oSymbol;
                 if (string.Compare(oSymbol.Name, sSymbolId, true) == 0)
                 {
-                    GetSymbolFromComposite = oSymbol;
+                    oFound = oSymbol;
                     break;
                 }
                 else
                 {
-                    if (oSymbol.Type == (short)SymbolType.pbSymbolTypeComposite)
+                    if (oSymbol.Type == (short)pbSYMBOLTYPE.pbSymbolComposite)
                     {
                         // Recursively search a composite symbol for the PB Symbol that the xid specifies
                         PBObjLib.Composite oComposite = (PBObjLib.Composite)oSymbol;
                         PBObjLib.Symbol pGetSymbolFromComposite = GetSymbolFromComposite(ref oComposite, ref sSymbolId);
                         oSymbol = (PBObjLib.Symbol)oComposite;
 
-                        GetSymbolFromComposite = pGetSymbolFromComposite;
-                        if (GetSymbolFromComposite != null)
+                        oFound = pGetSymbolFromComposite;
+                        if (oFound != null)
                         {
-                            if (string.Compare(GetSymbolFromComposite.Name, sSymbolId, true) == 0) break;
+                            if (string.Compare(oFound.Name, sSymbolId, true) == 0) break;
                         }
                     }
                 }
             }
 
-            return GetSymbolFromComposite;
+            return oFound;
         }
     }
 }

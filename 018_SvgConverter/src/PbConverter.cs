@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using MSXML2;
 using OSIsoft.PB.Utilities;
-using OSIsoft.PBSymLib;
 using PBObjLib;
 using PISDKCommon;
 using VBIDE;
@@ -407,11 +406,11 @@ namespace SvgConverter
 
             if (iFileExists)
             {
-                // A DOM instance is created from its CLSID only when the caller passes none, so a
+                // A DOM instance is created only when the caller passes none, so a
                 // caller-supplied instance is reused and kept.
                 if (oDOM == null)
                 {
-                    oDOM = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("F6D90F11-9C73-11D3-B32E-00C04F990BB4"))) as MSXML2.DOMDocument;
+                    oDOM = new MSXML2.DOMDocument();
                 }
 
                 oDOM.async = false;
@@ -554,7 +553,7 @@ namespace SvgConverter
         /// Chooses the writer by host symbol type code; rectangles (2) use the polygon writer, and
         /// arcs (27) use the polyline writer.
         /// </summary>
-        private void ConvertPBSymbol2SVG(ref PBObjLib.Symbol oPbSymbol, ref MSXML2.DOMDocument30 oSvgDoc,
+        internal static void ConvertPBSymbol2SVG(ref PBObjLib.Symbol oPbSymbol, ref MSXML2.DOMDocument30 oSvgDoc,
             ref IXMLDOMElement oParentElem)
         {
             _SymbolBase oSymbol;

@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using MSXML2;
-using OSIsoft.PBSymLib;
 using PBObjLib;
 using PISDK;
 using System;
@@ -259,7 +258,7 @@ namespace SvgConverter
         private string GetServerName(ref string sFromObject)
         {
             string GetServerName = default;
-            var oPISDKefObj = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178")));
+            var oPISDKefObj = new PISDK.PISDK();
             var oPISdk = (PISDK.PISDK)oPISDKefObj;
             var Obj = oPISdk.Servers;
             GetServerName = sFromObject;
@@ -397,6 +396,91 @@ namespace SvgConverter
 
             GetExpressionText = sExp;
             return GetExpressionText;
+        }
+
+        /// <summary>
+        /// Writes each of the display's datasets as a PB:Dataset element (type 57) under the root:
+        /// its settings by kind (ODBC 1, PI summary 2, PI expression 4, else an add-in's), its
+        /// placeholders and its columns. ODBC columns carry their ADO and PI types when the query
+        /// runs; the expression's tags are written with their persist strings.
+        /// </summary>
+        internal void CreateDatasetNodes(ref Display oDisplay, ref DOMDocument30 oSvgDoc)
+        {
+            DomServices oDom = Globals_Renamed.goDomServices;
+            foreach (Dataset tempLoopVar_oDataset in oDisplay.Datasets)
+            {
+                Dataset oDataset = tempLoopVar_oDataset;
+                var oElem = (IXMLDOMElement)oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, "PB:Dataset", "urn:osisoft-com-pb");
+                oElem.setAttribute("id", oDataset.Name + "_DS");
+                oDom.AddPbAttributeToElement(oElem, "PB:Type", Conversions.ToString(57), "urn:osisoft-com-pb");
+                oDom.AddPbAttributeToElement(oElem, "PB:DSType", Conversions.ToString(oDataset.Type), "urn:osisoft-com-pb");
+                oDom.AddPbAttributeToElement(oElem, "PB:Description", oDataset.Description, "urn:osisoft-com-pb");
+                oDom.AddPbAttributeToElement(oElem, "PB:RefreshInterval", Conversions.ToString(oDataset.RefreshInterval), "urn:osisoft-com-pb");
+                oDom.AddPbAttributeToElement(oElem, "PB:Stepped", Conversions.ToString(oDataset.Stepped), "urn:osisoft-com-pb");
+                oDom.AddPbAttributeToElement(oElem, "PB:DSVisible", Conversions.ToString(oDataset.Visible), "urn:osisoft-com-pb");
+                odbcDatabase oMetaData = null;
+                string sServerName;
+                switch (oDataset.Type)
+                {
+                    case 1:
+                        {
+                            var oOdbc = (ODBCDataset)oDataset;
+                            oDom.AddPbAttributeToElement(oElem, "PB:Source", oOdbc.DataSourceName, "urn:osisoft-com-pb");
+                            AddTextElement(ref oElem, "PB:QueryText", oOdbc.Query, ref oSvgDoc);
+                            oMetaData = new odbcDatabase { Name = oOdbc.DataSourceName };
+                            foreach (Placeholder tempLoopVar_oPlaceHolder in oOdbc.Placeholders)
+                            {
+                                Placeholder oPlaceHolder = tempLoopVar_oPlaceHolder;
+                                CreatePlaceHolder(ref oPlaceHolder, ref oElem, ref oSvgDoc, ref oMetaData);
+                            }
+                            break;
+                        }
+                    case 2:
+                        {
+                            var oSummary = (PISummaryDataset)oDataset;
+                            string sFromObject = oSummary.ServerName;
+                            sServerName = GetServerName(ref sFromObject);
+                            oDom.AddPbAttributeToElement(oElem, "PB:ServerName", sServerName, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:TagName", oSummary.TagName, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:SyncTime", oSummary.SyncTime, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:CalcInterval", oSummary.Interval, "urn:osisoft-com-pb");
+                            Globals_Renamed.AddPersistStr("\\\\" + sServerName + "\\" + oSummary.TagName, oElem);
+                            break;
+                        }
+                    case 4:
+                        {
+                            var oExpression = (PIExpressionDataset)oDataset;
+                            string sFromObject = oExpression.ServerName;
+                            sServerName = GetServerName(ref sFromObject);
+                            string sExp = oExpression.Expression;
+                            oDom.AddPbAttributeToElement(oElem, "PB:ServerName", sServerName, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:ColName", oExpression.ColumnName, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:SyncTime", oExpression.SyncTime, "urn:osisoft-com-pb");
+                            oDom.AddPbAttributeToElement(oElem, "PB:CalcInterval", oExpression.Interval, "urn:osisoft-com-pb");
+                            AddTextElement(ref oElem, "PB:ExpressionText", sExp, ref oSvgDoc);
+                            AddExpTags(ref oElem, ref sExp, ref sServerName);
+                            string sColName = oExpression.ColumnName;
+                            CreateColumn(ref sColName, ref oElem, ref oSvgDoc);
+                            break;
+                        }
+                }
+
+                for (int i = 1; i <= oDataset.DataPoints.Count; i++)
+                {
+                    DataPoint oDatapoint = oDataset.DataPoints.Item(i);
+                    CreateDataPoint(ref oDataset, ref oDatapoint, ref oMetaData, ref oElem, ref oSvgDoc);
+                }
+
+                oSvgDoc.documentElement.appendChild(oElem);
+            }
+        }
+
+        /// <summary>A child element holding the text as a CDATA section.</summary>
+        private void AddTextElement(ref IXMLDOMElement oElem, string sName, string sText, ref DOMDocument30 oSvgDoc)
+        {
+            var oNode = (IXMLDOMElement)oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, sName, "urn:osisoft-com-pb");
+            oNode.appendChild(oSvgDoc.createCDATASection(sText));
+            oElem.appendChild(oNode);
         }
     }
 }

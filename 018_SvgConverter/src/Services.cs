@@ -246,7 +246,7 @@ namespace SvgConverter
 				string sPath = Strings.Trim(value);
 				// Cast to short, so a path with more than 32767 characters would overflow this
 				// value.
-				short i = (short)Strings.InStrRev(sPath, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+				short i = (short)Math.Max(Strings.InStrRev(sPath, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary), Strings.InStrRev(sPath, "/", -1, Microsoft.VisualBasic.CompareMethod.Binary));
 
 				if (i != 0)
 					sPath = Strings.Mid(sPath, i + 1);
@@ -282,8 +282,8 @@ namespace SvgConverter
 			}
 			set
 			{
-				// Keeps the trailing backslash; a value with no backslash gives an empty string.
-				msSvgFolder = Strings.Left(value, Strings.InStrRev(value, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary));
+				// Keeps the trailing backslash or slash; a value with neither gives an empty string.
+				msSvgFolder = Strings.Left(value, Math.Max(Strings.InStrRev(value, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary), Strings.InStrRev(value, "/", -1, Microsoft.VisualBasic.CompareMethod.Binary)));
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace SvgConverter
 				}
 				else
 				{
-					i = (short)(Strings.InStrRev(sFileName, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary) + 1);
+					i = (short)(Math.Max(Strings.InStrRev(sFileName, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary), Strings.InStrRev(sFileName, "/", -1, Microsoft.VisualBasic.CompareMethod.Binary)) + 1);
 					b = (short)Strings.InStrRev(sFileName, ".", -1, Microsoft.VisualBasic.CompareMethod.Binary);
 					// With no dot, b is 0 and the length is negative, so Mid throws.
 					tmpDName = Strings.Mid(sFileName, i, (short)(b - i));
@@ -582,7 +582,7 @@ namespace SvgConverter
 
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoOptimization | System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private string GetAlternateIniLocation()
+		internal string GetAlternateIniLocation()
 		{
 			string result = default(string);
 

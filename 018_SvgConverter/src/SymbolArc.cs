@@ -1,3 +1,5 @@
+using PBObjLib;
+using MSXML2;
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
@@ -219,5 +221,37 @@ namespace SvgConverter
             return ApproxEqualAngle;
         }
         #endregion Methods
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A pie: from the centre to the start angle's point, along the ellipse to the end
+            // angle's point, and back; the host's own values are kept for the way back.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            var oArc = (PBSymLib.Arc)oPbSymbol;
+            wCX = oFrame.CenterPointX;
+            wCY = oFrame.CenterPointY;
+            fRX = oFrame.Width / 2.0;
+            fRY = oFrame.Height / 2.0;
+            // The rotation taken off the arc (its start angle) goes back on as a transform.
+            double fStart = (oArc.StartAngle - oFrame.AppliedRotation) * Math.PI / 180, fEnd = (oArc.EndAngle - oFrame.AppliedRotation) * Math.PI / 180;
+            wFirstX = (int)Math.Round(wCX + fRX * Math.Cos(fStart));
+            wFirstY = (int)Math.Round(wCY - fRY * Math.Sin(fStart));
+            wSecondX = (int)Math.Round(wCX + fRX * Math.Cos(fEnd));
+            wSecondY = (int)Math.Round(wCY - fRY * Math.Sin(fEnd));
+            int iSweep = ((oArc.EndAngle - oArc.StartAngle) % 360 + 360) % 360;
+            IXMLDOMElement oElem = oDoc.createElement("path");
+            oElem.setAttribute("d", "M " + wCX + " " + wCY + " L " + wFirstX + " " + wFirstY + " A " + Globals_Renamed.svgDecimalNumber(Conversions.ToString(fRX)) + " " + Globals_Renamed.svgDecimalNumber(Conversions.ToString(fRY)) + " 0 " + (iSweep > 180 ? "1" : "0") + " 0 " + wSecondX + " " + wSecondY + " z");
+            SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, true);
+            IDualSymbol oDual = oPbSymbol;
+            SaveRountrip(ref oDual, ref oElem);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

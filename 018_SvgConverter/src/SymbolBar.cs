@@ -1,3 +1,5 @@
+using PBObjLib;
+using MSXML2;
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
@@ -201,5 +203,44 @@ namespace SvgConverter
         }
 
         #endregion Methods
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A frame and, from its bottom, a bar filled to the value's share of the point's span.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            var oBar = (PBSymLib.Bar)oPbSymbol;
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, false);
+            string sTag = oPbSymbol.GetTagName(1);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
+            Globals_Renamed.AddPersistStr(sTag, oElem);
+            string sServer = "", sPoint = "", sExtra = "";
+            PBSymLib.pbTagInfoType eInfo = Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+            cPointAttributes oAttrs = Globals_Renamed.GetTagAttributes(sServer, sPoint, (short)eInfo);
+            object vDate, vStatus;
+            object vValue = oPbSymbol.GetValue(out vDate, out vStatus);
+            double fShare = 0;
+            if (Versioned.IsNumeric(vValue) && oAttrs.Span > 0)
+                fShare = Math.Max(0, Math.Min(1, (Conversions.ToDouble(vValue) - oAttrs.Zero) / oAttrs.Span));
+            int iHeight = (int)Math.Round(oFrame.Height * fShare);
+            IXMLDOMElement oFill = oDoc.createElement("rect");
+            oFill.setAttribute("x", oFrame.Left_Renamed);
+            oFill.setAttribute("y", oFrame.Top + oFrame.Height - iHeight);
+            oFill.setAttribute("width", oFrame.Width);
+            oFill.setAttribute("height", iHeight);
+            SymbolBase.SetStrokeAndFill(oFill, oPbSymbol, true);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oFill, Globals_Renamed.ATTRIB_PBD_PROPERTY, Globals_Renamed.PBD_PROPERTY_IS_TAG_VALUE, Globals_Renamed.URI_PROCESS_BOOK_DATA);
+            oElem.appendChild(oFill);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_LOWER, Conversions.ToString(oAttrs.Zero), Globals_Renamed.URI_PROCESS_BOOK);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_UPPER, Conversions.ToString(oAttrs.Zero + oAttrs.Span), Globals_Renamed.URI_PROCESS_BOOK);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

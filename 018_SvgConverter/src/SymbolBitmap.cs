@@ -1,3 +1,5 @@
+using PBObjLib;
+using MSXML2;
 using System;
 using System.Runtime.InteropServices;
 using OSIsoft.PB.Utilities;
@@ -123,5 +125,30 @@ namespace SvgConverter
         }
 
         #endregion Methods
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // The image is saved beside the .svg (or in the converter's folder) and linked by name.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("image");
+            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("y", oFrame.Top);
+            oElem.setAttribute("width", oFrame.Width);
+            oElem.setAttribute("height", oFrame.Height);
+            object oImage = oPbSymbol;
+            int lFormat = 5;
+            string sImagePathAndName = null;
+            short iImageCounter = 1;
+            ProcessImage(ref oImage, oPbSymbol.Name, ref lFormat, ref sImagePathAndName, ref iImageCounter);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "xlink:href", sImagePathAndName, Globals_Renamed.URI_XLINK);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

@@ -33,7 +33,7 @@ namespace SvgConverter
         /// </summary>
         private bool isURI_URN(ref string sText)
         {
-            VBScript_RegExp_55.RegExp regExp = (VBScript_RegExp_55.RegExp)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3F4DACA4-160D-11D2-A8E9-00104B365C9F")));
+            VBScript_RegExp_55.RegExp regExp = new VBScript_RegExp_55.RegExp();
             regExp.IgnoreCase = true;
             regExp.Global = true;
             // The pattern carries eight backslashes because C# escaping halves them to four and
@@ -111,6 +111,35 @@ namespace SvgConverter
                 buttonDefRelativePath = Strings.Replace(Strings.LCase(buttonDefRelativePath), ".pdi", ".svg", 1, -1, CompareMethod.Binary);
             }
             Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ButtonRelativePath", buttonDefRelativePath, "urn:osisoft-com-pb");
+        }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A frame with the caption; the action and the link, made relative and pointing at .svg.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
+            ButtonDefinition oButtonDef = ((PBSymLib.Button)oPbSymbol).ButtonDefinition;
+            IXMLDOMElement oText = oDoc.createElement("text");
+            oText.setAttribute("x", oFrame.Left_Renamed + 4);
+            oText.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            SymbolBase.SetFont(oText, oPbSymbol);
+            oText.text = ((PBSymLib.Button)oPbSymbol).Contents;
+            oElem.appendChild(oText);
+            string sAction = ((IDualButtonDefinition)oButtonDef).Action;
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_BUTTON_ACTION, sAction, Globals_Renamed.URI_PROCESS_BOOK);
+            if (isURI_URN(ref sAction))
+                Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_BUTTON_LINK, sAction, Globals_Renamed.URI_PROCESS_BOOK);
+            else
+                AddRelativePathAttribute(ref oButtonDef, ref oElem);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
         }
     }
 }

@@ -1,3 +1,8 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic;
+using PBObjLib;
+using MSXML2;
 using System.Runtime.InteropServices;
 
 namespace SvgConverter
@@ -17,6 +22,26 @@ namespace SvgConverter
         {
             oSymbolBase = new SymbolBase();
             oFrame = new Frame();
+        }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A group whose members are written by their own handlers.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            foreach (Symbol oMember in ((Composite)oPbSymbol).GroupedSymbols)
+            {
+                Symbol oSym = oMember;
+                PbConverter.ConvertPBSymbol2SVG(ref oSym, ref oDoc, ref oElem);
+            }
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
         }
     }
 }

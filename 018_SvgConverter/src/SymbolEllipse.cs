@@ -1,3 +1,7 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+using PBObjLib;
+using MSXML2;
 using System.Runtime.InteropServices;
 
 namespace SvgConverter
@@ -17,6 +21,25 @@ namespace SvgConverter
         {
             oSymbolBase = new SymbolBase();
             oFrame = new Frame();
+        }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("ellipse");
+            oElem.setAttribute("cx", oFrame.CenterPointX);
+            oElem.setAttribute("cy", oFrame.CenterPointY);
+            oElem.setAttribute("rx", Globals_Renamed.svgDecimalNumber(Conversions.ToString(oFrame.Width / 2.0)));
+            oElem.setAttribute("ry", Globals_Renamed.svgDecimalNumber(Conversions.ToString(oFrame.Height / 2.0)));
+            SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, true);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
         }
     }
 }

@@ -395,5 +395,22 @@ namespace SvgConverter
             }
             return functionReturnValue;
         }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A path through the symbol's points.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("path");
+            oElem.setAttribute("d", "M " + Strings.Replace(SymbolBase.SvgPoints(oFrame, ((PBSymLib.Polyline)oPbSymbol).Endpoints), " ", " L "));
+            SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, false);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

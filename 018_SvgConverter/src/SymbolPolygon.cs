@@ -1,3 +1,7 @@
+using System;
+using Microsoft.VisualBasic.CompilerServices;
+using PBObjLib;
+using MSXML2;
 using System.Runtime.InteropServices;
 
 namespace SvgConverter
@@ -17,6 +21,35 @@ namespace SvgConverter
         {
             oSymbolBase = new SymbolBase();
             oFrame = new Frame();
+        }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // Rectangles (type 2) are written as rect, polygons as polygon.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem;
+            if (oPbSymbol.Type == (int)pbSYMBOLTYPE.pbSymbolRectangle)
+            {
+                oElem = oDoc.createElement("rect");
+                oElem.setAttribute("x", oFrame.Left_Renamed);
+                oElem.setAttribute("y", oFrame.Top);
+                oElem.setAttribute("width", oFrame.Width);
+                oElem.setAttribute("height", oFrame.Height);
+            }
+            else
+            {
+                oElem = oDoc.createElement("polygon");
+                oElem.setAttribute("points", SymbolBase.SvgPoints(oFrame, ((PBSymLib.Polygon)oPbSymbol).Endpoints));
+            }
+            SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, true);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
         }
     }
 }

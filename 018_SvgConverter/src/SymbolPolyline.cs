@@ -1,3 +1,5 @@
+using System;
+using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic.CompilerServices;
@@ -45,6 +47,23 @@ namespace SvgConverter
                 functionReturnValue = CreatePbPolyline(ref oNode, ref collSymbols);
             }
             return functionReturnValue;
+        }
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // Polylines and connectors (type 27) are both written as their points.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            IXMLDOMElement oLine = oDoc.createElement("polyline");
+            oLine.setAttribute("id", oPbSymbol.Name + "_Polyline");
+            PBSymLib.Endpoints oEndpoints = oPbSymbol.Type == (int)pbSYMBOLTYPE.pbSymbolConnector ? ((PBSymLib.Connector)oPbSymbol).Endpoints : ((PBSymLib.Polyline)oPbSymbol).Endpoints;
+            oLine.setAttribute("points", SymbolBase.SvgPoints(oFrame, oEndpoints));
+            SymbolBase.SetStrokeAndFill(oLine, oPbSymbol, false);
+            oElem.appendChild(oLine);
+            Globals_Renamed.goLineStyle.CreateSvgArrow(oDoc, oElem, oPbSymbol);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
         }
     }
 }

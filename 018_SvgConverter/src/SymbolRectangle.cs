@@ -56,5 +56,10 @@ namespace SvgConverter
                 ProjectData.ClearProjectError();
             }
         }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

@@ -1,8 +1,10 @@
+using Microsoft.VisualBasic.CompilerServices;
+using PBObjLib;
+using MSXML2;
 using Microsoft.VisualBasic;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using PHD;
 
 
 namespace SvgConverter
@@ -29,5 +31,25 @@ namespace SvgConverter
 
 		}
 
-	}
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // The baseline sits one font height below the top, inside the symbol.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("text");
+            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            SymbolBase.SetFont(oElem, oPbSymbol);
+            oElem.text = ((PBSymLib.Text)oPbSymbol).Contents;
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_FONT_NAME, oPbSymbol.Font.Name, Globals_Renamed.URI_PROCESS_BOOK);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_FONT_SIZE, Conversions.ToString(oPbSymbol.Font.Size), Globals_Renamed.URI_PROCESS_BOOK);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
+    }
 }

@@ -1,10 +1,11 @@
+using PBObjLib;
+using MSXML2;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using PHD;
 
 
 namespace SvgConverter
@@ -34,5 +35,21 @@ namespace SvgConverter
 
 		}
 
-	}
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A toolbox symbol is kept as its frame with the shared attributes.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_TOOLBOX_HANDLE, Conversions.ToString(pbSymbolTBSymbol), Globals_Renamed.URI_PROCESS_BOOK);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
+    }
 }

@@ -1,3 +1,5 @@
+using Microsoft.VisualBasic;
+using PBObjLib;
 using System;
 using System.Runtime.InteropServices;
 using MSXML2;
@@ -802,5 +804,45 @@ namespace SvgConverter
 				X = X - dblMarkerWidth;
 			}
 		}
-	}
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // A frame and, per trace, a PB:TraceElem with its tag and the trace's last value.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            moTrndSym = (PBSymLib.Trend)oPbSymbol;
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
+            short iTraces = (short)moTrndSym.TraceCount;
+            for (short iTrace = 0; iTrace < iTraces; iTrace++)
+            {
+                string sTag = moTrndSym.GetTagName(iTrace + 1);
+                string sServer = "", sPoint = "", sExtra = "";
+                PBSymLib.pbTagInfoType eInfo = Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+                cPointAttributes oAttrs = Globals_Renamed.GetTagAttributes(sServer, sPoint, (short)eInfo);
+                var oTrace = new cTrace();
+                short iCurrent = iTrace;
+                oTrace.Init(ref oDoc, ref moTrndSym, ref iCurrent, ref oAttrs);
+                IXMLDOMElement oTraceElem = (IXMLDOMElement)oDoc.createNode(tagDOMNodeType.NODE_ELEMENT, Globals_Renamed.ELEM_PB_TRACE, Globals_Renamed.URI_PROCESS_BOOK);
+                Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
+                Globals_Renamed.AddPersistStr(sTag, oTraceElem);
+                cTraceValue oLast = oTrace.LastTraceValue;
+                if (oLast != null)
+                {
+                    var oPV = (PISDK.PIValue)moTrndSym.GetTracePIValue(oLast.TraceValueIndex + 1);
+                    oLast.TraceValue = oPV.Value;
+                    Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_VALUE, Conversions.ToString(oLast.TraceValue), Globals_Renamed.URI_PROCESS_BOOK);
+                    Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_TIME, Conversions.ToString(oPV.TimeStamp.LocalDate), Globals_Renamed.URI_PROCESS_BOOK);
+                }
+                oElem.appendChild(oTraceElem);
+            }
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
+    }
 }

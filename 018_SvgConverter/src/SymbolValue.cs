@@ -1,3 +1,4 @@
+using PBObjLib;
 using Microsoft.VisualBasic;
 
 using System;
@@ -6,7 +7,6 @@ using System.Runtime.InteropServices;
 
 using MSXML2;
 using Microsoft.VisualBasic.CompilerServices;
-using PHD;
 
 
 
@@ -92,5 +92,33 @@ namespace SvgConverter
 			}
 			return AddTextLineRet;
 		}
-	}
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // The value as text, with its tag (PBD:PtTagName) and persist string.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("text");
+            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            SymbolBase.SetFont(oElem, oPbSymbol);
+            string sTag = oPbSymbol.GetTagName(1);
+            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
+            Globals_Renamed.AddPersistStr(sTag, oElem);
+            object vDate, vStatus;
+            string sText = Conversions.ToString(oPbSymbol.GetValue(out vDate, out vStatus));
+            short iLineCtr = 1;
+            float nDisp = oPbSymbol.Font.Size;
+            string sProperty = Globals_Renamed.PBD_PROPERTY_IS_TAG_VALUE;
+            m_HasTspans = false;
+            AddTextLine(ref sText, ref oDoc, ref oElem, ref iLineCtr, ref nDisp, ref sProperty);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
+    }
 }

@@ -1,3 +1,6 @@
+using Microsoft.VisualBasic.CompilerServices;
+using PBObjLib;
+using MSXML2;
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
@@ -271,5 +274,21 @@ namespace SvgConverter
         }
 
         #endregion Construction
+
+        void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
+        {
+            // The plot's frame with the shared attributes.
+            oFrame.ExtractSvgProperties(oPbSymbol);
+            IXMLDOMElement oElem = oDoc.createElement("g");
+            SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
+            oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
+            SymbolBase.FinishRotation(oFrame, oElem);
+            oPElem.appendChild(oElem);
+        }
+
+        Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
+        {
+            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+        }
     }
 }

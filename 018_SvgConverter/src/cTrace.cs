@@ -65,6 +65,15 @@ namespace SvgConverter
 			}
 		}
 
+		/// <summary>The trace's last value whatever its status, or null when it has none.</summary>
+		public cTraceValue LastTraceValue
+		{
+			get
+			{
+				return mcolTraceValues.Count == 0 ? null : (cTraceValue)mcolTraceValues[(mcolTraceValues.Count - 1).ToString()];
+			}
+		}
+
 		public Microsoft.VisualBasic.Collection TraceValues
 		{
 			get

@@ -249,5 +249,16 @@ namespace SvgConverter
 		{
 		}
 
+		/// <summary>
+		/// Shows the book's log, the file message 3021 names (gIniPath\WorkBookName.ini), in a
+		/// read-only window.
+		/// </summary>
+		private void cmdView_ClickEvent(System.Object eventSender, System.EventArgs eventArgs)
+		{
+			string sFile = System.IO.Path.Combine(Globals_Renamed.gIniPath, Globals_Renamed.goLogAndIniServices.WorkBookName + ".ini");
+			var fLog = new System.Windows.Forms.Form { Text = sFile, ClientSize = new System.Drawing.Size(520, 360), StartPosition = System.Windows.Forms.FormStartPosition.CenterParent };
+			fLog.Controls.Add(new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, Dock = System.Windows.Forms.DockStyle.Fill, Text = System.IO.File.Exists(sFile) ? System.IO.File.ReadAllText(sFile) : "" });
+			fLog.ShowDialog(this);
+		}
 	}
 }

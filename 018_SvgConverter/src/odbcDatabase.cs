@@ -25,9 +25,7 @@ namespace SvgConverter
 		
 		public odbcDatabase()
 		{
-			// Creates an ADODB Connection from its class id, not by calling new, so the connection
-			// stays a late-activated COM object.
-			this.oConn = (ADODB.Connection) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00000514-0000-0010-8000-00AA006D2EA4")));
+			this.oConn = new ADODB.Connection();
 		}
 		
 		public string Name
@@ -36,6 +34,10 @@ namespace SvgConverter
 			{
 				string result = this.sName;
 				return result;
+			}
+			internal set
+			{
+				this.sName = value;
 			}
 		}
 		
@@ -182,7 +184,7 @@ namespace SvgConverter
 			// position 32767.
 			if (checked((short) Strings.InStrRev(sTagName, "\\", -1, CompareMethod.Binary)) != 0)
 			{
-				PISDK.Servers servers = ((PISDK.PISDK) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178")))).Servers;
+				PISDK.Servers servers = new PISDK.PISDK().Servers;
 				PISDK.Server server = null;
 				string text = "";
 				if (Globals_Renamed.ParseTagName(ref sTagName, ref sServer, ref sTag, ref text) == PBSymLib.pbTagInfoType.pbTagUnqualified)
@@ -257,6 +259,61 @@ namespace SvgConverter
 				}
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Runs the query on the data source Name, with each placeholder's name in the text
+		/// replaced by its value, and keeps the result's fields for FieldType, FieldPrecision and
+		/// FieldScale. A refused login shows frmODBCLogin and tries again with what is typed;
+		/// Cancel ends it, and later calls then return false at once. A query already run returns
+		/// true without running again.
+		/// </summary>
+		public bool Query(ref string sSQL, ref PBObjLib.Placeholders oPlaceholders)
+		{
+			string sRun = sSQL;
+			if (oPlaceholders != null)
+			{
+				foreach (PBObjLib.Placeholder oPlaceholder in oPlaceholders)
+				{
+					sRun = Strings.Replace(sRun, oPlaceholder.Name, oPlaceholder.Value);
+				}
+			}
+			if (this.bState)
+			{
+				return this.collFields != null && this.sState == sRun;
+			}
+			string sUser = "", sPassword = "";
+			while (true)
+			{
+				try
+				{
+					this.oConn.Open("DSN=" + this.sName, sUser, sPassword);
+					this.collFields = this.oConn.Execute(sRun).Fields;
+					this.oConn.Close();
+					this.sState = sRun;
+					this.bState = true;
+					return true;
+				}
+				catch (COMException ex) when (ex.ErrorCode == ERR_BAD_LOGIN)
+				{
+					var fLogin = new frmODBCLogin();
+					fLogin.lblDSN.Text = this.sName;
+					fLogin.ShowDialog();
+					if (!fLogin.SubmitLogin)
+					{
+						this.bState = true;
+						return false;
+					}
+					sUser = fLogin.TxtUserName.Text;
+					sPassword = fLogin.TxtPassword.Text;
+					fLogin.Dispose();
+				}
+				catch (COMException)
+				{
+					this.bState = true;
+					return false;
+				}
+			}
 		}
 	}
 }

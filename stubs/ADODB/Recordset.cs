@@ -4,5 +4,6 @@ namespace ADODB
 {
     public interface Recordset
     {
+        Fields Fields { get; }
     }
 }

@@ -93,6 +93,16 @@ namespace Host
 
 		public PBDockWindows DockWindows { get; }
 
+		/// <summary>The code editor, for the active display's code modules; not an object of the stand-in, so it reaches the add-ins as it is.</summary>
+		public object VBE => new VBIDE.VBE(ActiveDisplay?.Project);
+
+		/// <summary>Repaints every display.</summary>
+		public bool Refresh()
+		{
+			Form?.Repaint(null);
+			return true;
+		}
+
 		/// <summary>Opens a display (.pdi, .svg), a book (.piw, book.piw!label) or, for any other file, starts it.</summary>
 		internal void OpenFile(string path)
 		{
@@ -224,12 +234,16 @@ namespace Host
 
 	/// <summary>
 	/// A display: &lt;display name= start= end= width= height=&gt;&lt;symbol .../&gt;...&lt;/display&gt;.
-	/// One opened from a book entry has the path book.piw!label.
+	/// One opened from a book entry has the path book.piw!label. The view (viewleft= viewtop=
+	/// viewwidth= viewheight=) is the part of the display coordinates the window shows; zoom=,
+	/// state= (0 normal, 2 maximized), servertimezone= and background= (a colour number) are the
+	/// window's. &lt;namedvalue/&gt;, &lt;layer/&gt;, &lt;dataset/&gt; and &lt;module type= name=&gt;code&lt;/module&gt;
+	/// children give its named values, layers, datasets and code modules.
 	/// </summary>
 	public class Display : Doc
 	{
 		internal readonly ProcBook Book;
-		internal readonly int Width, Height;
+		internal readonly VBIDE.VBProjectClass Project = new VBIDE.VBProjectClass();
 
 		internal Display(Application app, string path, ProcBook book, XElement x) : base(app, path, (string)x.Attribute("name") ?? IOPath.GetFileName(path), typeof(EDisplay))
 		{
@@ -238,7 +252,77 @@ namespace Host
 			EndTime = (string)x.Attribute("end") ?? "*";
 			Width = (int?)x.Attribute("width") ?? 400;
 			Height = (int?)x.Attribute("height") ?? 300;
+			ViewLeft = (int?)x.Attribute("viewleft") ?? 0;
+			ViewTop = (int?)x.Attribute("viewtop") ?? Height;
+			ViewWidth = (int?)x.Attribute("viewwidth") ?? Width;
+			ViewHeight = (int?)x.Attribute("viewheight") ?? Height;
+			Zoom = (int?)x.Attribute("zoom") ?? 100;
+			WindowState = (pbWindowState)((int?)x.Attribute("state") ?? 0);
+			DisplayServerTimeZone = (bool?)x.Attribute("servertimezone") ?? false;
+			BackgroundColor = (int?)x.Attribute("background") ?? 0xFFFFFF;
+			// A bitmap's image file is taken from the display file's folder.
+			string folder = path == "" ? "" : IOPath.GetDirectoryName(path.Split('!')[0]);
+			foreach (XAttribute image in x.Descendants("symbol").Attributes("image"))
+				image.Value = IOPath.Combine(folder, image.Value);
+			NamedValues.Read(x);
+			foreach (XElement l in x.Elements("layer"))
+			{
+				Layer layer = Layers.Add((string)l.Attribute("name"), null);
+				layer.Active = (bool?)l.Attribute("active") ?? false;
+				layer.Locked = (bool?)l.Attribute("locked") ?? false;
+				layer.Visible = (bool?)l.Attribute("visible") ?? true;
+				layer.NamedValues.Read(l);
+			}
 			Symbols.List.AddRange(x.Elements("symbol").Select(Symbol.Create));
+			foreach (Symbol symbol in Symbols.List)
+				foreach (string name in symbol.LayerNames)
+				{
+					Layer layer = Layers.Item(name) ?? Layers.Add(name, null);
+					layer.LayerSymbols.Add(symbol);
+					symbol.Layers.List.Add(layer);
+				}
+			Datasets.List.AddRange(x.Elements("dataset").Select(Dataset.Read));
+			foreach (XElement m in x.Elements("module"))
+			{
+				var component = (VBIDE.VBComponentClass)Project.Add((VBIDE.vbext_ComponentType)((int?)m.Attribute("type") ?? 1));
+				component.Name = (string)m.Attribute("name");
+				component.Code = m.Value.Trim();
+			}
+		}
+
+		public int Width { get; set; }
+
+		public int Height { get; set; }
+
+		public int ViewLeft { get; private set; }
+
+		public int ViewTop { get; private set; }
+
+		public int ViewWidth { get; private set; }
+
+		public int ViewHeight { get; private set; }
+
+		public object Zoom { get; set; }
+
+		public pbWindowState WindowState { get; set; }
+
+		public bool DisplayServerTimeZone { get; set; }
+
+		public int BackgroundColor { get; set; }
+
+		public Layers Layers { get; } = new Layers();
+
+		public PBNamedValues NamedValues { get; } = new PBNamedValues();
+
+		public Datasets Datasets { get; } = new Datasets();
+
+		/// <summary>Saving as SVG (format pbpdFormatSVG) goes through the converter, created by its ProgId; other formats are not written.</summary>
+		public bool SaveAs(string fileName, object format)
+		{
+			if ((pbpdFILEFORMAT)Convert.ToInt32(format ?? 0) != pbpdFILEFORMAT.pbpdFormatSVG)
+				throw new COMException("Host stand-in: saving writes SVG only");
+			object converter = Application.Create("SvgConverter.PbConverter");
+			return (bool)converter.GetType().GetMethod("SaveAsSvg").Invoke(converter, new[] { Proxy.Wrap(this), IOPath.GetFullPath(fileName) });
 		}
 
 		public bool IsPDI => Book == null && !Path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
@@ -296,17 +380,29 @@ namespace Host
 	/// <summary>
 	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.
 	/// A tag starting "AF2." is a dataset tag, any other a PI tag; a tag resolves to itself.
+	/// Drawing settings: linecolor= fillcolor= (colour numbers, blue in the high byte), weight= ends=
+	/// rotation= font= fontsize= bold= italic= visible= script= layers="L1;L2"; each kind reads its
+	/// own (points=, text=, start= end=, image=, action=, member symbols).
 	/// </summary>
 	public class Symbol : Obj
 	{
 		internal readonly string Kind;
 		internal string[] Tags;
+		internal readonly string[] LayerNames;
 
-		/// <summary>The symbol of the kind its type names: value, bar, trend, xyplot, sqc and composite have classes of their own.</summary>
+		/// <summary>The symbol of the kind its type names: all but rectangle, ellipse and control have classes of their own.</summary>
 		internal static Symbol Create(XElement x)
 		{
 			switch (((string)x.Attribute("type") ?? "").ToLowerInvariant())
 			{
+				case "line": return new Line(x);
+				case "polyline": return new Polyline(x);
+				case "polygon": return new Polygon(x);
+				case "connector": return new Connector(x);
+				case "text": return new Text(x);
+				case "button": return new Button(x);
+				case "arc": return new Arc(x);
+				case "bitmap": return new Bitmap(x);
 				case "value": return new Value(x);
 				case "bar": return new Bar(x);
 				case "trend": return new Trend(x);
@@ -329,9 +425,58 @@ namespace Host
 			Width = (int?)x.Attribute("width") ?? 100;
 			Height = (int?)x.Attribute("height") ?? 20;
 			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			LineColor = (int?)x.Attribute("linecolor") ?? 0;
+			FillColor = (int?)x.Attribute("fillcolor") ?? -1;
+			LineStyle = new LineStyle { Weight = (int?)x.Attribute("weight") ?? 1, End = (int?)x.Attribute("ends") ?? 0 };
+			Font = new Font { Name = (string)x.Attribute("font") ?? "Arial", Size = (int?)x.Attribute("fontsize") ?? 10, Bold = (bool?)x.Attribute("bold") ?? false, Italic = (bool?)x.Attribute("italic") ?? false };
+			Rotation = (short?)x.Attribute("rotation") ?? 0;
+			Visible = (bool?)x.Attribute("visible") ?? true;
+			EnableScript = (bool?)x.Attribute("script") ?? false;
+			LayerNames = ((string)x.Attribute("layers") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
 		internal override string Key => Name;
+
+		public int LineColor { get; set; }
+
+		public int FillColor { get; set; }
+
+		public LineStyle LineStyle { get; }
+
+		public Font Font { get; }
+
+		public short Rotation { get; set; }
+
+		public bool Visible { get; set; }
+
+		public bool EnableScript { get; set; }
+
+		public Layers Layers { get; } = new Layers();
+
+		/// <summary>Every symbol can be rotated (capability 1).</summary>
+		public bool GetCapability(int capability) => capability == (int)PBSYMBOL_CAPABILITIES.pbsTransformRotation;
+
+		/// <summary>The first tag's snapshot from the PI data stand-in, with its time as date; null without one.</summary>
+		public object GetValue(out object date, out object status)
+		{
+			PISDK.PIValue value = Snapshot(1);
+			date = value?.TimeStamp.LocalDate;
+			status = value == null ? (object)null : 0;
+			return value?.Value;
+		}
+
+		/// <summary>The snapshot of the tag with that number (from 1) on the default server, or null.</summary>
+		internal PISDK.PIValue Snapshot(int index)
+		{
+			try
+			{
+				return PISDK.PIValueClass.Snapshot(new PISDK.PISDK().Servers.DefaultServer.PIPoints[GetTagName(index)]);
+			}
+			catch (COMException)
+			{
+				return null;
+			}
+		}
 
 		public string Name { get; }
 
@@ -413,6 +558,11 @@ namespace Host
 		public void AddTrace(string tagName) => Tags = Tags.Append(tagName).ToArray();
 
 		public short CurrentTrace { get; set; } = 1;
+
+		/// <summary>A trace's values are its tag's snapshot.</summary>
+		public int TraceValuesCount => Snapshot(CurrentTrace) == null ? 0 : 1;
+
+		public object GetTracePIValue(int index) => Snapshot(CurrentTrace);
 
 		internal override string CurrentTag => GetTagName(CurrentTrace);
 	}

@@ -37,6 +37,7 @@ namespace Host
 			file.Add(pbControlType.pbControlButton, "Open...", OpenFile);
 			file.Add(pbControlType.pbControlButton, "New display", () => app.Displays.Add());
 			file.Add(pbControlType.pbControlButton, "New book", () => app.ProcBooks.Add());
+			file.Add(pbControlType.pbControlButton, "Save As SVG...", SaveAsSvg);
 			file.Add(pbControlType.pbControlButton, "Close", () => ActiveMdiChild?.Close());
 			file.Add(pbControlType.pbControlButton, "Exit", Close);
 			var run = (ToolStripMenuItem)app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Run mode", () => app.RunMode = !app.RunMode).Tool;
@@ -114,6 +115,25 @@ namespace Host
 				catch (Exception e)
 				{
 					MessageBox.Show(this, e.Message, Text);
+				}
+			}
+		}
+
+		void SaveAsSvg()
+		{
+			if (app.ActiveDisplay == null)
+				return;
+			using (var dialog = new SaveFileDialog { Filter = "SVG (*.svg)|*.svg", DefaultExt = "svg" })
+			{
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				try
+				{
+					app.ActiveDisplay.SaveAs(dialog.FileName, pbpdFILEFORMAT.pbpdFormatSVG);
+				}
+				catch (Exception e)
+				{
+					MessageBox.Show(this, (e.InnerException ?? e).Message, Text);
 				}
 			}
 		}
@@ -281,7 +301,7 @@ namespace Host
 			};
 		}
 
-		static Rectangle Box(Display display, Symbol symbol) => new Rectangle(symbol.Left, display.Height - symbol.Top, symbol.Width, symbol.Height);
+		static Rectangle Box(Display display, Symbol symbol) => new Rectangle(symbol.Left - display.ViewLeft, display.ViewTop - symbol.Top, symbol.Width, symbol.Height);
 
 		void Draw(Graphics g, Display display, IEnumerable<Symbol> symbols)
 		{

@@ -2,7 +2,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Dynamic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -15,8 +17,9 @@ namespace Host
 {
 	/// <summary>
 	/// Shows a stand-in object as the PBObjLib, PBSymLib, XYPlot and SQCSymbol interfaces named as its class and base classes
-	/// (class Display as PBObjLib.Display, Value as PBSymLib.Value, ...) and forwards each call to the target's public member of the same name
-	/// and argument count. One proxy per target, so the add-ins see the same object every time.
+	/// (class Display as PBObjLib.Display, Value as PBSymLib.Value, Font as PBObjLib.IDualFont, ...) and forwards each call to the target's public member of the same name
+	/// and argument count. One proxy per target, so the add-ins see the same object every time. VB late binding,
+	/// which asks an object for IDynamicMetaObjectProvider first, reaches the target's members by reflection.
 	/// </summary>
 	public class Proxy : RealProxy, IRemotingTypeInfo
 	{
@@ -33,7 +36,10 @@ namespace Host
 			this.target = target;
 			var types = new List<Type>();
 			for (Type t = target.GetType(); t != null; t = t.BaseType)
+			{
 				types.AddRange(libraries.Select(l => l.Assembly.GetType(l.Namespace + "." + t.Name)));
+				types.Add(typeof(PBObjLib.Application).Assembly.GetType("PBObjLib.IDual" + t.Name));
+			}
 			coclasses = types.Where(t => t != null).ToArray();
 		}
 
@@ -44,7 +50,7 @@ namespace Host
 
 		public string TypeName { get => target.GetType().FullName; set { } }
 
-		public bool CanCastTo(Type type, object o) => type.IsInstanceOfType(target) || coclasses.Any(type.IsAssignableFrom);
+		public bool CanCastTo(Type type, object o) => type.IsInstanceOfType(target) || coclasses.Any(type.IsAssignableFrom) || type == typeof(IDynamicMetaObjectProvider);
 
 		public override IMessage Invoke(IMessage msg)
 		{
@@ -55,7 +61,9 @@ namespace Host
 				object result;
 				Type declaring = call.MethodBase.DeclaringType;
 				var events = declaring.GetCustomAttribute<ComEventInterfaceAttribute>();
-				if (events != null)
+				if (declaring == typeof(IDynamicMetaObjectProvider))
+					result = new LateBound((Expression)args[0], GetTransparentProxy(), target);
+				else if (events != null)
 				{
 					// += on an _Event interface goes through its event provider, as the runtime does
 					// for a COM object; the provider advises a sink helper on the target.
@@ -81,6 +89,52 @@ namespace Host
 			{
 				return new ReturnMessage(e, call);
 			}
+		}
+	}
+
+	/// <summary>
+	/// VB late binding on a proxied object: a member read, call or write goes to the target's public
+	/// member of that name (any case) by reflection; a property read with arguments indexes its value
+	/// through the value's Item.
+	/// </summary>
+	class LateBound : DynamicMetaObject
+	{
+		readonly object target;
+
+		internal LateBound(Expression expression, object proxy, object target) : base(expression, BindingRestrictions.GetInstanceRestriction(expression, proxy), proxy)
+		{
+			this.target = target;
+		}
+
+		DynamicMetaObject Call(string method, string name, DynamicMetaObject[] args, Type returnType, DynamicMetaObject value = null)
+		{
+			Expression call = Expression.Call(typeof(LateBound).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static), Expression.Constant(target), Expression.Constant(name),
+				Expression.NewArrayInit(typeof(object), args.Concat(value == null ? new DynamicMetaObject[0] : new[] { value }).Select(a => Expression.Convert(a.Expression, typeof(object)))));
+			return new DynamicMetaObject(returnType == typeof(void) ? (Expression)Expression.Block(call, Expression.Default(typeof(void))) : Expression.Convert(call, returnType), Restrictions);
+		}
+
+		public override DynamicMetaObject BindGetMember(GetMemberBinder binder) => Call(nameof(Get), binder.Name, new DynamicMetaObject[0], binder.ReturnType);
+
+		public override DynamicMetaObject BindInvokeMember(InvokeMemberBinder binder, DynamicMetaObject[] args) => Call(nameof(Get), binder.Name, args, binder.ReturnType);
+
+		public override DynamicMetaObject BindSetMember(SetMemberBinder binder, DynamicMetaObject value) => Call(nameof(Set), binder.Name, new DynamicMetaObject[0], binder.ReturnType, value);
+
+		static object Get(object target, string name, object[] args)
+		{
+			MemberInfo member = target.GetType().GetMember(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
+				.FirstOrDefault(m => m is PropertyInfo || m is MethodInfo method && method.GetParameters().Length == args.Length)
+				?? throw new MissingMemberException(target.GetType().Name, name);
+			if (member is MethodInfo call)
+				return call.Invoke(target, call.GetParameters().Select((p, i) => p.ParameterType.IsByRef || args[i] == null ? args[i] : Convert.ChangeType(args[i], p.ParameterType)).ToArray());
+			object value = ((PropertyInfo)member).GetValue(target);
+			return args.Length == 0 ? value : Get(value, "Item", args);
+		}
+
+		static object Set(object target, string name, object[] args)
+		{
+			PropertyInfo property = target.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) ?? throw new MissingMemberException(target.GetType().Name, name);
+			property.SetValue(target, Convert.ChangeType(args[0], property.PropertyType));
+			return args[0];
 		}
 	}
 

@@ -229,3 +229,48 @@ int SetScrollPos(void *hwnd, int bar, int pos, int redraw)
 {
     return 0;
 }
+
+/* The ANSI ("A") entry points the converter (018) names. */
+int GetPrivateProfileStringA(const char *app, const char *key, const char *def, char *out, int size, const char *file)
+{
+    return GetPrivateProfileString(app, key, def, out, size, file);
+}
+
+int WritePrivateProfileStringA(const char *app, const char *key, const char *val, const char *file)
+{
+    return WritePrivateProfileString(app, key, val, file);
+}
+
+/* LOCALE_SDECIMAL (14) and LOCALE_STHOUSAND (15) of the C library's locale; an empty thousands
+   separator (the "C" locale) gives ",". Returns the length with the terminating NUL, 0 on failure. */
+#include <locale.h>
+int GetLocaleInfoA(int locale, int type, char *out, int size)
+{
+    struct lconv *lc = localeconv();
+    const char *s = type == 14 ? lc->decimal_point : type == 15 ? (*lc->thousands_sep ? lc->thousands_sep : ",") : NULL;
+    int n;
+    if (!s || !out || size <= (n = (int)strlen(s)))
+        return 0;
+    memcpy(out, s, (size_t)n + 1);
+    return n + 1;
+}
+
+/* Every folder asked for is a writable one of the user's: $XDG_DATA_HOME, else ~/.local/share,
+   created if missing. Returns 0 (S_OK), or 1 when no such folder can be had. */
+#include <sys/stat.h>
+int SHGetFolderPathA(void *hwnd, int folder, void *token, int flags, char *path)
+{
+    const char *home = getenv("HOME");
+    char buf[4096];
+    if (getenv("XDG_DATA_HOME"))
+        snprintf(buf, sizeof buf, "%s", getenv("XDG_DATA_HOME"));
+    else if (home)
+        snprintf(buf, sizeof buf, "%s/.local/share", home);
+    else
+        return 1;
+    if (strlen(buf) >= 260)
+        return 1;
+    mkdir(buf, 0777);
+    strcpy(path, buf);
+    return 0;
+}

@@ -1,4 +1,4 @@
-// Stand-in for the host's symbol library: the interfaces of its trend, value, bar, arc, connector and button symbols, holding the members the project calls.
+// Stand-in for the host's symbol library: the interfaces of its trend, value, bar, arc, connector, line, polyline, polygon, text and button symbols, holding the members the project calls.
 using System.Runtime.InteropServices;
 using PBObjLib;
 
@@ -18,8 +18,8 @@ namespace PBSymLib
         [DispId(9)] short CurrentCursor { get; set; }
         [DispId(10)] string ConfigStartTime { get; }
         [DispId(11)] string ConfigEndTime { get; }
-        [DispId(12)] pbTagInfoType TagInfoType { get; }
-        [DispId(13)] pbTagInfoType ResolvedTagInfoType { get; }
+        [DispId(12)] PBObjLib.pbTagInfoType TagInfoType { get; }
+        [DispId(13)] PBObjLib.pbTagInfoType ResolvedTagInfoType { get; }
         [DispId(14)] IDualDataPoint DataPoint { get; }
         [DispId(15)] string GetTagName(int index);
         [DispId(16)] string GetResolvedTagName(int index);
@@ -44,8 +44,8 @@ namespace PBSymLib
         [DispId(3)] int Height { get; set; }
         [DispId(4)] string Name { get; }
         [DispId(5)] bool IsMultiState { get; }
-        [DispId(6)] pbTagInfoType TagInfoType { get; }
-        [DispId(7)] pbTagInfoType ResolvedTagInfoType { get; }
+        [DispId(6)] PBObjLib.pbTagInfoType TagInfoType { get; }
+        [DispId(7)] PBObjLib.pbTagInfoType ResolvedTagInfoType { get; }
         [DispId(8)] IDualDataPoint DataPoint { get; }
         [DispId(9)] string GetTagName(int index);
         [DispId(10)] string GetResolvedTagName(int index);
@@ -67,8 +67,8 @@ namespace PBSymLib
         [DispId(4)] int Width { get; set; }
         [DispId(5)] string Name { get; }
         [DispId(6)] bool IsMultiState { get; }
-        [DispId(7)] pbTagInfoType TagInfoType { get; }
-        [DispId(8)] pbTagInfoType ResolvedTagInfoType { get; }
+        [DispId(7)] PBObjLib.pbTagInfoType TagInfoType { get; }
+        [DispId(8)] PBObjLib.pbTagInfoType ResolvedTagInfoType { get; }
         [DispId(9)] IDualDataPoint DataPoint { get; }
         [DispId(10)] string GetTagName(int index);
         [DispId(11)] string GetResolvedTagName(int index);
@@ -153,5 +153,44 @@ namespace PBSymLib
     [ComImport, Guid("86A00B92-56B2-40E6-B6AC-EDD4963E9CDB"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IDualDataPoint
     {
+    }
+
+    /// <summary>How a symbol's tag is given: a PI point, a dataset column (context), or a name without a server.</summary>
+    public enum pbTagInfoType
+    {
+        pbTagInfoStandard,
+        pbTagInfoContext,
+        pbTagUnqualified
+    }
+
+    [ComImport, Guid("6B1D5A0E-2F4C-4E0B-9B7A-1C3E5D7F9A01"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Line
+    {
+        [DispId(1)] Endpoints Endpoints { get; }
+    }
+
+    [ComImport, Guid("6B1D5A0E-2F4C-4E0B-9B7A-1C3E5D7F9A02"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Polyline
+    {
+        [DispId(1)] Endpoints Endpoints { get; }
+    }
+
+    [ComImport, Guid("6B1D5A0E-2F4C-4E0B-9B7A-1C3E5D7F9A03"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Polygon
+    {
+        [DispId(1)] Endpoints Endpoints { get; }
+    }
+
+    [ComImport, Guid("6B1D5A0E-2F4C-4E0B-9B7A-1C3E5D7F9A04"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Text
+    {
+        [DispId(1)] string Contents { get; set; }
+    }
+
+    [ComImport, Guid("6B1D5A0E-2F4C-4E0B-9B7A-1C3E5D7F9A05"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Button
+    {
+        [DispId(1)] string Contents { get; set; }
+        [DispId(2)] ButtonDefinition ButtonDefinition { get; }
     }
 }

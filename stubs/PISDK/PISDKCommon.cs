@@ -4,8 +4,10 @@ namespace PISDKCommon
     using System.Collections;
     using System.Collections.Generic;
 
+    /// <summary>Restores an object from its persist string.</summary>
     public interface PIGlobalRestorer
     {
+        object RestoreObject(string persistString, object context);
     }
 
     /// <summary>A list of named values (summaries by name, value attributes); enumerating gives INamedValue2 items.</summary>
@@ -19,6 +21,10 @@ namespace PISDKCommon
         object Value { get; }
     }
 
+    public interface NamedValue : INamedValue2
+    {
+    }
+
     public class NamedValuesClass : NamedValues
     {
         internal readonly List<INamedValue2> Items = new List<INamedValue2>();
@@ -28,7 +34,7 @@ namespace PISDKCommon
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    class NamedValueClass : INamedValue2
+    class NamedValueClass : NamedValue
     {
         public string Name { get; set; }
         public object Value { get; set; }

@@ -20,6 +20,7 @@ namespace PITimeServer
         string InputString { get; set; }
         double UTCSeconds { get; set; }
         string OutputString { get; }
+        DateTime LocalDate { get; }
         PITimeZoneInfo TimeZoneInfo { get; set; }
         bool LocaleIndependent { get; set; }
         string FormatString { get; set; }
@@ -176,6 +177,31 @@ namespace PITimeServer
             {
                 throw new COMException("Invalid PI time string '" + s + "'", unchecked((int)0x80070057));
             }
+        }
+    }
+}
+
+namespace PITIMEDLLLib
+{
+    using System;
+    using System.Globalization;
+    using System.Runtime.InteropServices;
+
+    [ComImport, Guid("5A1E0E2B-3B1C-11D3-8D1F-00C04F6833A7"), CoClass(typeof(PITimeDLLObjectClass))]
+    public interface PITimeDLLObject
+    {
+        string BSTRDate { get; set; }
+    }
+
+    /// <summary>Holds a date given as text and gives it back in the PI date form (dd-MMM-yy HH:mm:ss).</summary>
+    public class PITimeDLLObjectClass : PITimeDLLObject
+    {
+        DateTime date;
+
+        public string BSTRDate
+        {
+            get => date.ToString("dd-MMM-yy HH:mm:ss", CultureInfo.InvariantCulture);
+            set => date = DateTime.Parse(value, CultureInfo.CurrentCulture);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace PISDK
     using System.Xml.Linq;
     using PITimeServer;
 
+    [ComImport, Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178"), CoClass(typeof(PISDKClass))]
     public interface PISDK
     {
         Servers Servers { get; }
@@ -29,11 +30,22 @@ namespace PISDK
 
     /// <summary>All instances share the servers read once from the file named by PISDK_DATA, else
     /// pidata.xml next to this assembly (the file's top comment describes its format).</summary>
-    public class PISDKClass : PISDK
+    public class PISDKClass : PISDK, IPIGlobalRestorer, PISDKCommon.PIGlobalRestorer
     {
         static ServersClass all;
 
         public Servers Servers => all ?? (all = Load());
+
+        public PISDKCommon.PIGlobalRestorer Restorer => this;
+
+        /// <summary>A point's persist string is its path name, \\server\tag; an unknown one throws.</summary>
+        public object RestoreObject(string persistString, object context)
+        {
+            string[] parts = (persistString ?? "").TrimStart('\\').Split(new[] { '\\' }, 2);
+            if (parts.Length < 2)
+                throw new COMException("Not a persist string: " + persistString, unchecked((int)0x80040000));
+            return Servers[parts[0]].PIPoints[parts[1]];
+        }
 
         static ServersClass Load()
         {

@@ -3,6 +3,7 @@ namespace OSIsoft.PB.PIVisionLink
     using System;
     using PBSymLib;
     using PBObjLib;
+    using pbTagInfoType = PBObjLib.pbTagInfoType;
 
     public class PBTag
     {
