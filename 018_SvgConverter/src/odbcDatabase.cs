@@ -296,17 +296,20 @@ namespace SvgConverter
 				}
 				catch (COMException ex) when (ex.ErrorCode == ERR_BAD_LOGIN)
 				{
-					var fLogin = new frmODBCLogin();
-					fLogin.lblDSN.Text = this.sName;
-					fLogin.ShowDialog();
-					if (!fLogin.SubmitLogin)
+					bool bSubmit;
+					using (var fLogin = new frmODBCLogin())
+					{
+						fLogin.lblDSN.Text = this.sName;
+						fLogin.ShowDialog();
+						bSubmit = fLogin.SubmitLogin;
+						sUser = fLogin.TxtUserName.Text;
+						sPassword = fLogin.TxtPassword.Text;
+					}
+					if (!bSubmit)
 					{
 						this.bState = true;
 						return false;
 					}
-					sUser = fLogin.TxtUserName.Text;
-					sPassword = fLogin.TxtPassword.Text;
-					fLogin.Dispose();
 				}
 				catch (COMException)
 				{
