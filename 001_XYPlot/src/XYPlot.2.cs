@@ -281,5 +281,8 @@ namespace XYPlot
         pbRMMatch = 3,
         pbRMMatchorPrevious = 4,
         pbRMMatchorNext = 5,
+        pbRetrievalMethodSummaryAdvanced = 6,
+        pbRetrievalMethodSummaryCurrent = 7,
+        pbRetrievalMethodSummaryFuture = 8,
     }
 }

@@ -91,6 +91,7 @@ namespace PBObjLib
 		[DispId(0x10003)] bool Enabled { get; set; }
 		[DispId(0x10006)] string ToolTipText { get; set; }
 		[DispId(0x10007)] bool Visible { get; set; }
+		[DispId(0x10008)] string OnAction { get; set; }
 	}
 	[Guid("97BDF8F0-1558-11D4-80FA-00C04F556C75")]
 	[ComImport]

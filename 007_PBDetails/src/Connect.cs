@@ -16,6 +16,18 @@ namespace PB.Details
     public class Connect : OSIsoft.PB.Utilities.DockWindowSupport.AddInDockWindowConnect,
         ECommandBarButtonEvents
     {
+        private System.Resources.ResourceManager resources;
+        private PBCommandBarButton m_contextMenuButton;
+        private PBCommandBarButton m_detailsButtonDisplay;
+        private OSIsoft.PB.Utilities.Events.ConnectionPoint m_cpCommandBarButtonContext;
+        private OSIsoft.PB.Utilities.Events.ConnectionPoint m_cpCommandBarButtonMenu;
+        private OSIsoft.PB.Utilities.Events.ConnectionPoint m_cpApplication;
+        /// <summary>
+        /// Set before the add-in itself shows or hides the pane, so the Show event that follows
+        /// does not count as the user's choice.
+        /// </summary>
+        private bool m_nextShowEventWasInvokedByMe;
+
         protected override string DockTitle
         {
             get { return resources.GetString("STR_DA_DOCK_WND"); }
@@ -167,14 +179,14 @@ namespace PB.Details
                         //---------------------------------------------
                         // Cast the Process Book events as a source of events.
                         //---------------------------------------------
-                        m_cpCommandBarButtonContext = new ConnectionPoint(m_contextMenuButton, this,
+                        m_cpCommandBarButtonContext = new OSIsoft.PB.Utilities.Events.ConnectionPoint(m_contextMenuButton, this,
                                                                           typeof(ECommandBarButtonEvents));
                     }
 
                     //---------------------------------------------
                     // Cast the application as a source of events.
                     //---------------------------------------------
-                    m_cpApplication = new ConnectionPoint(Application, this, typeof(EApplication));
+                    m_cpApplication = new OSIsoft.PB.Utilities.Events.ConnectionPoint(Application, this, typeof(EApplication));
 
                     // This sets the first button state. Buttons show only when a display is
                     // already open, and then that display is handled as if it had just become
@@ -389,7 +401,7 @@ namespace PB.Details
                 // connection. DisplayDeactivate disposes that connection.
                 m_detailsButtonDisplay = GetDetailsMenuButton();
 
-                m_cpCommandBarButtonMenu = new ConnectionPoint(m_detailsButtonDisplay, this, typeof(ECommandBarButtonEvents));
+                m_cpCommandBarButtonMenu = new OSIsoft.PB.Utilities.Events.ConnectionPoint(m_detailsButtonDisplay, this, typeof(ECommandBarButtonEvents));
             }
 
             //---------------------------------------------
@@ -530,6 +542,26 @@ namespace PB.Details
         /// </summary>
         /// <param name="Ctrl"></param>
         /// <param name="CancelDefault"></param>
+        /// <summary>
+        /// The View-menu item captioned STR_DA_VIEW_MENU, found as the shared library finds the
+        /// pane's own entry; null when there is none.
+        /// </summary>
+        private PBCommandBarButton GetDetailsMenuButton()
+        {
+            try
+            {
+                string view = new System.Resources.ResourceManager("OSIsoft.PB.Utilities.Resources", typeof(Interop).Assembly).GetString("IDS_PB_VIEW_MENU");
+                PBCommandBarPopup viewMenu = Application.CommandBars.ActiveMenuBar.Controls.Item(view) as PBCommandBarPopup;
+                if (viewMenu == null)
+                    return null;
+                return viewMenu.Controls.Item(resources.GetString("STR_DA_VIEW_MENU")) as PBCommandBarButton;
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
         private void CommandBarButtonClick(PBCommandBarButton Ctrl, ref bool CancelDefault)
         {
             // Remove all references to COM objects when leaving (in root level COM objects.
@@ -613,10 +645,10 @@ namespace PB.Details
                 // Release these Process Book objects.
                 //-----------------------------------------------
                 if (m_detailsButtonDisplay != null)
-                    Marshal.ReleaseComObject(m_detailsButtonDisplay);
+                    Interop.ReleaseCOM(m_detailsButtonDisplay);
                 // The wrappers are released once, after their last use above.
                 if (m_contextMenuButton != null)
-                    Marshal.ReleaseComObject(m_contextMenuButton);
+                    Interop.ReleaseCOM(m_contextMenuButton);
 
                 // Collection is forced so the released wrappers are finalized before the host
                 // unloads the add-in.

@@ -33,6 +33,15 @@ namespace Host
 			if (Environment.GetEnvironmentVariable("APPDATA") == null)
 				Environment.SetEnvironmentVariable("APPDATA", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
 			Directory.CreateDirectory(IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "PISYSTEM", "PI-PROCESSBOOK", OSIsoft.PB.Utilities.EnvNativeMethods.GetCurrUILanguage()));
+			// An installed machine has a pipc.ini in the Windows directory naming the PI home folder.
+			if (Environment.GetEnvironmentVariable("WINDIR") == null)
+				Environment.SetEnvironmentVariable("WINDIR", IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "Host"));
+			string pipc = IOPath.Combine(Environment.GetEnvironmentVariable("WINDIR"), "pipc.ini");
+			if (!File.Exists(pipc))
+			{
+				Directory.CreateDirectory(IOPath.Combine(Environment.GetEnvironmentVariable("WINDIR"), "PIPC", "DAT"));
+				File.WriteAllText(pipc, "[PIPC]\nPIHOME=" + IOPath.Combine(Environment.GetEnvironmentVariable("WINDIR"), "PIPC") + "\n");
+			}
 			Displays = new Displays(this);
 			ProcBooks = new ProcBooks(this);
 			DockWindows = new PBDockWindows(this);
@@ -86,6 +95,8 @@ namespace Host
 		public ProcBook ActiveProcBook => active as ProcBook ?? (active as Display)?.Book;
 
 		public Displays Displays { get; }
+
+		public ContextHandlers ContextHandlers { get; } = new ContextHandlers();
 
 		public ProcBooks ProcBooks { get; }
 
@@ -275,12 +286,15 @@ namespace Host
 			}
 			Symbols.List.AddRange(x.Elements("symbol").Select(Symbol.Create));
 			foreach (Symbol symbol in Symbols.List)
+			{
+				symbol.Display = this;
 				foreach (string name in symbol.LayerNames)
 				{
 					Layer layer = Layers.Item(name) ?? Layers.Add(name, null);
 					layer.LayerSymbols.Add(symbol);
 					symbol.Layers.List.Add(layer);
 				}
+			}
 			Datasets.List.AddRange(x.Elements("dataset").Select(Dataset.Read));
 			foreach (XElement m in x.Elements("module"))
 			{
@@ -326,6 +340,18 @@ namespace Host
 		}
 
 		public bool IsPDI => Book == null && !Path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
+
+		public double UTCStartTime => Symbol.Seconds(StartTime);
+
+		public double UTCEndTime => Symbol.Seconds(EndTime);
+
+		/// <summary>New data: each trend raises DataUpdate for each trace.</summary>
+		internal void DataUpdate()
+		{
+			foreach (Trend trend in Symbols.List.OfType<Trend>())
+				for (short trace = 1; trace <= trend.TraceCount; trace++)
+					trend.Raise("DataUpdate", trace);
+		}
 
 		public string StartTime { get; }
 
@@ -415,7 +441,10 @@ namespace Host
 
 		internal static pbTagInfoType InfoType(string tag) => tag.StartsWith("AF2.") ? pbTagInfoType.pbDataSet : pbTagInfoType.pbPITag;
 
-		internal Symbol(XElement x)
+		internal Display Display;
+		string start, end;
+
+		internal Symbol(XElement x, Type events = null) : base(events)
 		{
 			Kind = (string)x.Attribute("type");
 			Type = (int)(pbSYMBOLTYPE)Enum.Parse(typeof(pbSYMBOLTYPE), "pbSymbol" + Kind, true);
@@ -505,6 +534,32 @@ namespace Host
 
 		/// <summary>The tag of a value or bar symbol.</summary>
 		public void SetTagName(string tagName) => Tags = new[] { tagName };
+		public int PtCount => Tags.Length;
+
+		/// <summary>The symbol's time range: the display's until SetTimeRange gives one of its own.</summary>
+		public string StartTime => start ?? Display?.StartTime ?? "*-8h";
+
+		public string EndTime => end ?? Display?.EndTime ?? "*";
+
+		public double UTCStartTime => Seconds(StartTime);
+
+		public double UTCEndTime => Seconds(EndTime);
+
+		public bool SetTimeRange(string startTime, string endTime)
+		{
+			start = startTime;
+			end = endTime;
+			return true;
+		}
+
+		public MultiState GetMultiState() => null;
+
+		internal static double Seconds(string time) => new PITimeServer.PITimeFormatClass { InputString = time }.UTCSeconds;
+	}
+
+	/// <summary>The context handlers registered with the host: none.</summary>
+	public class ContextHandlers : Items<Obj>
+	{
 	}
 
 	public class Symbols : Items<Symbol>
@@ -549,7 +604,7 @@ namespace Host
 	/// <summary>A trend: a trace per tag; TagInfoType tells of the current trace.</summary>
 	public class Trend : Symbol
 	{
-		internal Trend(XElement x) : base(x)
+		internal Trend(XElement x) : base(x, typeof(PBSymLib.ETrend))
 		{
 		}
 
@@ -563,6 +618,25 @@ namespace Host
 		public int TraceValuesCount => Snapshot(CurrentTrace) == null ? 0 : 1;
 
 		public object GetTracePIValue(int index) => Snapshot(CurrentTrace);
+		/// <summary>The times of the cursors dropped on the trend.</summary>
+		internal readonly List<double> Cursors = new List<double>();
+
+		public int CursorCount => Cursors.Count;
+
+		public short CurrentCursor { get; set; }
+
+		public string ConfigStartTime => StartTime;
+
+		public string ConfigEndTime => EndTime;
+
+		/// <summary>Drops a cursor at a time: DropCursorUTC goes to the sinks, which may cancel it.</summary>
+		internal void DropCursor(double time)
+		{
+			Cursors.Add(time);
+			CurrentCursor = (short)Cursors.Count;
+			if ((bool)Raise("DropCursorUTC", false, CurrentCursor, time)[0])
+				Cursors.RemoveAt(Cursors.Count - 1);
+		}
 
 		internal override string CurrentTag => GetTagName(CurrentTrace);
 	}

@@ -131,6 +131,10 @@ namespace Host
 
 		internal override string Key => Caption;
 
+		static int lastId;
+
+		public int Id { get; } = ++lastId;
+
 		public string Caption { get => Tool.Text; set => Tool.Text = value; }
 
 		public void Delete()
@@ -153,7 +157,22 @@ namespace Host
 			};
 		}
 
-		public bool Visible { get => Tool.Available; set => Tool.Available = value; }
+		/// <summary>Showing or hiding a button resizes its bar within the bar panel.</summary>
+		public bool Visible
+		{
+			get => Tool.Available;
+			set
+			{
+				Tool.Available = value;
+				if (Tool.Owner?.Parent is ToolStripPanel panel)
+				{
+					Tool.Owner.Size = Tool.Owner.PreferredSize;
+					panel.PerformLayout();
+				}
+			}
+		}
+
+		public string OnAction { get; set; }
 
 		public Application Application { get; }
 

@@ -41,6 +41,7 @@ namespace Host
 			file.Add(pbControlType.pbControlButton, "Close", () => ActiveMdiChild?.Close());
 			file.Add(pbControlType.pbControlButton, "Exit", Close);
 			var run = (ToolStripMenuItem)app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Run mode", () => app.RunMode = !app.RunMode).Tool;
+			app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Update data", () => app.ActiveDisplay?.DataUpdate());
 			((ToolStripMenuItem)app.ModeMenu.Tool).DropDownOpening += (s, e) => run.Checked = app.RunMode;
 			MdiChildActivate += (s, e) =>
 			{
@@ -288,6 +289,12 @@ namespace Host
 					display.SelectedSymbols.List.Add(hit);
 				display.Raise("SelectionChange");
 				Invalidate();
+			};
+			// In run mode a double-click in a trend drops a cursor at the time under the mouse.
+			MouseDoubleClick += (s, e) =>
+			{
+				if (doc.App.RunMode && display.Symbols.List.LastOrDefault(x => Box(display, x).Contains(e.Location)) is Trend trend)
+					trend.DropCursor(trend.UTCStartTime + (trend.UTCEndTime - trend.UTCStartTime) * (e.X - trend.Left) / trend.Width);
 			};
 			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
 			var tip = new ToolTip();

@@ -194,3 +194,18 @@ namespace PBSymLib
         [DispId(2)] ButtonDefinition ButtonDefinition { get; }
     }
 }
+
+namespace PBSymLib
+{
+    using System.Runtime.InteropServices;
+
+    // The events of a trend: new data for a trace, a cursor dropped at a time, a zoom, a new time range.
+    [ComImport, Guid("0E5B7F43-2B1C-4C7E-9E36-5A3C0D7B9A12"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ETrend
+    {
+        [DispId(1)] void DataUpdate(short nTrace);
+        [DispId(2)] void DropCursorUTC(ref bool bCancel, short nCursor, double dNewTime);
+        [DispId(3)] void Zoom();
+        [DispId(4)] void TimeRangeChangeUTC(double StartTime, double EndTime);
+    }
+}

@@ -7,9 +7,30 @@ namespace PISDK
     using PISDKCommon;
     using PITimeServer;
 
+    /// <summary>Which values at the ends of a range a read takes: those inside, or also the ones just outside.</summary>
     public enum BoundaryTypeConstants
     {
         btAuto = 0,
+        btInside = 1,
+        btOutside = 2,
+        btNone = 3,
+    }
+
+    public enum FilteredViewConstants
+    {
+        fvNoFilter = 0,
+        fvRemoveFiltered = 1,
+    }
+
+    public enum DataMergeConstants
+    {
+        dmReplaceDuplicates = 1,
+    }
+
+    /// <summary>One summary, named as in Summaries' result (asCount is "COUNT").</summary>
+    public enum ArchiveSummaryTypeConstants
+    {
+        asCount = 1,
     }
 
     /// <summary>asAll asks for every summary: TOTAL, MINIMUM, MAXIMUM, STDDEV, RANGE, AVERAGE, COUNT, PSTDDEV.</summary>
@@ -27,6 +48,8 @@ namespace PISDK
     public interface PIData
     {
         NamedValues Summaries(object StartTime, object EndTime, BoundaryTypeConstants BoundaryType, ArchiveSummariesTypeConstants SummaryType, int NumberOfIntervals, CalculationBasisConstants CalcBasis, object AsynchStatus);
+        PIValue Summary(object StartTime, object EndTime, ArchiveSummaryTypeConstants SummaryType, CalculationBasisConstants CalcBasis, object AsynchStatus);
+        PIValues RecordedValues(object StartTime, object EndTime, BoundaryTypeConstants BoundaryType, string FilterExp, FilteredViewConstants ShowFiltered, object AsynchStatus);
     }
 
     class PIDataClass : PIData
@@ -72,12 +95,49 @@ namespace PISDK
             {
                 double a = start + (end - start) * i / NumberOfIntervals, b = start + (end - start) * (i + 1) / NumberOfIntervals;
                 foreach (KeyValuePair<string, PIValueClass> s in Interval(all, a, b, CalcBasis == CalculationBasisConstants.cbEventWeighted))
+                {
+                    s.Value.TimeStamp = new PITimeClass { UTCSeconds = a };
                     lists[s.Key].Items.Add(s.Value);
+                }
             }
             var result = new NamedValuesClass();
             foreach (string n in names)
                 result.Add(n, lists[n]);
             return result;
+        }
+
+        public PIValue Summary(object StartTime, object EndTime, ArchiveSummaryTypeConstants SummaryType, CalculationBasisConstants CalcBasis, object AsynchStatus)
+        {
+            foreach (INamedValue2 s in Summaries(StartTime, EndTime, BoundaryTypeConstants.btAuto, ArchiveSummariesTypeConstants.asAll, 1, CalcBasis, AsynchStatus))
+                if (s.Name == SummaryType.ToString().Substring(2).ToUpperInvariant())
+                    return ((PIValues)s.Value)[1];
+            return null;
+        }
+
+        /// <summary>The archived values in the range, with their attributes; btOutside widens it to the values at or just outside its ends.</summary>
+        public PIValues RecordedValues(object StartTime, object EndTime, BoundaryTypeConstants BoundaryType, string FilterExp, FilteredViewConstants ShowFiltered, object AsynchStatus)
+        {
+            double start = Seconds(StartTime), end = Seconds(EndTime);
+            if (start > end)
+            {
+                double t = start;
+                start = end;
+                end = t;
+            }
+            int first = point.Values.FindIndex(v => v.Key >= start), last = point.Values.FindLastIndex(v => v.Key <= end);
+            if (first < 0)
+                first = point.Values.Count;
+            // Outside: from the last value at or before the start to the first at or after the end.
+            if (BoundaryType == BoundaryTypeConstants.btOutside)
+            {
+                first = Math.Max(point.Values.FindLastIndex(v => v.Key <= start), 0);
+                int after = point.Values.FindIndex(v => v.Key >= end);
+                last = after < 0 ? point.Values.Count - 1 : after;
+            }
+            var values = new PIValuesClass();
+            for (int i = first; i <= last; i++)
+                values.Items.Add(point.Archived(i));
+            return values;
         }
 
         IEnumerable<KeyValuePair<string, PIValueClass>> Interval(List<KeyValuePair<double, double>> all, double a, double b, bool eventWeighted)

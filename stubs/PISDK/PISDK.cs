@@ -410,6 +410,10 @@ namespace PISDK
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		PointAttribute CommonAttribute([System.Runtime.InteropServices.In] CommonAttributeConstants __MIDL__PointAttributes0000);
+		/// <summary>
+		/// Every attribute of the point, by name.
+		/// </summary>
+		PISDKCommon.NamedValues GetAttributes();
 	}
 
 	/// <summary>
@@ -458,6 +462,10 @@ namespace PISDK
 		/// "Blob".
 		/// </summary>
 		pttypBlob = 102,
+		pttypInt64 = 106,
+		pttypUnsignedInt16 = 107,
+		pttypUnsignedInt32 = 108,
+		pttypUnsignedInt64 = 109,
 	}
 
 	/// <summary>

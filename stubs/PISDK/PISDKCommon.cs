@@ -10,7 +10,7 @@ namespace PISDKCommon
         object RestoreObject(string persistString, object context);
     }
 
-    /// <summary>A list of named values (summaries by name, value attributes); enumerating gives INamedValue2 items.</summary>
+    /// <summary>A list of named values (summaries by name, point and value attributes); enumerating gives NamedValue2 items.</summary>
     public interface NamedValues : IEnumerable
     {
     }
@@ -25,16 +25,25 @@ namespace PISDKCommon
     {
     }
 
+    public interface NamedValue2 : NamedValue
+    {
+    }
+
     public class NamedValuesClass : NamedValues
     {
         internal readonly List<INamedValue2> Items = new List<INamedValue2>();
 
-        internal void Add(string name, object value) => Items.Add(new NamedValueClass { Name = name, Value = value });
+        /// <summary>Sets the value of a name, adding it when new.</summary>
+        public void Add(string name, object value)
+        {
+            Items.RemoveAll(i => i.Name == name);
+            Items.Add(new NamedValueClass { Name = name, Value = value });
+        }
 
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    class NamedValueClass : NamedValue
+    class NamedValueClass : NamedValue2
     {
         public string Name { get; set; }
         public object Value { get; set; }

@@ -11,6 +11,7 @@ namespace PITimeServer
     public interface PITime
     {
         double UTCSeconds { get; set; }
+        DateTime LocalDate { get; }
         void SetToCurrent();
     }
 
@@ -54,6 +55,8 @@ namespace PITimeServer
     {
         public virtual double UTCSeconds { get; set; }
 
+        public virtual DateTime LocalDate => System.TimeZoneInfo.ConvertTimeFromUtc(PITimeText.Utc(UTCSeconds), System.TimeZoneInfo.Local);
+
         public void SetToCurrent()
         {
             UTCSeconds = PITimeText.Now;
@@ -83,7 +86,7 @@ namespace PITimeServer
             set { base.UTCSeconds = value; input = null; }
         }
 
-        public DateTime LocalDate => System.TimeZoneInfo.ConvertTimeFromUtc(PITimeText.Utc(UTCSeconds), PITimeText.Zone(TimeZoneInfo));
+        public override DateTime LocalDate => System.TimeZoneInfo.ConvertTimeFromUtc(PITimeText.Utc(UTCSeconds), PITimeText.Zone(TimeZoneInfo));
 
         public string OutputString => LocalDate.ToString(FormatString?.Replace('#', 'F') ?? (LocaleIndependent ? "dd-MMM-yy HH:mm:ss" : "G"),
             LocaleIndependent ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture);

@@ -1,26 +1,51 @@
 // Part of the PI data stand-in (stands in for the PI SDK's COM library, which no registry serves).
 namespace PISDK
 {
+    using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Linq;
     using PISDKCommon;
+    using PITimeServer;
 
-    /// <summary>A list of archived or snapshot values; the index counts from 1.</summary>
+    public enum DirectionConstants
+    {
+        dForward = 1,
+        dBackward = -1,
+    }
+
+    /// <summary>The quality flags GetValueArrays gives per value.</summary>
+    [Flags]
+    public enum pdDataQuality
+    {
+        pdDataQualityQuestionable = 1,
+        pdDataQualitySubstituted = 2,
+        pdDataQualityAnnotated = 4,
+    }
+
+    /// <summary>A list of archived or snapshot values; the index counts from 1, in the order Direction gives.</summary>
     public interface PIValues : IEnumerable
     {
         PIValue this[int index] { get; }
+        int Count { get; }
+        DirectionConstants Direction { get; set; }
+        bool ReadOnly { get; set; }
+        void Add(object TimeStamp, object Value, NamedValues ValueAttributes);
+        void Insert(PIValue Value);
     }
 
     public interface IPIValues2 : PIValues
     {
+        /// <summary>The values, their times in UTC seconds and their quality flags, in Direction order.</summary>
+        void GetValueArrays(out Array Values, out Array TimeStamps, out Array Qualities);
     }
 
     /// <summary>A value with its time stamp; a failed calculation holds the error code as an int.</summary>
     public interface PIValue
     {
         object Value { get; }
+        PITime TimeStamp { get; }
         NamedValues ValueAttributes { get; }
-        PITimeServer.PITimeFormat TimeStamp { get; }
         bool IsGood();
     }
 
@@ -32,19 +57,59 @@ namespace PISDK
     {
         internal readonly List<PIValue> Items = new List<PIValue>();
 
-        public PIValue this[int index] => Items[index - 1];
+        public DirectionConstants Direction { get; set; } = DirectionConstants.dForward;
 
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
+        public bool ReadOnly { get; set; }
+
+        List<PIValue> Ordered => Direction == DirectionConstants.dBackward ? Enumerable.Reverse(Items).ToList() : Items;
+
+        public PIValue this[int index] => Ordered[index - 1];
+
+        public int Count => Items.Count;
+
+        /// <summary>Adds a value in time order (a time as a PITime, a PI time string or UTC seconds).</summary>
+        public void Add(object TimeStamp, object Value, NamedValues ValueAttributes) => Insert(new PIValueClass
+        {
+            TimeStamp = new PITimeClass { UTCSeconds = TimeStamp is PITime t ? t.UTCSeconds : TimeStamp is string s ? new PITimeFormatClass { InputString = s }.UTCSeconds : Convert.ToDouble(TimeStamp) },
+            Value = Value,
+            ValueAttributes = ValueAttributes ?? new NamedValuesClass(),
+        });
+
+        public void Insert(PIValue Value)
+        {
+            int at = Items.FindIndex(v => v.TimeStamp.UTCSeconds > Value.TimeStamp.UTCSeconds);
+            Items.Insert(at < 0 ? Items.Count : at, Value);
+        }
+
+        public void GetValueArrays(out Array Values, out Array TimeStamps, out Array Qualities)
+        {
+            List<PIValue> list = Ordered;
+            Values = list.Select(v => v.Value).ToArray();
+            TimeStamps = list.Select(v => (object)v.TimeStamp.UTCSeconds).ToArray();
+            // The high bit marks a digital state.
+            Qualities = list.Select(v => (object)((int)PIValueClass.Quality(v) | (v.Value is DigitalState ? int.MinValue : 0))).ToArray();
+        }
+
+        public IEnumerator GetEnumerator() => Ordered.GetEnumerator();
     }
 
     public class PIValueClass : IPIValue3
     {
         public object Value { get; set; }
+        public PITime TimeStamp { get; set; }
         public NamedValues ValueAttributes { get; set; } = new NamedValuesClass();
-        public PITimeServer.PITimeFormat TimeStamp { get; set; } = new PITimeServer.PITimeFormatClass();
 
-        /// <summary>A number is good; a digital state text (such as "Bad Input") is not.</summary>
-        public bool IsGood() => !(Value is string);
+        /// <summary>A number is good; a digital state, or its text (such as "Bad Input"), is not.</summary>
+        public bool IsGood() => !(Value is string || Value is DigitalState);
+
+        internal static pdDataQuality Quality(PIValue v)
+        {
+            pdDataQuality q = 0;
+            foreach (INamedValue2 a in v.ValueAttributes)
+                if (a.Value is bool on && on && Enum.TryParse("pdDataQuality" + a.Name, true, out pdDataQuality flag))
+                    q |= flag;
+            return q;
+        }
 
         /// <summary>The point's last archived value at or before now (its snapshot), or null when it has none.</summary>
         public static PIValue Snapshot(PIPoint point)

@@ -10,6 +10,7 @@ namespace PISDK
     using System.Runtime.InteropServices;
     using System.Text.RegularExpressions;
     using System.Xml.Linq;
+    using PISDKCommon;
     using PITimeServer;
 
     [ComImport, Guid("3BCB2DC2-5F66-11D1-BD64-0060B0290178"), CoClass(typeof(PISDKClass))]
@@ -23,6 +24,10 @@ namespace PISDK
         int Count { get; }
     }
 
+    public interface IPISDK2 : PISDK
+    {
+    }
+
     public interface StateSets : IEnumerable
     {
         StateSet this[string key] { get; }
@@ -30,7 +35,7 @@ namespace PISDK
 
     /// <summary>All instances share the servers read once from the file named by PISDK_DATA, else
     /// pidata.xml next to this assembly (the file's top comment describes its format).</summary>
-    public class PISDKClass : PISDK, IPIGlobalRestorer, PISDKCommon.PIGlobalRestorer
+    public class PISDKClass : IPISDK2, IPIGlobalRestorer, PISDKCommon.PIGlobalRestorer
     {
         static ServersClass all;
 
@@ -52,7 +57,8 @@ namespace PISDK
             string file = Environment.GetEnvironmentVariable("PISDK_DATA")
                 ?? Path.Combine(Path.GetDirectoryName(typeof(PISDKClass).Assembly.Location), "pidata.xml");
             ServersClass servers = new ServersClass();
-            double now = PITimeText.Now;
+            // Whole seconds, as times given as text are read back.
+            double now = Math.Floor(PITimeText.Now);
             foreach (XElement s in XDocument.Load(file).Root.Elements("server"))
             {
                 string zone = (string)s.Attribute("timezone");
@@ -75,8 +81,23 @@ namespace PISDK
                     foreach (XAttribute a in e.Attributes())
                         point.PointAttributes.Items[a.Name.LocalName] = new PointAttributeClass { Value = Typed(a.Name.LocalName.ToLowerInvariant(), a.Value) };
                     foreach (XElement v in e.Elements("v"))
-                        point.Values.Add(new KeyValuePair<double, object>(PITimeText.Parse((string)v.Attribute("t"), now, server.PITimeZoneInfo),
-                            double.TryParse(v.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : (object)v.Value));
+                    {
+                        double t = PITimeText.Parse((string)v.Attribute("t"), now, server.PITimeZoneInfo);
+                        point.Values.Add(new KeyValuePair<double, object>(t, double.TryParse(v.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : (object)v.Value));
+                        // Value attributes: questionable="1", substituted="1", annotation="text".
+                        var attributes = new NamedValuesClass();
+                        foreach (XAttribute a in v.Attributes().Where(a => a.Name != "t"))
+                        {
+                            if (a.Name == "annotation")
+                            {
+                                attributes.Add("Annotations", a.Value);
+                                attributes.Add("Annotated", true);
+                            }
+                            else
+                                attributes.Add(char.ToUpperInvariant(a.Name.LocalName[0]) + a.Name.LocalName.Substring(1), a.Value == "1");
+                        }
+                        point.Attributes[t] = attributes;
+                    }
                     point.Values.Sort((x, y) => x.Key.CompareTo(y.Key));
                     server.PIPoints.Items[point.Name] = point;
                 }
@@ -146,6 +167,19 @@ namespace PISDK
         public string PathName => @"\\" + Server.Name + @"\" + Name;
         public PointTypeConstants PointType => (PointTypeConstants)(short)PointAttributes["pointtype"].Value;
         public PIData Data => new PIDataClass(this);
+        /// <summary>The value attributes by time; an annotation written by the annotation editor is kept here, in memory.</summary>
+        internal readonly Dictionary<double, NamedValuesClass> Attributes = new Dictionary<double, NamedValuesClass>();
+
+        /// <summary>The i-th archived value: a digital point's text as its state.</summary>
+        internal PIValueClass Archived(int i)
+        {
+            KeyValuePair<double, object> v = Values[i];
+            object value = PointType == PointTypeConstants.pttypDigital && v.Value is string name
+                ? Server.StateSets[(string)PointAttributes["digitalset"].Value][name] : v.Value;
+            if (!Attributes.TryGetValue(v.Key, out NamedValuesClass attributes))
+                Attributes[v.Key] = attributes = new NamedValuesClass();
+            return new PIValueClass { TimeStamp = new PITimeClass { UTCSeconds = v.Key }, Value = value, ValueAttributes = attributes };
+        }
         PointAttributes PIPoint.PointAttributes => PointAttributes;
         Server PIPoint.Server => Server;
     }
@@ -160,6 +194,14 @@ namespace PISDK
     class PointAttributesClass : Named<PointAttribute>, PointAttributes
     {
         public PointAttribute CommonAttribute(CommonAttributeConstants attribute) => this[attribute.ToString().Substring("cmnatr".Length)];
+
+        public NamedValues GetAttributes()
+        {
+            var all = new NamedValuesClass();
+            foreach (KeyValuePair<string, PointAttribute> a in Items)
+                all.Add(a.Key, a.Value.Value);
+            return all;
+        }
     }
 
     class PointAttributeClass : PointAttribute

@@ -163,7 +163,7 @@ namespace PB.Details.Composite
                         SymbolEvents_Sign(m_tagDetails);
                         // A data server tag with both times negative still has no time range, so a
                         // refresh is flagged for the next data update.
-                        if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoTypeDataServer && m_tagDetails.dStartTime < 0 && m_tagDetails.dEndTime < 0)
+                        if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag && m_tagDetails.dStartTime < 0 && m_tagDetails.dEndTime < 0)
                         {
                             bRefresh = true;
                         }
@@ -341,7 +341,7 @@ namespace PB.Details.Composite
                 piArchiveEditor1.BoundaryType = BoundaryTypeConstants.btInside;
                 piArchiveEditor1.FormatString = GetNumberFormatString(TagName);
                 // Locale independent formatting is on for every time format except local.
-                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbLocalTimeFormat) ? false : true;
+                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbLocalWindowsFormat) ? false : true;
                 if (m_DataActive)
                 {
                     // 60173: ProcessBook Details include timezone in timestamp
@@ -400,7 +400,7 @@ namespace PB.Details.Composite
                 piArchiveEditor1.rowSelectEvent += piArchiveEditor1_rowSelectEvent;
                 piArchiveEditor1.dataRetrievedEvent += piArchiveEditor1_dataRetrievedEvent;
                 piArchiveEditor1.errorEvent += piArchiveEditor1_errorEvent;
-                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbLocalTimeFormat) ? false : true;
+                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbLocalWindowsFormat) ? false : true;
                 piArchiveEditor1.FormatString = sNumberFormat;
 
                 values.Direction = DirectionConstants.dForward;
@@ -459,41 +459,41 @@ namespace PB.Details.Composite
                         string sPointType = "";
                         switch ((short)nv.Value)
                         {
-                            case (int)PointType.pttypBlob:
+                            case (int)PointTypeConstants.pttypBlob:
                                 sPointType = resources.GetString("STR_DT_BLOB");
                                 break;
-                            case (int)PointType.pttypDigital:
+                            case (int)PointTypeConstants.pttypDigital:
                                 sPointType = resources.GetString("STR_DT_DIGITAL");
                                 break;
-                            case (int)PointType.pttypFloat16:
+                            case (int)PointTypeConstants.pttypFloat16:
                                 sPointType = resources.GetString("STR_DT_FLOAT16");
                                 break;
-                            case (int)PointType.pttypFloat32:
+                            case (int)PointTypeConstants.pttypFloat32:
                                 sPointType = resources.GetString("STR_DT_FLOAT32");
                                 break;
-                            case (int)PointType.pttypFloat64:
+                            case (int)PointTypeConstants.pttypFloat64:
                                 sPointType = resources.GetString("STR_DT_FLOAT64");
                                 break;
-                            case (int)PointType.pttypInt16:
+                            case (int)PointTypeConstants.pttypInt16:
                                 sPointType = resources.GetString("STR_DT_INT16");
                                 break;
-                            case (int)PointType.pttypInt32:
+                            case (int)PointTypeConstants.pttypInt32:
                                 sPointType = resources.GetString("STR_DT_INT32");
                                 break;
-                            case (int)PointType.pttypNull:
+                            case (int)PointTypeConstants.pttypNull:
                                 sPointType = resources.GetString("STR_DT_NULL");
                                 break;
-                            case (int)PointType.pttypString:
+                            case (int)PointTypeConstants.pttypString:
                                 sPointType = resources.GetString("STR_DT_STRING");
                                 break;
-                            case (int)PointType.pttypTimestamp:
+                            case (int)PointTypeConstants.pttypTimestamp:
                                 sPointType = resources.GetString("STR_DT_TIMESTAMP");
                                 break;
 
-                            case (int)PointType.pttypInt64:
-                            case (int)PointType.pttypUnsignedInt16:
-                            case (int)PointType.pttypUnsignedInt32:
-                            case (int)PointType.pttypUnsignedInt64:
+                            case (int)PointTypeConstants.pttypInt64:
+                            case (int)PointTypeConstants.pttypUnsignedInt16:
+                            case (int)PointTypeConstants.pttypUnsignedInt32:
+                            case (int)PointTypeConstants.pttypUnsignedInt64:
                             default:
                                 break;
                         }
@@ -654,7 +654,7 @@ namespace PB.Details.Composite
                         // Set symbol back
                         m_tagTool.Symbol = old_symbol;
 
-                        if (tag.tagInfoType == pbTagInfoType.pbTagInfoTypeDataServer)
+                        if (tag.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                         {
                             if (!string.IsNullOrEmpty(tag.PIServerName))
                             {
@@ -884,22 +884,22 @@ namespace PB.Details.Composite
                         //Represent [Qualities Symbols]
                         if (Qualities.GetValue(i) != null && dgShow.Rows[index].Cells.Count >= 5)
                         {
-                            if (((int)Qualities.GetValue(i) & (int)pdDataQuality.pdDataQualityQuestionable)
-                                == (int)pdDataQuality.pdDataQualityQuestionable)
+                            if (((int)Qualities.GetValue(i) & (int)PISDK.pdDataQuality.pdDataQualityQuestionable)
+                                == (int)PISDK.pdDataQuality.pdDataQualityQuestionable)
                             {
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minQColumn]).ValueIsIcon = false;
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minQColumn]).Value = m_icoQ;
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minQColumn]).ToolTipText = resources.GetString("STR_QUESTIONABLE");
                             }
-                            if (((int)Qualities.GetValue(i) & (int)pdDataQuality.pdDataQualitySubstituted)
-                                == (int)pdDataQuality.pdDataQualitySubstituted)
+                            if (((int)Qualities.GetValue(i) & (int)PISDK.pdDataQuality.pdDataQualitySubstituted)
+                                == (int)PISDK.pdDataQuality.pdDataQualitySubstituted)
                             {
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minSubstituted]).ValueIsIcon = false;
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minSubstituted]).Value = m_icoS;
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minSubstituted]).ToolTipText = resources.GetString("STR_SUBSTITUTED");
                             }
-                            if (((int)Qualities.GetValue(i) & (int)pdDataQuality.pdDataQualityAnnotated)
-                                == (int)pdDataQuality.pdDataQualityAnnotated)
+                            if (((int)Qualities.GetValue(i) & (int)PISDK.pdDataQuality.pdDataQualityAnnotated)
+                                == (int)PISDK.pdDataQuality.pdDataQualityAnnotated)
                             {
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minAnnotated]).ValueIsIcon = false;
                                 ((DataGridViewImageCell)dgShow.Rows[index].Cells[(int)ColumnPositions.minAnnotated]).Value = m_icoA;
@@ -994,7 +994,7 @@ namespace PB.Details.Composite
                     // Data server tags go to the archive editor, both plain ones and AF datasets
                     // with a simple config string. All other sources read their values from the
                     // symbol.
-                    if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoTypeDataServer && !m_tagDetails.isAFDataset || m_tagDetails.isAFDataset && m_tagDetails.isSimpleAFConfigString && m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoTypeDataServer)
+                    if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag && !m_tagDetails.isAFDataset || m_tagDetails.isAFDataset && m_tagDetails.isSimpleAFConfigString && m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                     {
                         // When there is no resolved tag name, only the list name row is added, and
                         // the other data sources are shown after it.

@@ -155,7 +155,7 @@ namespace PB.Details.Composite
                 piArchiveEditor1.errorEvent -= new ErrEventHandler(piArchiveEditor1_errorEvent);
 
                 // Times are locale independent only in absolute date-time format.
-                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbAbsDateTime) ? true : false; 
+                piArchiveEditor1.LocaleIndependent = (Application.TimeFormat == pbTimeFormat.pbPITimeFormat) ? true : false; 
 
                 string name = (string)comboDataSource.Items[m_comboDataSourceIndex];
                 PopulateGrid(name, piArchiveEditor1.PIValuesCollection);
@@ -181,9 +181,9 @@ namespace PB.Details.Composite
                         break;
                     }
                 }
-                if ((m_tagDetails.tagInfoType == pbTagInfoType.aiTag && !m_tagDetails.isAFDataset) ||
+                if ((m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag && !m_tagDetails.isAFDataset) ||
                     (m_tagDetails.isAFDataset && m_tagDetails.isSimpleAFConfigString &&
-                    m_tagDetails.tagInfoType == pbTagInfoType.aiTag))
+                    m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag))
                         {
                     // for all attributes that are referenced by PI tags
                     m_bShowAll = true;
@@ -401,7 +401,7 @@ namespace PB.Details.Composite
 
                 PITime startTime = new PITimeClass();
                 PITime endTime = new PITimeClass();
-                if (m_tagDetails.tagInfoType == pbTagInfoType.aiTag)
+                if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                 {
                     Server pisrv = m_pisdk.Servers[m_tagDetails.PIServerName];
                     if (pisrv == null)
@@ -527,7 +527,7 @@ namespace PB.Details.Composite
         private string GetDataType(string tagName)
         {
             string type = resources.GetString("STR_NA");
-            if (m_tagDetails.tagInfoType == pbTagInfoType.aiTag)
+            if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
             {
                 try
                 {
@@ -545,34 +545,34 @@ namespace PB.Details.Composite
 
                     switch (pt.PointType)
                     {
-                        case PointTypeConstants.pttBlob:
+                        case PointTypeConstants.pttypBlob:
                             type = resources.GetString("STR_DT_BLOB");
                             break;
-                        case PointTypeConstants.pttDigital:
+                        case PointTypeConstants.pttypDigital:
                             type = resources.GetString("STR_DT_DIGITAL");
                             break;
-                        case PointTypeConstants.pttFloat16:
+                        case PointTypeConstants.pttypFloat16:
                             type = resources.GetString("STR_DT_FLOAT16");
                             break;
-                        case PointTypeConstants.pttFloat32:
+                        case PointTypeConstants.pttypFloat32:
                             type = resources.GetString("STR_DT_FLOAT32");
                             break;
-                        case PointTypeConstants.pttFloat64:
+                        case PointTypeConstants.pttypFloat64:
                             type = resources.GetString("STR_DT_FLOAT64");
                             break;
-                        case PointTypeConstants.pttInt16:
+                        case PointTypeConstants.pttypInt16:
                             type = resources.GetString("STR_DT_INT16");
                             break;
-                        case PointTypeConstants.pttInt32:
+                        case PointTypeConstants.pttypInt32:
                             type = resources.GetString("STR_DT_INT32");
                             break;
-                        case PointTypeConstants.pttNull:
+                        case PointTypeConstants.pttypNull:
                             type = resources.GetString("STR_DT_NULL");
                             break;
-                        case PointTypeConstants.pttString:
+                        case PointTypeConstants.pttypString:
                             type = resources.GetString("STR_DT_STRING");
                             break;
-                        case PointTypeConstants.pttTimestamp:
+                        case PointTypeConstants.pttypTimestamp:
                             type = resources.GetString("STR_DT_TIMESTAMP");
                             break;
                     }

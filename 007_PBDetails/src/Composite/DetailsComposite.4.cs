@@ -199,7 +199,7 @@ namespace PB.Details.Composite
                             // XY symbol values are always passed through Round, whether or not the
                             // value is good. For other tags only good values are rounded, and a
                             // bad value is written as its digital state name.
-                            if (m_symbol.Type == PBObjLib.pbSymbolType.pbXYSymbol)
+                            if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolSQC)
                                 streamOut.WriteLine(GetTimeStringFromClocksource(_piValue.TimeStamp, GetClockSource(m_symbol, m_datasource)) + delimiter + Round(_piValue.Value.ToString(), m_tagDetails.numberFormat));
                             else if (isDigital)
                             {
@@ -222,7 +222,7 @@ namespace PB.Details.Composite
                         {
                             // Rows that carry a status flag write the value unformatted, without
                             // Round, followed by the flag letters.
-                            if (m_symbol.Type == PBObjLib.pbSymbolType.pbXYSymbol)
+                            if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolSQC)
                                 streamOut.WriteLine(GetTimeStringFromClocksource(_piValue.TimeStamp, GetClockSource(m_symbol, m_datasource)) + delimiter + _piValue.Value.ToString() + delimiter + StatusStr);
                             else if (isDigital)
                                 streamOut.WriteLine(GetTimeStringFromClocksource(_piValue.TimeStamp, GetClockSource(m_symbol, m_datasource)) + delimiter + ((DigitalState)_piValue.Value).Name + delimiter + StatusStr);
@@ -372,7 +372,7 @@ namespace PB.Details.Composite
             m_timeFormater.TimeZoneInfo =
                 ((IDualDisplay) m_display).DisplayServerTimeZone ? timezone : null;
             // This is to remove dependence between locale setting in ProcessBook and locale on the OS itself.
-            m_timeFormater.LocaleIndependent = ((IDualApplication) Application).TimeFormat == pbTimeFormat.pbTimeFormatAbsolute;
+            m_timeFormater.LocaleIndependent = ((IDualApplication) Application).TimeFormat == pbTimeFormat.pbPITimeFormat;
             m_timeFormater.UTCSeconds = Time;
 
             return m_timeFormater.OutputString;
@@ -442,7 +442,7 @@ namespace PB.Details.Composite
 
         /// <summary>
         /// Looks in the user's settings file first, then in the PI home settings file with
-        /// DefaultValue as the fallback. If both come back empty, DEFAULT_START_TIME is returned.
+        /// DefaultValue as the fallback, which is also returned when PIHOME is not found.
         /// Values are read into a 255-character buffer.
         /// </summary>
         private string GetINIString(string SectionName, string KeyName, string DefaultValue)
@@ -451,18 +451,17 @@ namespace PB.Details.Composite
             //If the file doesn't exist in the path, look to the default locaion.
             StringBuilder lpReturnValue = new StringBuilder(255);
             string[] IniFilenamePath = GetINIFiles(Application);
-            // An empty first path means PIHOME could not be found. In that case the second element
-            // is DEFAULT_START_TIME, not a path, so it is returned directly.
+            // An empty first path means PIHOME could not be found.
             if (IniFilenamePath[0].Length == 0)
             {
-                return IniFilenamePath[1];
+                return DefaultValue;
             }
             GetPrivateProfileString(SectionName, KeyName, "", lpReturnValue, 255, IniFilenamePath[0]);
             if (lpReturnValue.Length == 0)
             {
                 GetPrivateProfileString(SectionName, KeyName, DefaultValue, lpReturnValue, 255, IniFilenamePath[1]);
                 if (lpReturnValue.Length == 0)
-                    return DEFAULT_START_TIME;
+                    return DefaultValue;
                 return lpReturnValue.ToString();
             }
             return lpReturnValue.ToString();
@@ -669,7 +668,7 @@ namespace PB.Details.Composite
                 m_display = aDisplay;
 
                 //Connect to new client's display events
-                m_cpDisplay = new ConnectionPoint(m_display, this, typeof(EDisplay));
+                m_cpDisplay = new OSIsoft.PB.Utilities.Events.ConnectionPoint(m_display, this, typeof(EDisplay));
 
                 SelectionChange();
             }
@@ -851,7 +850,7 @@ namespace PB.Details.Composite
 
             switch (m_tagDetails.symbol.Type)
             {
-                case pbSymbolType.pbXYSymbol:
+                case (int)pbSYMBOLTYPE.pbSymbolSQC:
                     if (m_tagDetails.listTagName.StartsWith(resources.GetString("STR_CHART_TAG")))
                     {
                         comboOption.Items.Add(resources.GetString("STR_STATISTICS"));
@@ -859,13 +858,13 @@ namespace PB.Details.Composite
                         comboOption.Items.Add(resources.GetString("STR_CONTROL_LIMITS"));
                     }
                     break;
-                case pbSymbolType.pbAlarmTableSymbol:
+                case (int)pbSYMBOLTYPE.pbSymbolControl:
                     comboOption.Items.Add(resources.GetString("STR_STATISTICS"));
                     break;
                 default:
                     // Statistics are offered only for point tags with a numeric type. Digital,
                     // blob, string, timestamp and null types are excluded.
-                    if (!string.IsNullOrEmpty(m_tagDetails.resolvedTagName) && m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoPoint)
+                    if (!string.IsNullOrEmpty(m_tagDetails.resolvedTagName) && m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                     {
                         string type = GetDataType(m_tagDetails.resolvedTagName);
                         if (type != resources.GetString("STR_DT_DIGITAL") &&
@@ -881,7 +880,7 @@ namespace PB.Details.Composite
                     break;
             }
 
-            if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoPoint)
+            if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
             {
                 comboOption.Items.Add(resources.GetString("STR_POINT_ATTRIBUTES"));
 

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using LogMessage = OSIsoft.PB.Utilities.LogMessage;
 using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.DockWindowSupport;
-using SQC = OSIsoft.PB.Utilities.SQCUtilities;
 using PB.Details.Properties;
 using PISDK;
 using PISDKCommon;
@@ -19,8 +17,6 @@ using SQCSymbol;
 using OSIsoft.PISDK.Controls;
 namespace PB.Details.Composite
 {
-	[Guid("2462FA45-D626-4B0F-9E3C-A8D0F3D6026C")]
-	[ProgId("PB.Details.Composite")]
 
     public partial class DetailsComposite : AddInDockWindowControl, EDisplay, EApplication
 	{
@@ -97,7 +93,7 @@ namespace PB.Details.Composite
                             string rawDataTag = m_tagDetails.resolvedTagName;
 
                             //check to see if raw data option needs access to archive editor (if the last selected data is not Raw Data, need to load the archive editor)
-                            if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoPI)
+                            if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                             {
                                 object iOverflowState;
                                 object dSDTOverflow;
@@ -207,11 +203,11 @@ namespace PB.Details.Composite
                                     }
                                     string[] row = { GetTimeStringFromClocksource(dataPts[i].TimeStamp.UTCSeconds, clockSource),
                                                      Round(dataPts[i].Value.ToString(), numberFormatChartTag),
-                                                     Round(uslDataPts[i].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_USL]),
-                                                     Round(uclDataPts[i].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_UCL]),
-                                                     Round(clDataPts[i].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_CL]),
-                                                     Round(lclDataPts[i].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_LCL]),
-                                                     Round(lslDataPts[i].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_LSL]),
+                                                     Round(uslDataPts[i].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcUSL]),
+                                                     Round(uclDataPts[i].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcUCL]),
+                                                     Round(clDataPts[i].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcCL]),
+                                                     Round(lclDataPts[i].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcLCL]),
+                                                     Round(lslDataPts[i].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcLSL]),
                                                      (iAlarm == -1 ? m_sqcNoAlarm : m_sqcAlarmTypes[iAlarm])
                                                    };
 
@@ -262,7 +258,7 @@ namespace PB.Details.Composite
                                 if (uslDataPts.Count > 0)
                                 {
                                     string[] row = { resources.GetString("STR_USL2"),
-                                                      Round(uslDataPts[uslDataPts.Count].Value.ToString(),limitFormats[(int)LimitEnum.LIMIT_USL])
+                                                      Round(uslDataPts[uslDataPts.Count].Value.ToString(),limitFormats[(int)SQCSymbol.LimitEnum.sqcUSL])
                                                     };
                                     gridSqcControlLimits.Rows.Add(row);
                                 }
@@ -270,7 +266,7 @@ namespace PB.Details.Composite
                                 if (uclDataPts.Count > 0)
                                 {
                                     string[] row = { resources.GetString("STR_UCL2"),
-                                                      Round(uclDataPts[uclDataPts.Count].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_UCL])
+                                                      Round(uclDataPts[uclDataPts.Count].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcUCL])
                                                     };
                                     gridSqcControlLimits.Rows.Add(row);
                                 }
@@ -278,7 +274,7 @@ namespace PB.Details.Composite
                                 if (clDataPts.Count > 0)
                                 {
                                     string[] row = { resources.GetString("STR_CL2"),
-                                                      Round(clDataPts[clDataPts.Count].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_CL])
+                                                      Round(clDataPts[clDataPts.Count].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcCL])
                                                     };
                                     gridSqcControlLimits.Rows.Add(row);
                                 }
@@ -286,7 +282,7 @@ namespace PB.Details.Composite
                                 if (lclDataPts.Count > 0)
                                 {
                                     string[] row = { resources.GetString("STR_LCL2"),
-                                                      Round(lclDataPts[lclDataPts.Count].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_LCL])
+                                                      Round(lclDataPts[lclDataPts.Count].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcLCL])
                                                     };
                                     gridSqcControlLimits.Rows.Add(row);
                                 }
@@ -294,7 +290,7 @@ namespace PB.Details.Composite
                                 if (lslDataPts.Count > 0)
                                 {
                                     string[] row = { resources.GetString("STR_LSL2"),
-                                                      Round(lslDataPts[lslDataPts.Count].Value.ToString(), limitFormats[(int)LimitEnum.LIMIT_LSL])
+                                                      Round(lslDataPts[lslDataPts.Count].Value.ToString(), limitFormats[(int)SQCSymbol.LimitEnum.sqcLSL])
                                                     };
                                     gridSqcControlLimits.Rows.Add(row);
                                 }
@@ -413,7 +409,7 @@ namespace PB.Details.Composite
                 case (int)Symbols.XYPlot:
                     XYPlot.XYPlot xyplot = (XYPlot.XYPlot)m_symbol;
                     //Get Calculation Basis for sample type
-                    XYPlot.XYCalc cvcalc = xyplot.GetDefinition();
+                    XYPlot.XYDefinition cvcalc = xyplot.GetDefinition();
                     XYPlot.XYTags tags = cvcalc.Tags;
                     XYPlot.XYPairs pairs = xyplot.Pairs;
 
@@ -461,10 +457,10 @@ namespace PB.Details.Composite
                             if (xyTag != null)
                             {
                                 //loading the archive editor from an ~XSelccted in a Dark or Clear Display
-                                if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoPI)
+                                if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                                 {
                                     //special handling for XY Raw Data to load the Archive Editor
-                                    if (xyTag.RetrievalMethod == XYPlot.pbRetrievalMethod.pbRetrievalMethodInterpolated ||
+                                    if (xyTag.RetrievalMethod == XYPlot.pbRetrievalMethod.pbRMInterpolatedValues ||
                                         xyTag.RetrievalMethod == XYPlot.pbRetrievalMethod.pbRetrievalMethodSummaryAdvanced ||
                                         xyTag.RetrievalMethod == XYPlot.pbRetrievalMethod.pbRetrievalMethodSummaryCurrent ||
                                         xyTag.RetrievalMethod == XYPlot.pbRetrievalMethod.pbRetrievalMethodSummaryFuture)
@@ -610,7 +606,7 @@ namespace PB.Details.Composite
                     else if (comboOption.Text == resources.GetString("STR_RAW_DATA"))
                     {
                         //allow annotation only when we are in archive mode and it is not dataset
-                        if (m_tagDetails.tagInfoType == pbTagInfoType.pbTagInfoPI)
+                        if (m_tagDetails.tagInfoType == PBObjLib.pbTagInfoType.pbPITag)
                         {
                             //can't add annotations to Last Snapshot (current time) or AF datasets
                             //we can't add annotations to the dataset if we don't know which column is the timestamp (if the dataset is PI tags)
@@ -669,7 +665,7 @@ namespace PB.Details.Composite
 
                             // The engineering-units attribute is read once. It supplies the unit
                             // appended to each summary unless an AF conversion replaces it.
-                            PointAttribute pointAttrib = pipoint.PointAttributes.CommonAttribute(PISDK.CommonAttributeConstants.attNameEngineeringUnits);
+                            PointAttribute pointAttrib = pipoint.PointAttributes.CommonAttribute(PISDK.CommonAttributeConstants.cmnatrEngUnits);
 
                             PIData pidat = pipoint.Data;
                             if (pidat == null) { throw (new Exception(resources.GetString("STR_ERROR_NORECORDEDVALUES"))); }

@@ -10,14 +10,12 @@ using System.Windows.Forms;
 using XYPlot;
 using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.DockWindowSupport;
-using OSIsoft.PB.Utilities.TagCriteria;
 using PBSymLib;
 using PBObjLib;
 using PISDK;
 using OSIsoft.PISDK.Controls;
 using SQCSymbol;
 using PITimeServer;
-using PISymUtilities;
 
 namespace PB.Details.Composite
 {
@@ -116,7 +114,7 @@ namespace PB.Details.Composite
                             else
                             {
                                 // The m_icoB image prints as ".". Other image cells print a text
-                                // code chosen by column: 2 is STR_Q, 3 is STR_S, 4 is STR_A, and
+                                // code chosen by column: Q, A and S by their cell positions, and
                                 // any other column is "B".
                                 if (imgCell == m_icoB)
                                 {
@@ -126,14 +124,14 @@ namespace PB.Details.Composite
                                 {
                                     switch (col.Index)
                                     {
-                                        case 2:
+                                        case (int)ColumnPositions.minQColumn:
                                             ev.Graphics.DrawString(resources.GetString("STR_Q"), printFont, Brushes.Black, xPos, yPos);
                                             break;
-                                        case 3:
-                                            ev.Graphics.DrawString(resources.GetString("STR_S"), printFont, Brushes.Black, xPos, yPos);
-                                            break;
-                                        case 4:
+                                        case (int)ColumnPositions.minAnnotated:
                                             ev.Graphics.DrawString(resources.GetString("STR_A"), printFont, Brushes.Black, xPos, yPos);
+                                            break;
+                                        case (int)ColumnPositions.minSubstituted:
+                                            ev.Graphics.DrawString(resources.GetString("STR_S"), printFont, Brushes.Black, xPos, yPos);
                                             break;
                                         default:
                                             ev.Graphics.DrawString("B", printFont, Brushes.Black, xPos, yPos);
@@ -326,7 +324,7 @@ namespace PB.Details.Composite
                 {
                     return;
                 }
-                if (m_symbol.Type == (int)pbSymbolType.pbSymbolStatistics)
+                if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolSQC)
                 {
                     // Statistics (quality-control) symbols clear bFirstCursor when the time range
                     // changes, so the next retrieval does not treat the cursor as the first one
@@ -404,7 +402,7 @@ namespace PB.Details.Composite
 
         private void UpdateTagDetailsCursorInfo(short nCursor, double dNewTime)
         {
-            if (m_symbol.Type == (int)pbSymbolType.pbSymbolTrend)
+            if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolTrend)
             {
                 // This rotates the list rather than indexing it. Each pass takes the head, stamps
                 // the cursor number and time on it, and appends it to the tail. After Count passes
@@ -423,7 +421,7 @@ namespace PB.Details.Composite
                 }
             }
 
-            if (m_symbol.Type == (int)pbSymbolType.pbSymbolXYPlot)
+            if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolXYPlot)
             {
                 XYCursor myXYCurs = ((XYPlot.XYPlot)m_symbol).Cursors[nCursor];
                 if (myXYCurs == null)
@@ -513,7 +511,7 @@ namespace PB.Details.Composite
                 // just report the message.
                 if (e.message.Contains("[-11091]"))
                 {
-                    if (m_symbol.Type == (int)pbSymbolType.pbSymbolBoolean || m_symbol.Type == (int)pbSymbolType.pbSymbolInteger || m_symbol.IsMultiState)
+                    if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue || m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue || m_symbol.IsMultiState)
                     {
                         // get last update only
                         var value = (PIValue)m_symbol.GetPIValue();
@@ -581,7 +579,7 @@ namespace PB.Details.Composite
             }
 
             PIValues values = piArchiveEditor1.PIValuesCollection;
-            if (m_symbol.Type == (int)pbSymbolType.pbSymbolStatistics)
+            if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolSQC)
             {
                 // For statistics symbols an empty collection triggers a re-process, at most 100
                 // times. The post-decrement tests the old value, so the counter falls by one on
@@ -621,13 +619,13 @@ namespace PB.Details.Composite
 
             switch (m_symbol.Type)
             {
-                case (int)pbSymbolType.pbSymbolTrend:
+                case (int)pbSYMBOLTYPE.pbSymbolTrend:
                     HiliteTrendCursor(m_tagDetails.cursorCount, m_tagDetails.dCursorUTCTime, true);
                     break;
-                case (int)pbSymbolType.pbSymbolXYPlot:
+                case (int)pbSYMBOLTYPE.pbSymbolXYPlot:
                     HiliteXyplotCursor(m_tagDetails.cursorCount, true);
                     break;
-                case (int)pbSymbolType.pbSymbolStatistics:
+                case (int)pbSYMBOLTYPE.pbSymbolSQC:
                     HiliteSqcCursor(m_tagDetails.cursorCount, m_tagDetails.dCursorUTCTime, true);
                     break;
             }
@@ -682,13 +680,13 @@ namespace PB.Details.Composite
         {
             if (m_symbol != null)
             {
-                if (m_symbol.Type == (int)pbSymbolType.pbSymbolXYPlot || m_symbol.Type == (int)pbSymbolType.pbSymbolTrend)
+                if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolXYPlot || m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolTrend)
                 {
                     // Setting the same time range again makes trends and XY plots reload, so the
                     // changed annotation shows up.
                     m_symbol.SetTimeRange(m_symbol.StartTime, m_symbol.EndTime);
                 }
-                else if (m_symbol.Type == (int)pbSymbolType.pbSymbolStatistics)
+                else if (m_symbol.Type == (int)pbSYMBOLTYPE.pbSymbolSQC)
                 {
                     var sqc = (SQCSymbol.SQCSymbol)m_symbol;
                     var content = sqc.GetDefinition();

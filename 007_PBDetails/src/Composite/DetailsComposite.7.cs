@@ -3,11 +3,10 @@ using System.Windows.Forms;
 using PBObjLib;
 using PISDK;
 using OSIsoft.PB.Utilities;
-using OSIsoft.XYPlot;
 
 namespace PB.Details.Composite
 {
-	public partial class DetailsComposite : DockWindowSupport.AddInDockWindowControl, EDisplay, EApplication
+	public partial class DetailsComposite : OSIsoft.PB.Utilities.DockWindowSupport.AddInDockWindowControl, EDisplay, EApplication
 	{
 		#region EApplication Members
 

@@ -15,7 +15,7 @@ using PBObjLib;
 using PBSymLib;
 using XYPlot;
 using SQCSymbol;
-using OSIsoft.PISDKCommon;
+using PISDKCommon;
 using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.AddInCom;
 using OSIsoft.PB.Utilities.Events;
@@ -124,12 +124,12 @@ namespace PB.Details.Composite
         private Hashtable m_ContextsDataUpdates = new Hashtable();
 
         #region displayevents
-        ConnectionPoint m_cpDisplay;
+        OSIsoft.PB.Utilities.Events.ConnectionPoint m_cpDisplay;
         #endregion
 
         #region applicationevents
         private List<TagDetails> m_SignUps = new List<TagDetails>();
-        ConnectionPoint m_cpApplication;
+        OSIsoft.PB.Utilities.Events.ConnectionPoint m_cpApplication;
         #endregion
 
         const int kGCInterval = (10 * 60 * 1000);
@@ -344,7 +344,7 @@ namespace PB.Details.Composite
             base.BindControl(connect, application, dockWindow, toolBar);
             this.PreferVisible = base.Connect.GetVisibleSetting();
 
-            m_cpApplication = new ConnectionPoint(base.Application, this, typeof(EApplication));
+            m_cpApplication = new OSIsoft.PB.Utilities.Events.ConnectionPoint(base.Application, this, typeof(EApplication));
         }
         /// <summary>
         /// Rereads the event-weighted INI setting when a statistics update message arrives. The
