@@ -117,7 +117,7 @@ namespace OSIsoft.PB.AF2
 
 			if (mPBApp != null)
 			{
-				OSIsoft.PB.Utilities.Interop.ReleaseCOM(mPBApp);
+				Marshal.ReleaseComObject(mPBApp);
 				mPBApp = null;
 			}
 

@@ -70,9 +70,6 @@ namespace OSIsoft.PB.AF2
             // is filled only by the explicit call below.
             SelectedAttributes = attributeList;
             SetupAttributes(mSelectedAfAttributes);
-            // Mono moves a grid's current row to the first one when the dialog loads, so the rows are
-            // set up again then.
-            Load += (sender, e) => SetupAttributes(mSelectedAfAttributes);
         }
 
         #endregion
@@ -205,9 +202,7 @@ namespace OSIsoft.PB.AF2
                     }
                     // Rows.Add indices no longer hold after sorting, so the row to highlight is
                     // looked up by name below, after the sort.
-                    // Mono keeps the Visible state of a column out of GetFirstColumn: the first column is
-                    // the attribute column.
-                    dgvAttributes.Sort(dgvAttributes.Columns.GetFirstColumn(DataGridViewElementStates.Visible) ?? colAttribute, ListSortDirection.Ascending);
+                    dgvAttributes.Sort(dgvAttributes.Columns.GetFirstColumn(DataGridViewElementStates.Visible), ListSortDirection.Ascending);
                     // Adding and sorting rows can leave a row selected; clearing it means only the
                     // row chosen below ends up selected.
                     dgvAttributes.ClearSelection();
@@ -226,7 +221,7 @@ namespace OSIsoft.PB.AF2
                     currAttribute = selectedAttributes.First().Item1;
                     if (currAttribute != null)
                     {
-                        attributeName = currAttribute.GetPath(currAttribute.Element).TrimStart('|');
+                        attributeName = currAttribute.GetPath(currAttribute.Element);
                         
                     }
                 }
@@ -236,7 +231,7 @@ namespace OSIsoft.PB.AF2
                     // keeping the unit set by InitializeUOM.
                     if (mElement.DefaultAttribute != null)
                     {
-                        attributeName = mElement.DefaultAttribute.GetPath(mElement).TrimStart('|');
+                        attributeName = mElement.DefaultAttribute.GetPath(mElement);
                     }
                 }
 
@@ -423,12 +418,12 @@ namespace OSIsoft.PB.AF2
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            OSIsoft.PB.Utilities.Help.ShowHelp(this, helpProvider1, true, false, false);
+            Help.ShowHelp(this, helpProvider1, true, false, false);
         }
 
         private void ConfigPlaceholderD_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            OSIsoft.PB.Utilities.Help.ShowHelp(this, helpProvider1, true, false, false);
+            Help.ShowHelp(this, helpProvider1, true, false, false);
             hlpevent.Handled = true;
         }
 

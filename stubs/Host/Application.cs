@@ -22,7 +22,7 @@ namespace Host
 	{
 		internal MainForm Form;
 		internal readonly List<Doc> Documents = new List<Doc>();
-		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu, DatasetsMenu;
+		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu;
 		Doc active;
 		bool runMode = true;
 		bool redraw = true;
@@ -44,7 +44,6 @@ namespace Host
 			}
 			Displays = new Displays(this);
 			ProcBooks = new ProcBooks(this);
-			Datasets = new Datasets { App = this };
 			DockWindows = new PBDockWindows(this);
 			CommandBars = new PBCommandBars(this);
 			PBCommandBarControls menu = CommandBars.ActiveMenuBar.Controls;
@@ -52,7 +51,6 @@ namespace Host
 			// The add-ins look the View menu up by the caption in the shared library's resources.
 			ViewMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, new ResourceManager("OSIsoft.PB.Utilities.Resources", typeof(OSIsoft.PB.Utilities.AppSettings).Assembly).GetString("IDS_PB_VIEW_MENU"));
 			ModeMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Mode");
-			DatasetsMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Datasets");
 			CommandBars.Add("Standard", pbBarPosition.pbBarTop);
 		}
 
@@ -60,12 +58,17 @@ namespace Host
 		// own name, so its getter is written as the method the proxy calls for it.
 		public Application get_Application() => this;
 
-		public string Name => "PROCBOOK";
+		/// <summary>PROCBOOK, or the name Host.exe --name gives: the add-ins take any other as the alternate host.</summary>
+		public string Name { get; internal set; } = "PROCBOOK";
+
+		/// <summary>The display last opened or activated, and the one being closed: a dock window added
+		/// for a display belongs to it (see PBDockWindow.Display).</summary>
+		internal Display Latest, Closing;
 
 		public pbTimeFormat TimeFormat => pbTimeFormat.pbPITimeFormat;
 
 		// The host version the add-ins were written for.
-		public string Version { get; internal set; } = "3.2.0";
+		public string Version => "3.2.0";
 
 		/// <summary>True in run mode, false in design mode; a BeforeModeChange sink may cancel a switch.</summary>
 		public bool RunMode
@@ -77,17 +80,8 @@ namespace Host
 					return;
 				runMode = value;
 				Raise("AfterModeChange", value);
-				// Entering run mode reads each data point again, as on opening.
-				foreach (Display display in value ? Displays.List : new List<Display>())
-					display.Read();
 			}
 		}
-
-		/// <summary>Whether trends keep the snapshot values between archive reads.</summary>
-		public bool KeepSnapshots => false;
-
-		/// <summary>The datasets add-ins registered.</summary>
-		public Datasets Datasets { get; }
 
 		/// <summary>False holds back the repainting of displays; true again repaints them.</summary>
 		public bool Redraw
@@ -147,8 +141,8 @@ namespace Host
 			else
 				ProcBooks.List.Add((ProcBook)doc);
 			Documents.Add(doc);
+			Latest = doc as Display ?? Latest;
 			Raise(eventName, doc);
-			(doc as Display)?.Bind();
 			Activate(doc);
 		}
 
@@ -160,6 +154,9 @@ namespace Host
 			active = doc;
 			if (previous != null)
 				Raise(previous is Display ? "DisplayDeactivate" : "ProcbookDeactivate", previous);
+			Latest = doc as Display ?? Latest;
+			foreach (PBDockWindow window in DockWindows.List)
+				window.Show();
 			if (doc != null)
 			{
 				Form?.ShowDoc(doc);
@@ -169,15 +166,10 @@ namespace Host
 
 		internal void Close(Doc doc)
 		{
-			if (!Documents.Contains(doc))
+			if (!Documents.Remove(doc))
 				return;
-			// TerminateDisplay comes while the display is still open.
-			if (doc is Display)
-				Raise("TerminateDisplay", doc);
-			Documents.Remove(doc);
 			if (doc is Display display)
 			{
-				display.Unbind();
 				Displays.List.Remove(display);
 				display.Book?.Displays.List.Remove(display);
 			}
@@ -189,27 +181,15 @@ namespace Host
 			}
 			if (doc == active)
 				Activate(null);
+			if (doc is Display)
+			{
+				Closing = (Display)doc;
+				Raise("TerminateDisplay", doc);
+				Closing = null;
+			}
 			Form?.CloseDoc(doc);
 			if (active == null && Documents.Count > 0)
 				Activate(Documents[Documents.Count - 1]);
-		}
-
-		/// <summary>
-		/// Column configuration of the active display's selected symbol: the dataset's provider edits its tags
-		/// (several for a trend) and, on OK, they become the symbol's tags.
-		/// </summary>
-		internal void ConfigureColumns(AddInDataset dataset)
-		{
-			Symbol symbol = ActiveDisplay?.SelectedSymbols.List.FirstOrDefault();
-			if (symbol == null)
-				return;
-			bool multiSelect = symbol is Trend;
-			var columns = (PBObjLib.Columns)Proxy.Wrap(new Columns(symbol.Tags));
-			PBObjLib.DataPoint dataPoint = symbol.DataPoints.FirstOrDefault(d => d.Dataset == dataset)?.View;
-			bool ok = dataset.Provider is IDataProvider4_v3_7 multi ? multi.ShowColumnConfiguration(ref columns, dataPoint, multiSelect)
-				: dataset.Provider.ShowColumnConfiguration(ref columns, dataPoint);
-			if (ok)
-				symbol.SetTags(((Columns)Proxy.Unwrap(columns)).List);
 		}
 
 		internal static XElement Read(string file)
@@ -317,7 +297,6 @@ namespace Host
 				layer.Visible = (bool?)l.Attribute("visible") ?? true;
 				layer.NamedValues.Read(l);
 			}
-			Symbols.Owner = this;
 			Symbols.List.AddRange(x.Elements("symbol").Select(Symbol.Create));
 			foreach (Symbol symbol in Symbols.List)
 			{
@@ -395,35 +374,6 @@ namespace Host
 
 		public SelectedSymbols SelectedSymbols { get; } = new SelectedSymbols();
 
-		public ContextHandlers ContextHandlers { get; } = new ContextHandlers();
-
-		internal bool Bound;
-
-		/// <summary>Binds the tags that name a dataset to it, then reads them.</summary>
-		internal void Bind()
-		{
-			Bound = true;
-			foreach (Symbol symbol in Symbols.List)
-				symbol.Bind();
-		}
-
-		internal void Unbind()
-		{
-			foreach (Symbol symbol in Symbols.List)
-				symbol.Unbind();
-			Bound = false;
-		}
-
-		internal void Read()
-		{
-			foreach (DataPoint dataPoint in Symbols.List.SelectMany(s => s.DataPoints))
-				dataPoint.Read();
-			Changed();
-		}
-
-		/// <summary>Redraws the display's window.</summary>
-		internal void Changed() => App.Form?.Repaint(this);
-
 		public Application Application => App;
 
 		public void Activate() => App.Activate(this);
@@ -467,10 +417,8 @@ namespace Host
 	}
 
 	/// <summary>
-	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;, with &lt;tag&gt; children
-	/// for tags that hold ';'; top is the upper edge, y grows upward. A tag starting "AF2." is a dataset tag, any other a
-	/// PI tag; a tag resolves to itself. Without start= and end= a symbol shows its display's times. A tag that names a
-	/// registered dataset is bound to it as a data point while the display is open.
+	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.
+	/// A tag starting "AF2." is a dataset tag, any other a PI tag; a tag resolves to itself.
 	/// Drawing settings: linecolor= fillcolor= (colour numbers, blue in the high byte), weight= ends=
 	/// rotation= font= fontsize= bold= italic= visible= script= layers="L1;L2"; each kind reads its
 	/// own (points=, text=, start= end=, image=, action=, member symbols).
@@ -480,7 +428,6 @@ namespace Host
 		internal readonly string Kind;
 		internal string[] Tags;
 		internal readonly string[] LayerNames;
-		internal readonly List<DataPoint> DataPoints = new List<DataPoint>();
 
 		/// <summary>The symbol of the kind its type names: all but rectangle, ellipse and control have classes of their own.</summary>
 		internal static Symbol Create(XElement x)
@@ -519,9 +466,7 @@ namespace Host
 			Top = (int?)x.Attribute("top") ?? 0;
 			Width = (int?)x.Attribute("width") ?? 100;
 			Height = (int?)x.Attribute("height") ?? 20;
-			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Concat(x.Elements("tag").Select(t => t.Value)).ToArray();
-			start = (string)x.Attribute("start");
-			end = (string)x.Attribute("end");
+			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
 			LineColor = (int?)x.Attribute("linecolor") ?? 0;
 			FillColor = (int?)x.Attribute("fillcolor") ?? -1;
 			LineStyle = new LineStyle { Weight = (int?)x.Attribute("weight") ?? 1, End = (int?)x.Attribute("ends") ?? 0 };
@@ -567,7 +512,7 @@ namespace Host
 		{
 			try
 			{
-				return PISDK.PIValueClass.Snapshot(new PISDK.PISDK().Servers.DefaultServer.PIPoints[GetTagName(index)]);
+				return PISDK.PIValueClass.Snapshot(Point(GetTagName(index)));
 			}
 			catch (COMException)
 			{
@@ -601,7 +546,7 @@ namespace Host
 		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
 
 		/// <summary>The tag of a value or bar symbol.</summary>
-		public void SetTagName(string tagName) => SetTags(new[] { tagName });
+		public void SetTagName(string tagName) => Tags = new[] { tagName };
 		public int PtCount => Tags.Length;
 
 		/// <summary>The symbol's time range: the display's until SetTimeRange gives one of its own.</summary>
@@ -622,47 +567,20 @@ namespace Host
 
 		public MultiState GetMultiState() => null;
 
+		/// <summary>A tag's recorded values over the symbol's range.</summary>
+		internal PISDK.PIValues Recorded(string tag) => Point(tag).Data.RecordedValues(UTCStartTime, UTCEndTime, PISDK.BoundaryTypeConstants.btInside, "", PISDK.FilteredViewConstants.fvNoFilter, null);
+
+		/// <summary>The PI point a tag names: \\server\tag, else a tag of the default server.</summary>
+		internal static PISDK.PIPoint Point(string tag)
+		{
+			PISDK.Servers servers = new PISDK.PISDK().Servers;
+			if (!tag.StartsWith(@"\\"))
+				return servers.DefaultServer.PIPoints[tag];
+			int slash = tag.IndexOf('\\', 2);
+			return servers[tag.Substring(2, slash - 2)].PIPoints[tag.Substring(slash + 1)];
+		}
+
 		internal static double Seconds(string time) => new PITimeServer.PITimeFormatClass { InputString = time }.UTCSeconds;
-
-		public Display Parent => Display;
-
-		/// <summary>The data point of a tag (from 1), or null.</summary>
-		internal DataPoint Trace(int index) => DataPoints.FirstOrDefault(d => d.Trace == index);
-
-		/// <summary>New tags; on an open display they are bound and read at once.</summary>
-		internal void SetTags(IEnumerable<string> tags)
-		{
-			Tags = tags.ToArray();
-			if (Display != null && Display.Bound)
-				Bind();
-		}
-
-		/// <summary>Each tag that names a dataset becomes a data point of it and is read.</summary>
-		internal void Bind()
-		{
-			Unbind();
-			for (int i = 0; i < Tags.Length; i++)
-			{
-				AddInDataset dataset = Display.App.Datasets.Of(Tags[i]);
-				if (dataset == null)
-					continue;
-				var dataPoint = new DataPoint(dataset, this, Tags[i].Substring(dataset.Name.Length + 1), i + 1);
-				dataset.DataPoints.List.Add(dataPoint);
-				DataPoints.Add(dataPoint);
-				dataPoint.Read();
-			}
-			Display.Changed();
-		}
-
-		internal void Unbind()
-		{
-			foreach (DataPoint dataPoint in DataPoints)
-			{
-				dataPoint.Updating = false;
-				dataPoint.Dataset.DataPoints.List.Remove(dataPoint);
-			}
-			DataPoints.Clear();
-		}
 	}
 
 	/// <summary>The context handlers registered with the host: none.</summary>
@@ -672,9 +590,6 @@ namespace Host
 
 	public class Symbols : Items<Symbol>
 	{
-		/// <summary>The display the symbols are on.</summary>
-		internal Display Owner;
-
 		static readonly Dictionary<pbSYMBOLTYPE, int[]> sizes = new Dictionary<pbSYMBOLTYPE, int[]>
 		{
 			[pbSYMBOLTYPE.pbSymbolValue] = new[] { 120, 24 },
@@ -689,7 +604,6 @@ namespace Host
 			string kind = Enum.GetNames(typeof(pbSYMBOLTYPE)).First(n => n.StartsWith("pbSymbol") && Enum.Parse(typeof(pbSYMBOLTYPE), n).Equals(type)).Substring("pbSymbol".Length);
 			int[] size = sizes.TryGetValue(type, out int[] s) ? s : new[] { 100, 20 };
 			Symbol symbol = Symbol.Create(new XElement("symbol", new XAttribute("type", kind.ToLowerInvariant()), new XAttribute("name", kind + (Count + 1)), new XAttribute("width", size[0]), new XAttribute("height", size[1])));
-			symbol.Display = Owner;
 			List.Add(symbol);
 			return symbol;
 		}
@@ -722,27 +636,12 @@ namespace Host
 
 		public int TraceCount => Tags.Length;
 
-		public void AddTrace(string tagName) => SetTags(Tags.Append(tagName));
-
-		public void SetTagName(int index, string tagName)
-		{
-			string[] tags = (string[])Tags.Clone();
-			tags[index - 1] = tagName;
-			SetTags(tags);
-		}
+		public void AddTrace(string tagName) => Tags = Tags.Append(tagName).ToArray();
 
 		public short CurrentTrace { get; set; } = 1;
 
-		/// <summary>A trace's values are those its dataset sent, else its tag's snapshot.</summary>
-		public int TraceValuesCount => Trace(CurrentTrace)?.Values.Count ?? (Snapshot(CurrentTrace) == null ? 0 : 1);
-
-		/// <summary>The index-th value (from 1) of the current trace that its dataset sent, its time local.</summary>
-		public void GetTraceValue(int index, out object time, out object value)
-		{
-			KeyValuePair<double, object> v = Trace(CurrentTrace).Values[index - 1];
-			time = new PITimeServer.PITimeFormatClass { UTCSeconds = v.Key }.LocalDate;
-			value = v.Value;
-		}
+		/// <summary>A trace's values are its tag's snapshot.</summary>
+		public int TraceValuesCount => Snapshot(CurrentTrace) == null ? 0 : 1;
 
 		public object GetTracePIValue(int index) => Snapshot(CurrentTrace);
 		/// <summary>The times of the cursors dropped on the trend.</summary>
@@ -794,13 +693,114 @@ namespace Host
 		public XYDefinition GetDefinition() => new XYDefinition(Tags);
 
 		public void SetDefinition(XYDefinition definition) => Tags = definition.Tags.List.Select(t => t.TagName).ToArray();
+
+		/// <summary>The first tag's recorded values over the plot's range, each with the value each other tag has at the same time.</summary>
+		public XYPairs Pairs
+		{
+			get
+			{
+				var pairs = new XYPairs();
+				if (Tags.Length < 2)
+					return pairs;
+				PISDK.PIValues x = Recorded(Tags[0]);
+				foreach (string y in Tags.Skip(1))
+				{
+					PISDK.PIValue[] ys = Recorded(y).Cast<PISDK.PIValue>().ToArray();
+					foreach (PISDK.PIValue xValue in x)
+					{
+						PISDK.PIValue match = ys.FirstOrDefault(v => v.TimeStamp.UTCSeconds == xValue.TimeStamp.UTCSeconds);
+						if (match != null)
+							pairs.List.Add(new XYPair(Tags[0], y, xValue, match));
+					}
+				}
+				return pairs;
+			}
+		}
+
+		/// <summary>Per tag: mean and standard deviation of its paired values; for a Y tag also the correlation with X and the line Y = slope * X + offset.</summary>
+		public XYStats Stats
+		{
+			get
+			{
+				var stats = new XYStats();
+				XYPair[] pairs = Pairs.List.ToArray();
+				XYDefinition definition = GetDefinition();
+				foreach (XYTag tag in definition.Tags.List)
+				{
+					XYPair[] own = tag.IsXTag ? pairs.GroupBy(p => p.XValue.TimeStamp.UTCSeconds).Select(g => g.First()).ToArray() : pairs.Where(p => p.YTag == tag.TagName).ToArray();
+					double[] xs = own.Select(p => Convert.ToDouble(p.XValue.Value)).ToArray();
+					double[] ys = tag.IsXTag ? xs : own.Select(p => Convert.ToDouble(p.YValue.Value)).ToArray();
+					stats.List.Add(new XYStat(tag, xs, ys));
+				}
+				return stats;
+			}
+		}
+
+	}
+
+	public class XYPairs : Items<XYPair>
+	{
+		public XYPair this[object index] => Item(index);
+	}
+
+	public class XYPair : Obj
+	{
+		internal XYPair(string xTag, string yTag, PISDK.PIValue xValue, PISDK.PIValue yValue)
+		{
+			XTag = xTag;
+			YTag = yTag;
+			XValue = xValue;
+			YValue = yValue;
+		}
+
+		public string XTag { get; }
+
+		public string YTag { get; }
+
+		public PISDK.PIValue XValue { get; }
+
+		public PISDK.PIValue YValue { get; }
+	}
+
+	public class XYStats : Items<XYStat>
+	{
+		public XYStat this[object index] => Item(index);
+	}
+
+	public class XYStat : Obj
+	{
+		internal XYStat(XYTag tag, double[] xs, double[] ys)
+		{
+			XYTag = tag;
+			double mx = xs.Average(), my = ys.Average();
+			double sxx = xs.Sum(v => (v - mx) * (v - mx)), syy = ys.Sum(v => (v - my) * (v - my)), sxy = xs.Zip(ys, (a, b) => (a - mx) * (b - my)).Sum();
+			Mean = Text(my);
+			StdDev = Text(Math.Sqrt(syy / (ys.Length - 1)));
+			CorrelationCoefficient = Text(sxy / Math.Sqrt(sxx * syy));
+			Slope = Text(sxy / sxx);
+			Offset = Text(my - sxy / sxx * mx);
+		}
+
+		static string Text(double v) => v.ToString("0.####");
+
+		public XYTag XYTag { get; }
+
+		public string Mean { get; }
+
+		public string StdDev { get; }
+
+		public string CorrelationCoefficient { get; }
+
+		public string Slope { get; }
+
+		public string Offset { get; }
 	}
 
 	public class XYDefinition : Obj
 	{
 		internal XYDefinition(string[] tags)
 		{
-			Tags.List.AddRange(tags.Select(t => new XYTag(t)));
+			Tags.List.AddRange(tags.Select((t, i) => new XYTag(t) { IsXTag = i == 0 }));
 		}
 
 		public XYTags Tags { get; } = new XYTags();
@@ -810,7 +810,7 @@ namespace Host
 	{
 		public XYTag Add(string tag, bool isXTag)
 		{
-			var added = new XYTag(tag);
+			var added = new XYTag(tag) { IsXTag = isXTag };
 			List.Add(added);
 			return added;
 		}
@@ -842,26 +842,134 @@ namespace Host
 
 		public string ResolvedTagName => TagName;
 
+		public bool IsXTag { get; set; }
+
+		/// <summary>The plot pairs recorded values.</summary>
+		public global::XYPlot.pbRetrievalMethod RetrievalMethod => global::XYPlot.pbRetrievalMethod.pbRMRecordedValues;
+
 		public pbTagInfoType TagInfoType => Symbol.InfoType(TagName);
 
 		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
 	}
 
 	/// <summary>An SQC chart: its first tag is the chart and the source tag; its limits are inactive.</summary>
+	/// <summary>
+	/// An SQC chart of individual values: its first tag is the chart and the source tag; usl= ucl= cl=
+	/// lcl= lsl= give constant limits (else inactive). Its statistics come from the plotted values.
+	/// </summary>
 	public class SQCSymbol : Symbol
 	{
+		/// <summary>The number the statistics take when there is none.</summary>
+		const double None = -10101010;
+		double?[] limits;
+
 		internal SQCSymbol(XElement x) : base(x)
+		{
+			limits = new[] { "usl", "ucl", "cl", "lcl", "lsl" }.Select(a => (double?)x.Attribute(a)).ToArray();
+		}
+
+		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag, limits);
+
+		public void SetDefinition(SQCSymbolDefinition definition) => limits = definition.Limits;
+
+		public void Refresh()
 		{
 		}
 
-		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag);
+		public PISDK.PIValues RawDataPts => Recorded(CurrentTag);
+
+		public PISDK.PIValues PlotDataPts => RawDataPts;
+
+		double[] Plotted => RawDataPts.Cast<PISDK.PIValue>().Select(v => Convert.ToDouble(v.Value)).ToArray();
+
+		/// <summary>A limit's value at each plotted point; none for an inactive limit.</summary>
+		PISDK.PIValues Limit(int limit)
+		{
+			var values = new PISDK.PIValuesClass();
+			if (limits[limit] != null)
+				foreach (PISDK.PIValue v in PlotDataPts)
+					values.Add(v.TimeStamp, limits[limit].Value, null);
+			return values;
+		}
+
+		public PISDK.PIValues USLs => Limit(0);
+
+		public PISDK.PIValues UCLs => Limit(1);
+
+		public PISDK.PIValues CLs => Limit(2);
+
+		public PISDK.PIValues LCLs => Limit(3);
+
+		public PISDK.PIValues LSLs => Limit(4);
+
+		/// <summary>Per plotted point: "0" (outside 3 sigma) beyond the control limits, else "N/A".</summary>
+		public PISDK.PIValues Alarms
+		{
+			get
+			{
+				var values = new PISDK.PIValuesClass();
+				foreach (PISDK.PIValue v in PlotDataPts)
+				{
+					double x = Convert.ToDouble(v.Value);
+					values.Add(v.TimeStamp, x > (limits[1] ?? double.MaxValue) || x < (limits[3] ?? double.MinValue) ? "0" : "N/A", null);
+				}
+				return values;
+			}
+		}
+
+		public double Mean => Plotted.Length > 0 ? Plotted.Average() : None;
+
+		public double Median
+		{
+			get
+			{
+				double[] sorted = Plotted.OrderBy(x => x).ToArray();
+				int n = sorted.Length;
+				return n == 0 ? None : n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
+			}
+		}
+
+		/// <summary>The most frequent value; none when no value repeats.</summary>
+		public double Mode => Plotted.GroupBy(x => x).Where(g => g.Count() > 1).OrderByDescending(g => g.Count()).Select(g => g.Key).DefaultIfEmpty(None).First();
+
+		public double STDEV
+		{
+			get
+			{
+				double[] x = Plotted;
+				if (x.Length < 2)
+					return None;
+				double mean = x.Average();
+				return Math.Sqrt(x.Sum(v => (v - mean) * (v - mean)) / (x.Length - 1));
+			}
+		}
+
+		/// <summary>Sigma estimated from the average moving range (divided by 1.128, as for individuals).</summary>
+		public double Sigma
+		{
+			get
+			{
+				double[] x = Plotted;
+				return x.Length < 2 ? None : x.Zip(x.Skip(1), (a, b) => Math.Abs(b - a)).Average() / 1.128;
+			}
+		}
+
+		/// <summary>The distance from the mean to the nearer specification limit, in 3 sigmas.</summary>
+		public double Cpk => limits[0] == null || limits[4] == null || Sigma == None ? None : Math.Min(limits[0].Value - Mean, Mean - limits[4].Value) / (3 * Sigma);
+
+		public double Max => Plotted.Length > 0 ? Plotted.Max() : None;
+
+		public double Min => Plotted.Length > 0 ? Plotted.Min() : None;
 	}
 
 	public class SQCSymbolDefinition : Obj
 	{
-		internal SQCSymbolDefinition(string tag)
+		internal readonly double?[] Limits;
+
+		internal SQCSymbolDefinition(string tag, double?[] limits)
 		{
 			ChartTag = tag;
+			Limits = limits;
 		}
 
 		public string ChartTag { get; }
@@ -874,11 +982,18 @@ namespace Host
 
 		public pbTagInfoType ResolvedChartTagInfoType => ChartTagInfoType;
 
-		/// <summary>The status -10101010 marks a limit inactive.</summary>
+		/// <summary>The status -10101010 marks a limit inactive, 1 a constant value.</summary>
 		public void GetLimit(global::SQCSymbol.LimitEnum limit, out int status, out object value)
 		{
-			status = -10101010;
-			value = null;
+			value = Limits[(int)limit];
+			status = value == null ? -10101010 : 1;
+		}
+
+		/// <summary>Individual values, no filter, sampled as recorded.</summary>
+		public void GetCalculationBasis(out int filterAlgorithm, out int sampleInterval, out int sampleType, out object overflowState, out object overflow, out object divisor)
+		{
+			filterAlgorithm = sampleInterval = sampleType = 0;
+			overflowState = overflow = divisor = null;
 		}
 	}
 

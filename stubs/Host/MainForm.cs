@@ -20,7 +20,6 @@ namespace Host
 		static readonly DockStyle[] docks = { DockStyle.Left, DockStyle.Top, DockStyle.Right, DockStyle.Bottom };
 		readonly ToolStripPanel[] panels = docks.Select(d => new ToolStripPanel { Dock = d }).ToArray();
 		readonly Application app;
-		readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 36, BorderStyle = BorderStyle.Fixed3D };
 
 		internal MainForm(Application app)
 		{
@@ -28,10 +27,9 @@ namespace Host
 			app.Form = this;
 			Text = "Host (stand-in for the desktop host program)";
 			IsMdiContainer = true;
-			Size = new Size(1240, 760);
+			Size = new Size(1000, 700);
 			// Docking goes from the last control added inwards: menu, bar panels, panes, then the MDI area.
 			Controls.AddRange(panels);
-			Controls.Add(status);
 			MainMenuStrip = app.CommandBars.ActiveMenuBar.Strip as MenuStrip;
 			Controls.Add(MainMenuStrip);
 			app.CommandBars.Item("Standard").Position = pbBarPosition.pbBarTop;
@@ -103,37 +101,6 @@ namespace Host
 				child.Invalidate();
 		}
 
-		/// <summary>
-		/// The status bar shows, for each data point of the active display's selected symbol, its tag and what its
-		/// provider tells of the column: display name, type, UOM, zero and span, stepped, the time of its clock source,
-		/// data reference and server tag.
-		/// </summary>
-		internal void UpdateStatus()
-		{
-			var texts = new List<string>();
-			foreach (DataPoint dataPoint in app.ActiveDisplay?.SelectedSymbols.List.FirstOrDefault()?.DataPoints ?? new List<DataPoint>())
-			{
-				var text = new List<string> { dataPoint.Symbol.GetTagName(dataPoint.Trace) + ":", Convert.ToString(dataPoint.Attribute("DisplayName")) };
-				foreach (string name in new[] { "Type", "UOM", "ZERO", "SPAN", "Stepped" })
-					text.Add(name + ": " + DataPoint.Text(dataPoint.Attribute(name)));
-				try
-				{
-					PITimeServer.IClockSource clock = null;
-					dataPoint.Source.Provider.GetProviderTime(dataPoint.View, ref clock);
-					if (clock != null)
-						text.Add(clock.Name + ": " + DataPoint.PITimeFormat(clock.UTCSeconds));
-					if (dataPoint.Source.Provider is IAFDataSetInfo info)
-						text.Add(info.GetDataRefName(dataPoint.View) + " " + info.GetServerTag(dataPoint.View));
-				}
-				catch (Exception e)
-				{
-					text.Add(e.Message);
-				}
-				texts.Add(string.Join("  ", text));
-			}
-			status.Text = string.Join(" | ", texts);
-		}
-
 		internal void CloseDoc(Doc doc) => MdiChildren.OfType<DocForm>().FirstOrDefault(f => f.Doc == doc && !f.Gone)?.Close();
 
 		void OpenFile()
@@ -177,16 +144,19 @@ namespace Host
 			}
 		}
 
-		/// <summary>Host.exe [--progid ProgId]... [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
+		/// <summary>Host.exe [--progid ProgId]... [--name Name] [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
 		[STAThread]
 		static void Main(string[] args)
 		{
 			var progIds = new List<string>();
+			string name = "PROCBOOK";
 			var files = new List<string>();
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--progid" && i + 1 < args.Length)
 					progIds.Add(args[++i]);
+				else if (args[i] == "--name" && i + 1 < args.Length)
+					name = args[++i];
 				else
 					files.Add(args[i]);
 			}
@@ -202,7 +172,7 @@ namespace Host
 			}
 			if (progIds.Count == 0)
 				progIds.AddRange(Application.Types().Where(t => !t.IsAbstract && typeof(IDTExtensibility2).IsAssignableFrom(t)).Select(t => t.GetCustomAttribute<ProgIdAttribute>()?.Value).Where(id => id != null));
-			var app = new Application();
+			var app = new Application { Name = name };
 			var form = new MainForm(app);
 			var addIns = new List<IDTExtensibility2>();
 			foreach (string progId in progIds)
@@ -267,8 +237,7 @@ namespace Host
 	}
 
 	/// <summary>
-	/// The child window of a display (its symbols as boxes: a value symbol shows its tag (or its dataset value and UOM),
-	/// others their tags (a trend of a dataset: each trace's count of values and last value); a click selects a symbol,
+	/// The child window of a display (its symbols as boxes: a value symbol shows its tag, others their tags; a click selects a symbol,
 	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip; text dropped raises OnOleDrop)
 	/// or of a book (its entries; double-click runs one).
 	/// </summary>
@@ -323,7 +292,6 @@ namespace Host
 					display.SelectedSymbols.List.Add(hit);
 				display.Raise("SelectionChange");
 				Invalidate();
-				((MainForm)MdiParent).UpdateStatus();
 			};
 			// In run mode a double-click in a trend drops a cursor at the time under the mouse.
 			MouseDoubleClick += (s, e) =>
@@ -334,6 +302,11 @@ namespace Host
 			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
 			var tip = new ToolTip();
 			Symbol hovered = null;
+			MouseLeave += (s, e) =>
+			{
+				hovered = null;
+				tip.Hide(this);
+			};
 			MouseMove += (s, e) =>
 			{
 				Symbol at = display.Symbols.List.LastOrDefault(y => Box(display, y).Contains(e.Location));
@@ -364,13 +337,6 @@ namespace Host
 				}
 				string tags = string.Join(", ", symbol.Tags);
 				string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
-				// A value served by a dataset shows its value and UOM, a trend each trace's count and last value.
-				DataPoint first = symbol.Trace(1);
-				if (symbol is Value && first != null)
-					text = first.Values.Count == 0 ? "" : DataPoint.Text(first.Values.Last().Value) + " " + DataPoint.Text(first.Attribute("UOM"));
-				else if (symbol is Trend && first != null)
-					text = symbol.Kind + " " + symbol.Name + string.Concat(symbol.DataPoints.Select(d => "\n" + d.ColumnName + ": " + d.Values.Count + " values"
-						+ (d.Values.Count > 0 ? ", last " + DataPoint.Text(d.Values.Last().Value) : "")));
 				TextRenderer.DrawText(g, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			}
 		}

@@ -178,14 +178,14 @@ namespace Host
 	/// A dataset: &lt;dataset kind="odbc|summary|expression" name= description= refresh= stepped=
 	/// visible= .../&gt; with &lt;column name=/&gt; and &lt;placeholder name= type= value=/&gt; children.
 	/// </summary>
-	public partial class Dataset : Obj
+	public class Dataset : Obj
 	{
 		internal Dataset(XElement x, int type)
 		{
 			Type = type;
 			Name = (string)x.Attribute("name");
 			Description = (string)x.Attribute("description") ?? "";
-			refreshInterval = (int?)x.Attribute("refresh") ?? 0;
+			RefreshInterval = (int?)x.Attribute("refresh") ?? 0;
 			Stepped = (bool?)x.Attribute("stepped") ?? false;
 			Visible = (bool?)x.Attribute("visible") ?? true;
 			Placeholders.List.AddRange(x.Elements("placeholder").Select(p => new Placeholder { Name = (string)p.Attribute("name"), Type = (PBObjLib.pidbPlaceholderType)((int?)p.Attribute("type") ?? 1), Value = (string)p.Attribute("value") ?? "" }));
@@ -207,6 +207,7 @@ namespace Host
 		public string Name { get; set; }
 		public int Type { get; }
 		public string Description { get; set; }
+		public int RefreshInterval { get; set; }
 		public bool Stepped { get; set; }
 		public bool Visible { get; set; }
 		public Placeholders Placeholders { get; } = new Placeholders();
@@ -259,29 +260,29 @@ namespace Host
 		public string Interval { get; set; }
 	}
 
-	public partial class AddInDataset : Dataset
+	public class AddInDataset : Dataset
 	{
 		internal AddInDataset(XElement x) : base(x, 3) { }
 	}
 
-	public partial class Datasets : Items<Dataset>
+	public class Datasets : Items<Dataset>
 	{
 	}
 
 	/// <summary>A dataset's column; its placeholders are the dataset's.</summary>
-	public partial class DataPoint : Obj
+	public class DataPoint : Obj
 	{
-		internal readonly Dataset Dataset;
+		readonly Dataset dataset;
 
 		internal DataPoint(Dataset dataset, string column)
 		{
-			Dataset = dataset;
+			this.dataset = dataset;
 			ColumnName = column;
 		}
 
 		internal override string Key => ColumnName;
 		public string ColumnName { get; }
-		public Placeholders GetPlaceholders() => Dataset.Placeholders;
+		public Placeholders GetPlaceholders() => dataset.Placeholders;
 		public void SetPlaceholders(Placeholders placeholders) { }
 	}
 
