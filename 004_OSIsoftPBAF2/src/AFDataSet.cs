@@ -29,6 +29,8 @@ using PBSymLib;
 using System.Diagnostics.CodeAnalysis;
 using SQCSymbol;
 using XYPlot;
+using Cursor = System.Windows.Forms.Cursor;
+using Cursors = System.Windows.Forms.Cursors;
 
 
 namespace OSIsoft.PB.AF2
@@ -2415,8 +2417,8 @@ namespace OSIsoft.PB.AF2
                     for (int i = 0; i < removals.Count; ++i)
                     {
                         RemoveAttributeMap(removals[i]);
-                        // Also removes the AF data pipe signup for the removed column.
-                        UnregisterAfDataPipe(removals[i]);
+                        // Also removes the AF data pipe signup for the removed column (its path, without the UOM).
+                        UnregisterAfDataPipe(removals[i].Split(kUOMSplitter)[0]);
                     }
                 }
 

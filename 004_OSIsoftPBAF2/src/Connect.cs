@@ -117,7 +117,7 @@ namespace OSIsoft.PB.AF2
 
 			if (mPBApp != null)
 			{
-				Marshal.ReleaseComObject(mPBApp);
+				OSIsoft.PB.Utilities.Interop.ReleaseCOM(mPBApp);
 				mPBApp = null;
 			}
 

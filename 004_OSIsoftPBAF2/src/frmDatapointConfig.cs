@@ -70,6 +70,9 @@ namespace OSIsoft.PB.AF2
             // is filled only by the explicit call below.
             SelectedAttributes = attributeList;
             SetupAttributes(mSelectedAfAttributes);
+            // Mono moves a grid's current row to the first one when the dialog loads, so the rows are
+            // set up again then.
+            Load += (sender, e) => SetupAttributes(mSelectedAfAttributes);
         }
 
         #endregion
@@ -202,7 +205,9 @@ namespace OSIsoft.PB.AF2
                     }
                     // Rows.Add indices no longer hold after sorting, so the row to highlight is
                     // looked up by name below, after the sort.
-                    dgvAttributes.Sort(dgvAttributes.Columns.GetFirstColumn(DataGridViewElementStates.Visible), ListSortDirection.Ascending);
+                    // Mono keeps the Visible state of a column out of GetFirstColumn: the first column is
+                    // the attribute column.
+                    dgvAttributes.Sort(dgvAttributes.Columns.GetFirstColumn(DataGridViewElementStates.Visible) ?? colAttribute, ListSortDirection.Ascending);
                     // Adding and sorting rows can leave a row selected; clearing it means only the
                     // row chosen below ends up selected.
                     dgvAttributes.ClearSelection();
@@ -221,7 +226,7 @@ namespace OSIsoft.PB.AF2
                     currAttribute = selectedAttributes.First().Item1;
                     if (currAttribute != null)
                     {
-                        attributeName = currAttribute.GetPath(currAttribute.Element);
+                        attributeName = currAttribute.GetPath(currAttribute.Element).TrimStart('|');
                         
                     }
                 }
@@ -231,7 +236,7 @@ namespace OSIsoft.PB.AF2
                     // keeping the unit set by InitializeUOM.
                     if (mElement.DefaultAttribute != null)
                     {
-                        attributeName = mElement.DefaultAttribute.GetPath(mElement);
+                        attributeName = mElement.DefaultAttribute.GetPath(mElement).TrimStart('|');
                     }
                 }
 
@@ -418,12 +423,12 @@ namespace OSIsoft.PB.AF2
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, helpProvider1, true, false, false);
+            OSIsoft.PB.Utilities.Help.ShowHelp(this, helpProvider1, true, false, false);
         }
 
         private void ConfigPlaceholderD_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            Help.ShowHelp(this, helpProvider1, true, false, false);
+            OSIsoft.PB.Utilities.Help.ShowHelp(this, helpProvider1, true, false, false);
             hlpevent.Handled = true;
         }
 

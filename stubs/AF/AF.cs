@@ -23,6 +23,27 @@ namespace OSIsoft.AF
 
     public enum AFSortOrder { Ascending }
 
+    /// <summary>A collection of AF objects (a value of this type is shown as its text).</summary>
+    public abstract class AFCollection
+    {
+    }
+
+    public class AFErrors<T>
+    {
+        public Dictionary<T, Exception> Errors { get; } = new Dictionary<T, Exception>();
+
+        public List<KeyValuePair<PI.PIServer, Exception>> PIServerErrors { get; } = new List<KeyValuePair<PI.PIServer, Exception>>();
+
+        public List<KeyValuePair<PISystem, Exception>> PISystemErrors { get; } = new List<KeyValuePair<PISystem, Exception>>();
+
+        public bool HasErrors => Errors.Count + PIServerErrors.Count + PISystemErrors.Count > 0;
+    }
+
+    public class AFListResults<T, TResult> : AFErrors<T>
+    {
+        public List<TResult> Results { get; } = new List<TResult>();
+    }
+
     public interface IAFList : IList
     {
     }
@@ -89,6 +110,11 @@ namespace OSIsoft.AF
 
         public override string ToString() => Name;
 
+        /// <summary>Objects of one kind and path are the same object, also after a refresh rebuilt them.</summary>
+        public override bool Equals(object obj) => obj is AFObject o && o.GetType() == GetType() && Same(o.GetPath(), GetPath());
+
+        public override int GetHashCode() => GetPath().ToUpperInvariant().GetHashCode();
+
         public static AFObject FindObject(string path) => FindObject(path, null);
 
         /// <summary>Resolves an absolute path, or a path relative to an object ("child|attribute",
@@ -112,6 +138,12 @@ namespace OSIsoft.AF
         public PISystem this[string name] => AFObject.Systems.Find(s => AFObject.Same(s.Name, name));
 
         public PISystem DefaultPISystem => AFObject.Systems.FirstOrDefault();
+
+        public void DisconnectAll()
+        {
+            foreach (PISystem system in AFObject.Systems)
+                system.ConnectionInfo.IsConnected = false;
+        }
     }
 
     public class AFConnectionInfo
@@ -123,6 +155,7 @@ namespace OSIsoft.AF
     {
         internal PISystem(XElement x) : base(x, null)
         {
+            ServerVersion = (string)x.Attribute("version") ?? "";
             foreach (XElement c in x.Elements("UOMClass"))
                 new UOMClass(c, UOMDatabase.UOMs);
             foreach (XElement d in x.Elements("AFDatabase"))
@@ -132,6 +165,8 @@ namespace OSIsoft.AF
         public AFDatabases Databases { get; } = new AFDatabases();
 
         public UOMDatabase UOMDatabase { get; } = new UOMDatabase();
+
+        public string ServerVersion { get; }
 
         /// <summary>A system starts unconnected, as a new PISystems' systems do.</summary>
         public AFConnectionInfo ConnectionInfo { get; } = new AFConnectionInfo();
@@ -157,6 +192,8 @@ namespace OSIsoft.AF
 
         public AFNamedCollectionList<AFElement> Elements { get; } = new AFNamedCollectionList<AFElement>();
 
+        public Guid ID => PI.PIPoints.Id(GetPath());
+
         internal override IEnumerable<AFObject> Children => Elements;
 
         void Load(XElement x)
@@ -172,7 +209,16 @@ namespace OSIsoft.AF
 
     public static class AFGlobalRestorer
     {
-        public static object RestoreObject(string persistenceData, Dictionary<string, object> context) => AFObject.FindObject(persistenceData);
+        const string digitalState = "{177B83A0-9179-48A7-9518-2274E59448CD}";
+
+        /// <summary>A digital state from its text form "length {class id} \1\name\code\1", else the object the path names.</summary>
+        public static object RestoreObject(string persistenceData, Dictionary<string, object> context)
+        {
+            if (!persistenceData.Contains(digitalState))
+                return AFObject.FindObject(persistenceData);
+            string[] parts = persistenceData.Split('\\');
+            return new global::PISDK.DigitalStateClass { Name = parts[2], Code = int.Parse(parts[3], System.Globalization.CultureInfo.InvariantCulture) };
+        }
 
         /// <summary>The system named in persisted data, by name; an unknown one is added to errors.</summary>
         public static Dictionary<string, object> RestoreServers(string persistenceData, IList<Exception> errors, Dictionary<string, object> context)
@@ -185,6 +231,31 @@ namespace OSIsoft.AF
             else
                 errors?.Add(new KeyNotFoundException("PI System '" + name + "' not found"));
             return servers;
+        }
+    }
+}
+
+namespace OSIsoft.AF.Diagnostics
+{
+    using System;
+
+    public static class AFAdmin
+    {
+        /// <summary>The version a server gives as text; null when it is none.</summary>
+        public static Version GetVersion(string version) => Version.TryParse(version, out Version v) ? v : null;
+    }
+}
+
+namespace OSIsoft.AF.Modeling
+{
+    using System.Xml.Linq;
+    using OSIsoft.AF.Asset;
+
+    /// <summary>A model: an element that holds attributes (the data file has none).</summary>
+    public class AFModel : AFBaseElement
+    {
+        internal AFModel(XElement x, AFObject parent) : base(x, parent)
+        {
         }
     }
 }

@@ -66,6 +66,19 @@ namespace OSIsoft.AF.UI
             return node;
         }
 
+        public bool ShowAnalyses { get; set; }
+        public bool ShowCases { get; set; }
+        public bool ShowCategories { get; set; }
+        public bool ShowContacts { get; set; }
+        public bool ShowDatabases { get; set; }
+        public bool ShowElementTemplates { get; set; }
+        public bool ShowEnumerations { get; set; }
+        public bool ShowLayers { get; set; }
+        public bool ShowPlugIns { get; set; }
+        public bool ShowReferenceTypes { get; set; }
+        public bool ShowStateInImage { get; set; }
+        public bool ShowTables { get; set; }
+
         /// <summary>Selects the object, else the one the path names (relative to the context, or absolute); an
         /// attribute selects its element. An object the tree holds nowhere brings its system's tree in first.</summary>
         public void AFSelect(object afobject, object afcontext, string path)
@@ -83,7 +96,7 @@ namespace OSIsoft.AF.UI
             TreeNode found = null;
             foreach (AFObject a in o.Lineage())
             {
-                TreeNode node = (found?.Nodes ?? Nodes).Cast<TreeNode>().FirstOrDefault(n => n.Tag == a);
+                TreeNode node = (found?.Nodes ?? Nodes).Cast<TreeNode>().FirstOrDefault(n => a.Equals(n.Tag));
                 if (node == null && found != null)
                     break;
                 found = node ?? found;
@@ -118,6 +131,100 @@ namespace OSIsoft.AF.UI
         public string Text { get; set; }
 
         public IAFList SearchResults { get; set; }
+    }
+
+    public delegate void SelectionChangeEventHandler(object sender, SelectionChangeEventArgs e);
+
+    /// <summary>The navigation settings of the SDK's pickers: the stand-in's pickers have no navigation buttons, the
+    /// settings are kept only.</summary>
+    public abstract class AFPicker : UserControl
+    {
+        public bool EnableNavigation { get; set; }
+        public bool ShowBegin { get; set; }
+        public bool ShowDelete { get; set; }
+        public bool ShowEnd { get; set; }
+        public bool ShowFind { get; set; }
+        public bool ShowList { get; set; }
+        public bool ShowNavigation { get; set; }
+        public bool ShowNew { get; set; }
+        public bool ShowNext { get; set; }
+        public bool ShowNoEntries { get; set; }
+        public bool ShowPrevious { get; set; }
+        public bool ShowProperties { get; set; }
+    }
+
+    /// <summary>Picks one of the systems of the data file.</summary>
+    public class PISystemPicker : AFPicker
+    {
+        internal readonly ComboBox List = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+
+        public enum LoginPromptSettingOptions { Default }
+
+        public PISystemPicker()
+        {
+            List.Items.AddRange(AFObject.Systems.ToArray());
+            Controls.Add(List);
+            Height = List.Height;
+        }
+
+        public LoginPromptSettingOptions LoginPromptSetting { get; set; }
+
+        public PISystem PISystem
+        {
+            get => List.SelectedItem as PISystem;
+            set => List.SelectedItem = value;
+        }
+    }
+
+    /// <summary>A name mask, a Search button, the results and OK.</summary>
+    public abstract class SearchDialog : Form
+    {
+        internal readonly TextBox Mask = new TextBox { Dock = DockStyle.Top, Text = "*" };
+        internal readonly ListBox Results = new ListBox { Dock = DockStyle.Fill };
+        internal readonly Button OK = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
+
+        internal SearchDialog(string title)
+        {
+            Text = title;
+            Button search = new Button { Dock = DockStyle.Top, Text = "Search" };
+            Button cancel = new Button { Dock = DockStyle.Bottom, Text = "Cancel", DialogResult = DialogResult.Cancel };
+            search.Click += (sender, e) => OnSearch();
+            Controls.AddRange(new Control[] { Results, search, Mask, OK, cancel });
+            AcceptButton = OK;
+            CancelButton = cancel;
+        }
+
+        public bool MultiSelect
+        {
+            get => Results.SelectionMode == SelectionMode.MultiExtended;
+            set => Results.SelectionMode = value ? SelectionMode.MultiExtended : SelectionMode.One;
+        }
+
+        internal abstract void OnSearch();
+    }
+
+    /// <summary>Finds the attributes of a database's elements whose name matches a mask ('*', '?').</summary>
+    public class AttributeSearchDialog : SearchDialog
+    {
+        public AttributeSearchDialog() : base("Attribute Search") =>
+            FormClosing += (sender, e) => Attributes = Results.SelectedItems.Cast<AFAttribute>().ToList();
+
+        public PISystem PISystem { get; set; }
+
+        public AFDatabase Database { get; set; }
+
+        public AFAttribute InitialAttribute { get; set; }
+
+        /// <summary>The attributes selected when the dialog closed.</summary>
+        public List<AFAttribute> Attributes { get; private set; } = new List<AFAttribute>();
+
+        internal override void OnSearch()
+        {
+            Results.DisplayMember = "Name";
+            Results.Items.Clear();
+            foreach (AFElement e in AFElement.Find(Database, null, "*", true, int.MaxValue, x => true))
+                Results.Items.AddRange(e.Attributes.Where(a => AFElement.Like(Mask.Text).IsMatch(a.Name)).Cast<object>().ToArray());
+        }
     }
 
     /// <summary>A list of AF objects by name.</summary>
@@ -529,10 +636,13 @@ namespace OSIsoft.AF.UI
         }
     }
 
-    /// <summary>Picks a system and one of its databases from the data file; a pick by the user raises SelectionCommitted
-    /// with the database. A system picked gets its default database.</summary>
-    public class AFDatabasePicker : UserControl
+    /// <summary>Picks a system (or takes the one of a linked system picker) and one of its databases from the data file;
+    /// a pick by the user raises SelectionCommitted with the database, any change of the database SelectionChange. A
+    /// system picked gets its default database.</summary>
+    public class AFDatabasePicker : AFPicker
     {
+        PISystemPicker systemPicker;
+
         readonly ComboBox systems = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 100 };
         readonly ComboBox databases = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 104 };
 
@@ -550,11 +660,28 @@ namespace OSIsoft.AF.UI
             };
             systems.SelectionChangeCommitted += (sender, e) => SelectionCommitted?.Invoke(this, new SelectionChangeEventArgs(AFDatabase));
             databases.SelectionChangeCommitted += (sender, e) => SelectionCommitted?.Invoke(this, new SelectionChangeEventArgs(AFDatabase));
+            databases.SelectedIndexChanged += (sender, e) => SelectionChange?.Invoke(this, new SelectionChangeEventArgs(AFDatabase));
             Controls.Add(databases);
             Controls.Add(systems);
         }
 
         public event SelectionCommittedEventHandler SelectionCommitted;
+
+        public event SelectionChangeEventHandler SelectionChange;
+
+        /// <summary>A linked system picker's system takes the place of the picker's own.</summary>
+        public PISystemPicker SystemPicker
+        {
+            get => systemPicker;
+            set
+            {
+                systemPicker = value;
+                systems.Visible = false;
+                databases.Left = 0;
+                databases.Width = Width;
+                value.List.SelectedIndexChanged += (sender, e) => PISystem = value.PISystem;
+            }
+        }
 
         public PISystem PISystem
         {
@@ -568,6 +695,8 @@ namespace OSIsoft.AF.UI
             get => databases.SelectedItem as AFDatabase;
             set
             {
+                if (systemPicker != null)
+                    systemPicker.PISystem = value?.PISystem;
                 PISystem = value?.PISystem;
                 databases.SelectedItem = value;
             }
@@ -578,25 +707,6 @@ namespace OSIsoft.AF.UI
             get => systems.Enabled;
             set => systems.Enabled = value;
         }
-
-        /// <summary>The stand-in's picker has no navigation buttons; these settings are kept only.</summary>
-        public bool EnableNavigation { get; set; }
-
-        public bool ShowBegin { get; set; }
-
-        public bool ShowDelete { get; set; }
-
-        public bool ShowEnd { get; set; }
-
-        public bool ShowFind { get; set; }
-
-        public bool ShowNavigation { get; set; }
-
-        public bool ShowNew { get; set; }
-
-        public bool ShowNext { get; set; }
-
-        public bool ShowPrevious { get; set; }
     }
 
     /// <summary>A search box's settings, as a search by name takes them.</summary>
@@ -658,30 +768,21 @@ namespace OSIsoft.AF.UI
 
     /// <summary>Finds a database's elements by name mask, root element, category and template. Closed with OK, it
     /// returns the whole result, or only the selected elements when ReturnEntireQuery is false.</summary>
-    public class ElementSearchDialog : Form
+    public class ElementSearchDialog : SearchDialog
     {
-        readonly TextBox name = new TextBox { Dock = DockStyle.Top, Text = "*" };
-        readonly ListBox results = new ListBox { Dock = DockStyle.Fill };
-
-        public ElementSearchDialog()
+        public ElementSearchDialog() : base("Element Search")
         {
-            Text = "Element Search";
-            Button search = new Button { Dock = DockStyle.Top, Text = "Search" };
-            Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Dock = DockStyle.Bottom, Text = "Cancel", DialogResult = DialogResult.Cancel };
-            search.Click += (sender, e) => Search(Database);
-            ok.Click += (sender, e) =>
+            OK.Click += (sender, e) =>
             {
                 if (!ReturnEntireQuery)
                 {
                     Elements = new AFNamedCollectionList<AFElement>();
-                    Elements.AddRange(results.SelectedItems.Cast<AFElement>());
+                    Elements.AddRange(Results.SelectedItems.Cast<AFElement>());
                 }
             };
-            Controls.AddRange(new Control[] { results, search, name, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
         }
+
+        internal override void OnSearch() => Search(Database);
 
         public PISystem PISystem { get; set; }
 
@@ -696,8 +797,8 @@ namespace OSIsoft.AF.UI
 
         public string ElementName
         {
-            get => name.Text;
-            set => name.Text = value;
+            get => Mask.Text;
+            set => Mask.Text = value;
         }
 
         public string Category { get; set; } = "";
@@ -707,12 +808,6 @@ namespace OSIsoft.AF.UI
         public AFElementType AFElementType { get; set; }
 
         public int MaximumQueryCount { get; set; } = 1000;
-
-        public bool MultiSelect
-        {
-            get => results.SelectionMode == SelectionMode.MultiExtended;
-            set => results.SelectionMode = value ? SelectionMode.MultiExtended : SelectionMode.One;
-        }
 
         /// <summary>The stand-in's dialog shows no system or database picker: it searches the Database set.</summary>
         public bool EnableDatabase { get; set; }
@@ -745,7 +840,7 @@ namespace OSIsoft.AF.UI
             Elements = AFElement.Find(database, root, ElementName, IncludeSubElements, MaximumQueryCount,
                 e => (string.IsNullOrEmpty(Category) || e.Categories.Any(c => AFObject.Same(c, Category)))
                     && (string.IsNullOrEmpty(ElementTemplate) || AFObject.Same(e.Template, ElementTemplate)));
-            results.DataSource = Elements;
+            Results.DataSource = Elements;
         }
     }
 }

@@ -5,10 +5,10 @@ namespace OSIsoft.AF.UnitsOfMeasure
     using System.Collections.Generic;
     using System.Xml.Linq;
 
-    /// <summary>UOMs found by abbreviation (exact case, as "mbar" and "Mbar" differ); unknown gives null.</summary>
+    /// <summary>UOMs found by abbreviation (exact case, as "mbar" and "Mbar" differ), else by name; unknown gives null.</summary>
     public class UOMs : List<UOM>
     {
-        public UOM this[string abbreviation] => Find(u => u.Abbreviation == abbreviation);
+        public UOM this[string abbreviation] => Find(u => u.Abbreviation == abbreviation) ?? Find(u => u.Name == abbreviation);
     }
 
     public class UOMDatabase
@@ -38,6 +38,7 @@ namespace OSIsoft.AF.UnitsOfMeasure
         internal UOM(XElement x, UOMClass uomClass)
         {
             Abbreviation = (string)x.Attribute("abbreviation");
+            Name = (string)x.Attribute("name") ?? Abbreviation;
             factor = (double?)x.Attribute("factor") ?? 1;
             offset = (double?)x.Attribute("offset") ?? 0;
             Class = uomClass;
@@ -45,14 +46,16 @@ namespace OSIsoft.AF.UnitsOfMeasure
 
         public string Abbreviation { get; }
 
+        public string Name { get; }
+
         public UOMClass Class { get; }
 
-        /// <summary>Converts a value in this unit to another unit of the same class.</summary>
-        public double Convert(double value, UOM toUOM)
+        /// <summary>Converts a value stated in another unit of the same class into this unit.</summary>
+        public double Convert(double value, UOM fromUOM)
         {
-            if (toUOM.Class != Class)
-                throw new InvalidOperationException("Cannot convert from '" + Abbreviation + "' to '" + toUOM.Abbreviation + "'");
-            return (value * factor + offset - toUOM.offset) / toUOM.factor;
+            if (fromUOM.Class != Class)
+                throw new InvalidOperationException("Cannot convert from '" + fromUOM.Abbreviation + "' to '" + Abbreviation + "'");
+            return (value * fromUOM.factor + fromUOM.offset - offset) / factor;
         }
 
         public override string ToString() => Abbreviation;

@@ -22,7 +22,7 @@ namespace Host
 	{
 		internal MainForm Form;
 		internal readonly List<Doc> Documents = new List<Doc>();
-		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu;
+		internal readonly PBCommandBarPopup FileMenu, ViewMenu, ModeMenu, DatasetsMenu;
 		Doc active;
 		bool runMode = true;
 		bool redraw = true;
@@ -44,6 +44,7 @@ namespace Host
 			}
 			Displays = new Displays(this);
 			ProcBooks = new ProcBooks(this);
+			Datasets = new Datasets { App = this };
 			DockWindows = new PBDockWindows(this);
 			CommandBars = new PBCommandBars(this);
 			PBCommandBarControls menu = CommandBars.ActiveMenuBar.Controls;
@@ -51,6 +52,7 @@ namespace Host
 			// The add-ins look the View menu up by the caption in the shared library's resources.
 			ViewMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, new ResourceManager("OSIsoft.PB.Utilities.Resources", typeof(OSIsoft.PB.Utilities.AppSettings).Assembly).GetString("IDS_PB_VIEW_MENU"));
 			ModeMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Mode");
+			DatasetsMenu = (PBCommandBarPopup)menu.Add(pbControlType.pbControlPopup, "Datasets");
 			CommandBars.Add("Standard", pbBarPosition.pbBarTop);
 		}
 
@@ -68,7 +70,7 @@ namespace Host
 		public pbTimeFormat TimeFormat => pbTimeFormat.pbPITimeFormat;
 
 		// The host version the add-ins were written for.
-		public string Version => "3.2.0";
+		public string Version { get; internal set; } = "3.2.0";
 
 		/// <summary>True in run mode, false in design mode; a BeforeModeChange sink may cancel a switch.</summary>
 		public bool RunMode
@@ -80,8 +82,17 @@ namespace Host
 					return;
 				runMode = value;
 				Raise("AfterModeChange", value);
+				// Entering run mode reads each data point again, as on opening.
+				foreach (Display display in value ? Displays.List : new List<Display>())
+					display.Read();
 			}
 		}
+
+		/// <summary>Whether trends keep the snapshot values between archive reads.</summary>
+		public bool KeepSnapshots => false;
+
+		/// <summary>The datasets add-ins registered.</summary>
+		public Datasets Datasets { get; }
 
 		/// <summary>False holds back the repainting of displays; true again repaints them.</summary>
 		public bool Redraw
@@ -143,6 +154,7 @@ namespace Host
 			Documents.Add(doc);
 			Latest = doc as Display ?? Latest;
 			Raise(eventName, doc);
+			(doc as Display)?.Bind();
 			Activate(doc);
 		}
 
@@ -166,10 +178,19 @@ namespace Host
 
 		internal void Close(Doc doc)
 		{
-			if (!Documents.Remove(doc))
+			if (!Documents.Contains(doc))
 				return;
+			// TerminateDisplay comes while the display is still open.
+			if (doc is Display)
+			{
+				Closing = (Display)doc;
+				Raise("TerminateDisplay", doc);
+				Closing = null;
+			}
+			Documents.Remove(doc);
 			if (doc is Display display)
 			{
+				display.Unbind();
 				Displays.List.Remove(display);
 				display.Book?.Displays.List.Remove(display);
 			}
@@ -181,15 +202,27 @@ namespace Host
 			}
 			if (doc == active)
 				Activate(null);
-			if (doc is Display)
-			{
-				Closing = (Display)doc;
-				Raise("TerminateDisplay", doc);
-				Closing = null;
-			}
 			Form?.CloseDoc(doc);
 			if (active == null && Documents.Count > 0)
 				Activate(Documents[Documents.Count - 1]);
+		}
+
+		/// <summary>
+		/// Column configuration of the active display's selected symbol: the dataset's provider edits its tags
+		/// (several for a trend) and, on OK, they become the symbol's tags.
+		/// </summary>
+		internal void ConfigureColumns(AddInDataset dataset)
+		{
+			Symbol symbol = ActiveDisplay?.SelectedSymbols.List.FirstOrDefault();
+			if (symbol == null)
+				return;
+			bool multiSelect = symbol is Trend;
+			var columns = (PBObjLib.Columns)Proxy.Wrap(new Columns(symbol.Tags));
+			PBObjLib.DataPoint dataPoint = symbol.DataPoints.FirstOrDefault(d => d.Dataset == dataset)?.View;
+			bool ok = dataset.Provider is IDataProvider4_v3_7 multi ? multi.ShowColumnConfiguration(ref columns, dataPoint, multiSelect)
+				: dataset.Provider.ShowColumnConfiguration(ref columns, dataPoint);
+			if (ok)
+				symbol.SetTags(((Columns)Proxy.Unwrap(columns)).List);
 		}
 
 		internal static XElement Read(string file)
@@ -297,6 +330,7 @@ namespace Host
 				layer.Visible = (bool?)l.Attribute("visible") ?? true;
 				layer.NamedValues.Read(l);
 			}
+			Symbols.Owner = this;
 			Symbols.List.AddRange(x.Elements("symbol").Select(Symbol.Create));
 			foreach (Symbol symbol in Symbols.List)
 			{
@@ -374,6 +408,35 @@ namespace Host
 
 		public SelectedSymbols SelectedSymbols { get; } = new SelectedSymbols();
 
+		public ContextHandlers ContextHandlers { get; } = new ContextHandlers();
+
+		internal bool Bound;
+
+		/// <summary>Binds the tags that name a dataset to it, then reads them.</summary>
+		internal void Bind()
+		{
+			Bound = true;
+			foreach (Symbol symbol in Symbols.List)
+				symbol.Bind();
+		}
+
+		internal void Unbind()
+		{
+			foreach (Symbol symbol in Symbols.List)
+				symbol.Unbind();
+			Bound = false;
+		}
+
+		internal void Read()
+		{
+			foreach (DataPoint dataPoint in Symbols.List.SelectMany(s => s.DataPoints))
+				dataPoint.Read();
+			Changed();
+		}
+
+		/// <summary>Redraws the display's window.</summary>
+		internal void Changed() => App.Form?.Repaint(this);
+
 		public Application Application => App;
 
 		public void Activate() => App.Activate(this);
@@ -417,8 +480,10 @@ namespace Host
 	}
 
 	/// <summary>
-	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;; top is the upper edge, y grows upward.
-	/// A tag starting "AF2." is a dataset tag, any other a PI tag; a tag resolves to itself.
+	/// A symbol: &lt;symbol type="value" name= left= top= width= height= tag="TAG1;TAG2"/&gt;, with &lt;tag&gt; children
+	/// for tags that hold ';'; top is the upper edge, y grows upward. A tag starting "AF2." is a dataset tag, any other a
+	/// PI tag; a tag resolves to itself. Without start= and end= a symbol shows its display's times. A tag that names a
+	/// registered dataset is bound to it as a data point while the display is open.
 	/// Drawing settings: linecolor= fillcolor= (colour numbers, blue in the high byte), weight= ends=
 	/// rotation= font= fontsize= bold= italic= visible= script= layers="L1;L2"; each kind reads its
 	/// own (points=, text=, start= end=, image=, action=, member symbols).
@@ -428,6 +493,7 @@ namespace Host
 		internal readonly string Kind;
 		internal string[] Tags;
 		internal readonly string[] LayerNames;
+		internal readonly List<DataPoint> DataPoints = new List<DataPoint>();
 
 		/// <summary>The symbol of the kind its type names: all but rectangle, ellipse and control have classes of their own.</summary>
 		internal static Symbol Create(XElement x)
@@ -466,7 +532,9 @@ namespace Host
 			Top = (int?)x.Attribute("top") ?? 0;
 			Width = (int?)x.Attribute("width") ?? 100;
 			Height = (int?)x.Attribute("height") ?? 20;
-			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+			Tags = ((string)x.Attribute("tag") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Concat(x.Elements("tag").Select(t => t.Value)).ToArray();
+			start = (string)x.Attribute("start");
+			end = (string)x.Attribute("end");
 			LineColor = (int?)x.Attribute("linecolor") ?? 0;
 			FillColor = (int?)x.Attribute("fillcolor") ?? -1;
 			LineStyle = new LineStyle { Weight = (int?)x.Attribute("weight") ?? 1, End = (int?)x.Attribute("ends") ?? 0 };
@@ -546,7 +614,7 @@ namespace Host
 		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
 
 		/// <summary>The tag of a value or bar symbol.</summary>
-		public void SetTagName(string tagName) => Tags = new[] { tagName };
+		public void SetTagName(string tagName) => SetTags(new[] { tagName });
 		public int PtCount => Tags.Length;
 
 		/// <summary>The symbol's time range: the display's until SetTimeRange gives one of its own.</summary>
@@ -581,6 +649,46 @@ namespace Host
 		}
 
 		internal static double Seconds(string time) => new PITimeServer.PITimeFormatClass { InputString = time }.UTCSeconds;
+
+		public Display Parent => Display;
+
+		/// <summary>The data point of a tag (from 1), or null.</summary>
+		internal DataPoint Trace(int index) => DataPoints.FirstOrDefault(d => d.Trace == index);
+
+		/// <summary>New tags; on an open display they are bound and read at once.</summary>
+		internal void SetTags(IEnumerable<string> tags)
+		{
+			Tags = tags.ToArray();
+			if (Display != null && Display.Bound)
+				Bind();
+		}
+
+		/// <summary>Each tag that names a dataset becomes a data point of it and is read.</summary>
+		internal void Bind()
+		{
+			Unbind();
+			for (int i = 0; i < Tags.Length; i++)
+			{
+				AddInDataset dataset = Display.App.Datasets.Of(Tags[i]);
+				if (dataset == null)
+					continue;
+				var dataPoint = new DataPoint(dataset, this, Tags[i].Substring(dataset.Name.Length + 1), i + 1);
+				dataset.DataPoints.List.Add(dataPoint);
+				DataPoints.Add(dataPoint);
+				dataPoint.Read();
+			}
+			Display.Changed();
+		}
+
+		internal void Unbind()
+		{
+			foreach (DataPoint dataPoint in DataPoints)
+			{
+				dataPoint.Updating = false;
+				dataPoint.Dataset.DataPoints.List.Remove(dataPoint);
+			}
+			DataPoints.Clear();
+		}
 	}
 
 	/// <summary>The context handlers registered with the host: none.</summary>
@@ -590,6 +698,9 @@ namespace Host
 
 	public class Symbols : Items<Symbol>
 	{
+		/// <summary>The display the symbols are on.</summary>
+		internal Display Owner;
+
 		static readonly Dictionary<pbSYMBOLTYPE, int[]> sizes = new Dictionary<pbSYMBOLTYPE, int[]>
 		{
 			[pbSYMBOLTYPE.pbSymbolValue] = new[] { 120, 24 },
@@ -604,6 +715,7 @@ namespace Host
 			string kind = Enum.GetNames(typeof(pbSYMBOLTYPE)).First(n => n.StartsWith("pbSymbol") && Enum.Parse(typeof(pbSYMBOLTYPE), n).Equals(type)).Substring("pbSymbol".Length);
 			int[] size = sizes.TryGetValue(type, out int[] s) ? s : new[] { 100, 20 };
 			Symbol symbol = Symbol.Create(new XElement("symbol", new XAttribute("type", kind.ToLowerInvariant()), new XAttribute("name", kind + (Count + 1)), new XAttribute("width", size[0]), new XAttribute("height", size[1])));
+			symbol.Display = Owner;
 			List.Add(symbol);
 			return symbol;
 		}
@@ -636,12 +748,27 @@ namespace Host
 
 		public int TraceCount => Tags.Length;
 
-		public void AddTrace(string tagName) => Tags = Tags.Append(tagName).ToArray();
+		public void AddTrace(string tagName) => SetTags(Tags.Append(tagName));
+
+		public void SetTagName(int index, string tagName)
+		{
+			string[] tags = (string[])Tags.Clone();
+			tags[index - 1] = tagName;
+			SetTags(tags);
+		}
 
 		public short CurrentTrace { get; set; } = 1;
 
-		/// <summary>A trace's values are its tag's snapshot.</summary>
-		public int TraceValuesCount => Snapshot(CurrentTrace) == null ? 0 : 1;
+		/// <summary>A trace's values are those its dataset sent, else its tag's snapshot.</summary>
+		public int TraceValuesCount => Trace(CurrentTrace)?.Values.Count ?? (Snapshot(CurrentTrace) == null ? 0 : 1);
+
+		/// <summary>The index-th value (from 1) of the current trace that its dataset sent, its time local.</summary>
+		public void GetTraceValue(int index, out object time, out object value)
+		{
+			KeyValuePair<double, object> v = Trace(CurrentTrace).Values[index - 1];
+			time = new PITimeServer.PITimeFormatClass { UTCSeconds = v.Key }.LocalDate;
+			value = v.Value;
+		}
 
 		public object GetTracePIValue(int index) => Snapshot(CurrentTrace);
 		/// <summary>The times of the cursors dropped on the trend.</summary>

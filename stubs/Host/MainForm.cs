@@ -20,6 +20,7 @@ namespace Host
 		static readonly DockStyle[] docks = { DockStyle.Left, DockStyle.Top, DockStyle.Right, DockStyle.Bottom };
 		readonly ToolStripPanel[] panels = docks.Select(d => new ToolStripPanel { Dock = d }).ToArray();
 		readonly Application app;
+		readonly Label status = new Label { Dock = DockStyle.Bottom, Height = 36, BorderStyle = BorderStyle.Fixed3D };
 
 		internal MainForm(Application app)
 		{
@@ -27,9 +28,10 @@ namespace Host
 			app.Form = this;
 			Text = "Host (stand-in for the desktop host program)";
 			IsMdiContainer = true;
-			Size = new Size(1000, 700);
+			Size = new Size(1240, 760);
 			// Docking goes from the last control added inwards: menu, bar panels, panes, then the MDI area.
 			Controls.AddRange(panels);
+			Controls.Add(status);
 			MainMenuStrip = app.CommandBars.ActiveMenuBar.Strip as MenuStrip;
 			Controls.Add(MainMenuStrip);
 			app.CommandBars.Item("Standard").Position = pbBarPosition.pbBarTop;
@@ -99,6 +101,37 @@ namespace Host
 		{
 			foreach (DocForm child in MdiChildren.OfType<DocForm>().Where(f => doc == null || f.Doc == doc))
 				child.Invalidate();
+		}
+
+		/// <summary>
+		/// The status bar shows, for each data point of the active display's selected symbol, its tag and what its
+		/// provider tells of the column: display name, type, UOM, zero and span, stepped, the time of its clock source,
+		/// data reference and server tag.
+		/// </summary>
+		internal void UpdateStatus()
+		{
+			var texts = new List<string>();
+			foreach (DataPoint dataPoint in app.ActiveDisplay?.SelectedSymbols.List.FirstOrDefault()?.DataPoints ?? new List<DataPoint>())
+			{
+				var text = new List<string> { dataPoint.Symbol.GetTagName(dataPoint.Trace) + ":", Convert.ToString(dataPoint.Attribute("DisplayName")) };
+				foreach (string name in new[] { "Type", "UOM", "ZERO", "SPAN", "Stepped" })
+					text.Add(name + ": " + DataPoint.Text(dataPoint.Attribute(name)));
+				try
+				{
+					PITimeServer.IClockSource clock = null;
+					dataPoint.Source.Provider.GetProviderTime(dataPoint.View, ref clock);
+					if (clock != null)
+						text.Add(clock.Name + ": " + DataPoint.PITimeFormat(clock.UTCSeconds));
+					if (dataPoint.Source.Provider is IAFDataSetInfo info)
+						text.Add(info.GetDataRefName(dataPoint.View) + " " + info.GetServerTag(dataPoint.View));
+				}
+				catch (Exception e)
+				{
+					text.Add(e.Message);
+				}
+				texts.Add(string.Join("  ", text));
+			}
+			status.Text = string.Join(" | ", texts);
 		}
 
 		internal void CloseDoc(Doc doc) => MdiChildren.OfType<DocForm>().FirstOrDefault(f => f.Doc == doc && !f.Gone)?.Close();
@@ -237,7 +270,8 @@ namespace Host
 	}
 
 	/// <summary>
-	/// The child window of a display (its symbols as boxes: a value symbol shows its tag, others their tags; a click selects a symbol,
+	/// The child window of a display (its symbols as boxes: a value symbol shows its tag (or its dataset value and UOM),
+	/// others their tags (a trend of a dataset: each trace's count of values and last value); a click selects a symbol,
 	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip; text dropped raises OnOleDrop)
 	/// or of a book (its entries; double-click runs one).
 	/// </summary>
@@ -292,6 +326,7 @@ namespace Host
 					display.SelectedSymbols.List.Add(hit);
 				display.Raise("SelectionChange");
 				Invalidate();
+				((MainForm)MdiParent).UpdateStatus();
 			};
 			// In run mode a double-click in a trend drops a cursor at the time under the mouse.
 			MouseDoubleClick += (s, e) =>
@@ -337,6 +372,13 @@ namespace Host
 				}
 				string tags = string.Join(", ", symbol.Tags);
 				string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
+				// A value served by a dataset shows its value and UOM, a trend each trace's count and last value.
+				DataPoint first = symbol.Trace(1);
+				if (symbol is Value && first != null)
+					text = first.Values.Count == 0 ? "" : DataPoint.Text(first.Values.Last().Value) + " " + DataPoint.Text(first.Attribute("UOM"));
+				else if (symbol is Trend && first != null)
+					text = symbol.Kind + " " + symbol.Name + string.Concat(symbol.DataPoints.Select(d => "\n" + d.ColumnName + ": " + d.Values.Count + " values"
+						+ (d.Values.Count > 0 ? ", last " + DataPoint.Text(d.Values.Last().Value) : "")));
 				TextRenderer.DrawText(g, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			}
 		}

@@ -46,7 +46,7 @@ namespace Host
 		/// <summary>The add-ins' view of a stand-in object; other values pass unchanged.</summary>
 		public static object Wrap(object o) => o is Obj ? proxies.GetValue(o, t => new Proxy(t)).GetTransparentProxy() : o;
 
-		static object Unwrap(object o) => RemotingServices.IsTransparentProxy(o) && RemotingServices.GetRealProxy(o) is Proxy p ? p.target : o;
+		internal static object Unwrap(object o) => RemotingServices.IsTransparentProxy(o) && RemotingServices.GetRealProxy(o) is Proxy p ? p.target : o;
 
 		public string TypeName { get => target.GetType().FullName; set { } }
 

@@ -178,14 +178,14 @@ namespace Host
 	/// A dataset: &lt;dataset kind="odbc|summary|expression" name= description= refresh= stepped=
 	/// visible= .../&gt; with &lt;column name=/&gt; and &lt;placeholder name= type= value=/&gt; children.
 	/// </summary>
-	public class Dataset : Obj
+	public partial class Dataset : Obj
 	{
 		internal Dataset(XElement x, int type)
 		{
 			Type = type;
 			Name = (string)x.Attribute("name");
 			Description = (string)x.Attribute("description") ?? "";
-			RefreshInterval = (int?)x.Attribute("refresh") ?? 0;
+			refreshInterval = (int?)x.Attribute("refresh") ?? 0;
 			Stepped = (bool?)x.Attribute("stepped") ?? false;
 			Visible = (bool?)x.Attribute("visible") ?? true;
 			Placeholders.List.AddRange(x.Elements("placeholder").Select(p => new Placeholder { Name = (string)p.Attribute("name"), Type = (PBObjLib.pidbPlaceholderType)((int?)p.Attribute("type") ?? 1), Value = (string)p.Attribute("value") ?? "" }));
@@ -207,7 +207,6 @@ namespace Host
 		public string Name { get; set; }
 		public int Type { get; }
 		public string Description { get; set; }
-		public int RefreshInterval { get; set; }
 		public bool Stepped { get; set; }
 		public bool Visible { get; set; }
 		public Placeholders Placeholders { get; } = new Placeholders();
@@ -260,29 +259,29 @@ namespace Host
 		public string Interval { get; set; }
 	}
 
-	public class AddInDataset : Dataset
+	public partial class AddInDataset : Dataset
 	{
 		internal AddInDataset(XElement x) : base(x, 3) { }
 	}
 
-	public class Datasets : Items<Dataset>
+	public partial class Datasets : Items<Dataset>
 	{
 	}
 
 	/// <summary>A dataset's column; its placeholders are the dataset's.</summary>
-	public class DataPoint : Obj
+	public partial class DataPoint : Obj
 	{
-		readonly Dataset dataset;
+		internal readonly Dataset Dataset;
 
 		internal DataPoint(Dataset dataset, string column)
 		{
-			this.dataset = dataset;
+			Dataset = dataset;
 			ColumnName = column;
 		}
 
 		internal override string Key => ColumnName;
 		public string ColumnName { get; }
-		public Placeholders GetPlaceholders() => dataset.Placeholders;
+		public Placeholders GetPlaceholders() => Dataset.Placeholders;
 		public void SetPlaceholders(Placeholders placeholders) { }
 	}
 

@@ -68,22 +68,8 @@ namespace PISDK
         internal double Seconds(object time) => time is string s ? PITimeText.Parse(s, PITimeText.Now, point.Server.PITimeZoneInfo)
             : time is PITime t ? t.UTCSeconds : Convert.ToDouble(time);
 
-        bool Stepped => point.PointAttributes.Items.TryGetValue("step", out PointAttribute step) && Convert.ToDouble(step.Value) != 0;
-
         /// <summary>The numeric archived values, in time order.</summary>
         List<KeyValuePair<double, double>> Numbers => point.Values.Where(v => v.Value is double).Select(v => new KeyValuePair<double, double>(v.Key, (double)v.Value)).ToList();
-
-        /// <summary>The value at t: held from the value before (stepped, or none after), else interpolated; null before the first value.</summary>
-        double? At(List<KeyValuePair<double, double>> values, double t)
-        {
-            int after = values.FindIndex(v => v.Key >= t);
-            if (after == 0)
-                return values[0].Key == t ? values[0].Value : (double?)null;
-            if (after < 0)
-                return values.Count > 0 ? values[values.Count - 1].Value : (double?)null;
-            KeyValuePair<double, double> a = values[after - 1], b = values[after];
-            return Stepped ? a.Value : a.Value + (b.Value - a.Value) * (t - a.Key) / (b.Key - a.Key);
-        }
 
         /// <summary>Each summary over NumberOfIntervals equal intervals of the range, one PIValue per interval.</summary>
         public NamedValues Summaries(object StartTime, object EndTime, BoundaryTypeConstants BoundaryType, ArchiveSummariesTypeConstants SummaryType, int NumberOfIntervals, CalculationBasisConstants CalcBasis, object AsynchStatus)
@@ -150,7 +136,7 @@ namespace PISDK
 
             // The time-weighted series: the values inside, with the value at each end of the range where it is known.
             var series = new List<KeyValuePair<double, double>>(inside);
-            double? first = At(all, a), last = At(all, b);
+            double? first = point.At(a)?.Value as double?, last = point.At(b)?.Value as double?;
             if (first != null && inside[0].Key > a)
                 series.Insert(0, new KeyValuePair<double, double>(a, first.Value));
             if (last != null && inside[n - 1].Key < b)
@@ -189,7 +175,7 @@ namespace PISDK
             double sum = 0;
             for (int i = 0; i + 1 < series.Count; i++)
             {
-                double dt = series[i + 1].Key - series[i].Key, p = f(series[i].Value), q = Stepped ? p : f(series[i + 1].Value);
+                double dt = series[i + 1].Key - series[i].Key, p = f(series[i].Value), q = point.Stepped ? p : f(series[i + 1].Value);
                 sum += dt * (squared ? (p * p + p * q + q * q) / 3 : (p + q) / 2);
             }
             return sum;

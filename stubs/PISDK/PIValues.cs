@@ -5,6 +5,7 @@ namespace PISDK
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Runtime.InteropServices;
     using PISDKCommon;
     using PITimeServer;
 
@@ -24,6 +25,7 @@ namespace PISDK
     }
 
     /// <summary>A list of archived or snapshot values; the index counts from 1, in the order Direction gives.</summary>
+    [ComImport, Guid("A5D5C83B-3A4C-4D50-8B2F-2E1F5B2C9A11"), CoClass(typeof(PIValuesClass))]
     public interface PIValues : IEnumerable
     {
         PIValue this[int index] { get; }
@@ -43,7 +45,7 @@ namespace PISDK
     /// <summary>A value with its time stamp; a failed calculation holds the error code as an int.</summary>
     public interface PIValue
     {
-        object Value { get; }
+        object Value { get; set; }
         PITime TimeStamp { get; }
         NamedValues ValueAttributes { get; }
         bool IsGood();
@@ -114,12 +116,28 @@ namespace PISDK
         /// <summary>The point's last archived value at or before now (its snapshot), or null when it has none.</summary>
         public static PIValue Snapshot(PIPoint point)
         {
-            var values = ((PIPointClass)point).Values;
-            double now = PITimeServer.PITimeText.Now;
-            int i = values.FindLastIndex(v => v.Key <= now);
-            if (i < 0)
+            KeyValuePair<double, object>? last = ((PIPointClass)point).Last(PITimeServer.PITimeText.Now);
+            if (last == null)
                 return null;
-            return new PIValueClass { Value = values[i].Value, TimeStamp = new PITimeServer.PITimeFormatClass { UTCSeconds = values[i].Key } };
+            return new PIValueClass { Value = last.Value.Value, TimeStamp = new PITimeServer.PITimeFormatClass { UTCSeconds = last.Value.Key } };
+        }
+    }
+
+    public interface PIMessageLog
+    {
+        void PutString(string message);
+    }
+
+    /// <summary>Appends each message, with its time, to the file the setting PISDK_LOG names, else
+    /// pisdk.log in the temporary folder.</summary>
+    class PIMessageLogClass : PIMessageLog
+    {
+        internal static string File => Environment.GetEnvironmentVariable("PISDK_LOG") ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pisdk.log");
+
+        public void PutString(string message)
+        {
+            lock (typeof(PIMessageLogClass))
+                System.IO.File.AppendAllText(File, DateTime.Now.ToString("dd-MMM-yy HH:mm:ss") + " " + message + Environment.NewLine);
         }
     }
 

@@ -1,4 +1,7 @@
 // Part of the PI data stand-in: the PI SDK's servers, points, attributes and state sets, read from pidata.xml.
+// The AF stand-in reads the points' archives and builds digital states.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("OSIsoft.AFSDK")]
+
 namespace PISDK
 {
     using System;
@@ -17,6 +20,7 @@ namespace PISDK
     public interface PISDK
     {
         Servers Servers { get; }
+        PIMessageLog MessageLog { get; }
     }
 
     public interface PointList : IEnumerable
@@ -40,6 +44,8 @@ namespace PISDK
         static ServersClass all;
 
         public Servers Servers => all ?? (all = Load());
+
+        public PIMessageLog MessageLog { get; } = new PIMessageLogClass();
 
         public PISDKCommon.PIGlobalRestorer Restorer => this;
 
@@ -65,6 +71,7 @@ namespace PISDK
                 ServerClass server = new ServerClass
                 {
                     Name = (string)s.Attribute("name"),
+                    ServerVersion = (string)s.Attribute("version") ?? "",
                     Connected = (string)s.Attribute("connected") != "false",
                     PITimeZoneInfo = new PITimeZoneInfoClass { Zone = zone == null ? TimeZoneInfo.Local : TimeZoneInfo.FindSystemTimeZoneById(zone) },
                 };
@@ -136,6 +143,7 @@ namespace PISDK
     class ServerClass : Server, IClockSource
     {
         public string Name { get; set; }
+        internal string ServerVersion;
         public bool Connected { get; set; }
         public PIPointsClass PIPoints { get; } = new PIPointsClass();
         public StateSetsClass StateSets { get; } = new StateSetsClass();
@@ -182,6 +190,35 @@ namespace PISDK
         }
         PointAttributes PIPoint.PointAttributes => PointAttributes;
         Server PIPoint.Server => Server;
+
+        /// <summary>Digital, string and timestamp points, and those whose step attribute is set, hold
+        /// each value until the next.</summary>
+        internal bool Stepped => PointType == PointTypeConstants.pttypDigital || PointType == PointTypeConstants.pttypString
+            || PointType == PointTypeConstants.pttypTimestamp || PointAttributes.Items.TryGetValue("step", out PointAttribute s) && Convert.ToDouble(s.Value) != 0;
+
+        /// <summary>The value at t: interpolated between the archived values around it, the previous one for
+        /// a stepped point or text, the last one after the end; none before the first.</summary>
+        internal KeyValuePair<double, object>? At(double t)
+        {
+            int i = Values.FindLastIndex(v => v.Key <= t);
+            if (i < 0)
+                return null;
+            KeyValuePair<double, object> before = Values[i];
+            if (before.Key == t || i + 1 == Values.Count || Stepped || !(before.Value is double a) || !(Values[i + 1].Value is double b))
+                return new KeyValuePair<double, object>(t, before.Value);
+            double t2 = Values[i + 1].Key;
+            return new KeyValuePair<double, object>(t, a + (b - a) * (t - before.Key) / (t2 - before.Key));
+        }
+
+        /// <summary>The last archived value at or before t, with its own time; none before the first.</summary>
+        internal KeyValuePair<double, object>? Last(double t)
+        {
+            int i = Values.FindLastIndex(v => v.Key <= t);
+            return i < 0 ? (KeyValuePair<double, object>?)null : Values[i];
+        }
+
+        /// <summary>The archived values after one time and up to another.</summary>
+        internal List<KeyValuePair<double, object>> Between(double after, double until) => Values.FindAll(v => v.Key > after && v.Key <= until);
     }
 
     class PointListClass : List<PIPoint>, PointList
