@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using OSIsoft.AF.Asset;
 
-using OSIsoft.PB.Globals;
 using OSIsoft.PB.Utilities.Controls;
 using OSIsoft.PB.Utilities.AFWrappers;
 
@@ -146,7 +145,8 @@ namespace OSIsoft.PB.ElementContext
         /// </summary>
         void PopulateListView( IList< SelectedListInfo > list )
 		{
-			foreach ( System.Windows.Forms.ListViewItem item in this.selectedListView.Items )
+			// Mono's item collection is live: a copy is walked while items go.
+			foreach ( System.Windows.Forms.ListViewItem item in new System.Collections.ArrayList( this.selectedListView.Items ) )
 				this.selectedListView.Items.Remove( item );
 
 			foreach ( SelectedListInfo li in list )
@@ -264,7 +264,7 @@ namespace OSIsoft.PB.ElementContext
 		{
 			int countLeft = 0;
 
-			foreach ( System.Windows.Forms.ListViewItem item in this.selectedListView.Items )
+			foreach ( System.Windows.Forms.ListViewItem item in new System.Collections.ArrayList( this.selectedListView.Items ) )
 			{
 				bool bRemove = false;
 
@@ -291,7 +291,8 @@ namespace OSIsoft.PB.ElementContext
 
 		private void RemoveAll_Click( object sender, System.EventArgs e)
 		{
-			foreach ( System.Windows.Forms.ListViewItem item in this.selectedListView.Items )
+			// Mono's item collection is live: a copy is walked while items go.
+			foreach ( System.Windows.Forms.ListViewItem item in new System.Collections.ArrayList( this.selectedListView.Items ) )
 				this.selectedListView.Items.Remove( item );
 
 			this.OK.Enabled = ( false );
@@ -306,7 +307,7 @@ namespace OSIsoft.PB.ElementContext
 		{
 			int index = 0;
 
-			foreach ( System.Windows.Forms.ListViewItem listitem in this.selectedListView.Items )
+			foreach ( System.Windows.Forms.ListViewItem listitem in new System.Collections.ArrayList( this.selectedListView.Items ) )
 			{
 				SelectedListInfo info = listitem.Tag as SelectedListInfo;
 				if ( info.IsStr() )
@@ -542,7 +543,7 @@ namespace OSIsoft.PB.ElementContext
 		private void UseFullContext_CheckedChanged( object sender, EventArgs e )
 		{
 			bool bFound = false;
-			foreach ( System.Windows.Forms.ListViewItem listitem in this.selectedListView.Items )
+			foreach ( System.Windows.Forms.ListViewItem listitem in new System.Collections.ArrayList( this.selectedListView.Items ) )
 			{
 				SelectedListInfo info = listitem.Tag as SelectedListInfo;
 				if ( info.IsStr() )

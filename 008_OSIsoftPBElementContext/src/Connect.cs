@@ -20,6 +20,7 @@ using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.DockWindowSupport;
 using OSIsoft.PB.Utilities.Events;
 using OSIsoft.PB.Utilities.AFWrappers;
+using ConnectionPoint = OSIsoft.PB.Utilities.Events.ConnectionPoint;
 
 namespace OSIsoft.PB.ElementContext
 {
@@ -276,8 +277,8 @@ namespace OSIsoft.PB.ElementContext
                         // The resolver and provider are created only when an Application object is
                         // available; a failure in setting up the menu does not stop them from
                         // being created.
-                        resolver = new DataResolver(this, (PBObjLib.PBApplication)(Application as object), NonTranslatableResources.CONTEXT_PREFIX, Resources.IDS_TAGSEARCH_NAME, true);
-                        provider = new DataProvider(this, (PBObjLib.PBApplication)(Application as object), NonTranslatableResources.CONTEXTDATASET, Resources.IDS_TAGSEARCH_NAME);
+                        resolver = new DataResolver(this, Application, NonTranslatableResources.CONTEXT_PREFIX, Resources.IDS_TAGSEARCH_NAME, true);
+                        provider = new DataProvider(this, Application, NonTranslatableResources.CONTEXTDATASET, Resources.IDS_TAGSEARCH_NAME);
 
                         if (!IsACView)
                         {
@@ -900,7 +901,7 @@ namespace OSIsoft.PB.ElementContext
             }
             // Releases this add-in's reference to the display's runtime callable wrapper after the
             // base class has used it, so the display object is not kept alive by .NET.
-            Marshal.ReleaseComObject(aDisplay);
+            Interop.ReleaseCOM(aDisplay);
         }
 
         public override void TerminateDisplay(Display aDisplay)
@@ -909,7 +910,7 @@ namespace OSIsoft.PB.ElementContext
             ERDDisplayInfos.Remove(aDisplay);
 
             //Deactivate is never called when the display exits or closes!
-            Marshal.ReleaseComObject(aDisplay);
+            Interop.ReleaseCOM(aDisplay);
 
 
         }

@@ -149,7 +149,7 @@ namespace OSIsoft.PB.ElementContext
                             disp = sym.Parent as PBObjLib.Display;
                             if (disp != null) //found it
                                 break;
-                            sym = sym.Parent;
+                            sym = (PBObjLib.Symbol)sym.Parent;
                         }
 
                         //found display

@@ -385,7 +385,7 @@ namespace OSIsoft.PB.ElementContext
 
         // Releasing the runtime callable wrapper and forcing a collection lets the host free the
         // display object. aDisplay must not be used after this point.
-        Marshal.ReleaseComObject(aDisplay);
+        Interop.ReleaseCOM(aDisplay);
         System.GC.Collect();
       }
       catch (Exception)

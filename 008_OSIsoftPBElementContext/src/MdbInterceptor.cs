@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using OSIsoft.PB.Utilities.Events;
+using ConnectionPoint = OSIsoft.PB.Utilities.Events.ConnectionPoint;
 using PBObjLib;
 using PISDK;
 using OSIsoft.PB.Utilities.AFWrappers;
@@ -494,11 +495,11 @@ namespace OSIsoft.PB.ElementContext
                 upgradeResults.Add(result);
             }
             //now limits
-            TranslateSQCLimit(sqc, sqcDef, LimitEnum.high, currentContext, erdCurrentContext, display, ref upgradeResults);
-            TranslateSQCLimit(sqc, sqcDef, LimitEnum.low, currentContext, erdCurrentContext, display, ref upgradeResults);
-            TranslateSQCLimit(sqc, sqcDef, LimitEnum.hilim, currentContext, erdCurrentContext, display, ref upgradeResults);
-            TranslateSQCLimit(sqc, sqcDef, LimitEnum.lolim, currentContext, erdCurrentContext, display, ref upgradeResults);
-            TranslateSQCLimit(sqc, sqcDef, LimitEnum.middle, currentContext, erdCurrentContext, display, ref upgradeResults);
+            TranslateSQCLimit(sqc, sqcDef, LimitEnum.sqcUCL, currentContext, erdCurrentContext, display, ref upgradeResults);
+            TranslateSQCLimit(sqc, sqcDef, LimitEnum.sqcLCL, currentContext, erdCurrentContext, display, ref upgradeResults);
+            TranslateSQCLimit(sqc, sqcDef, LimitEnum.sqcUSL, currentContext, erdCurrentContext, display, ref upgradeResults);
+            TranslateSQCLimit(sqc, sqcDef, LimitEnum.sqcLSL, currentContext, erdCurrentContext, display, ref upgradeResults);
+            TranslateSQCLimit(sqc, sqcDef, LimitEnum.sqcCL, currentContext, erdCurrentContext, display, ref upgradeResults);
 
             //now start time
             int startType = -1;

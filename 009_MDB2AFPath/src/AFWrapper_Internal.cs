@@ -6,7 +6,6 @@ using OSIsoft.AF.Asset;
 using OSIsoft.AF.UnitsOfMeasure;
 using OSIsoft.AF.Data;
 using OSIsoft.AF.PI;
-using OSIsoft.AF.Time;
 using OSIsoft.AF.Search;
 
 

@@ -56,9 +56,13 @@ namespace OSIsoft.AF
     }
 
     /// <summary>Items found by name, case-insensitive; an unknown name gives null.</summary>
-    public class AFNamedCollectionList<T> : List<T>, IAFList where T : AFObject
+    public class AFNamedCollection<T> : List<T>, IAFList where T : AFObject
     {
         public T this[string name] => Find(o => o != null && AFObject.Same(o.Name, name));
+    }
+
+    public class AFNamedCollectionList<T> : AFNamedCollection<T> where T : AFObject
+    {
     }
 
     public abstract class AFObject
@@ -75,7 +79,7 @@ namespace OSIsoft.AF
 
         public string Name { get; }
 
-        public PISystem PISystem => (PISystem)Lineage()[0];
+        public PISystem PISystem => Lineage()[0] as PISystem;
 
         internal virtual IEnumerable<AFObject> Children => Enumerable.Empty<AFObject>();
 

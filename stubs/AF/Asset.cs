@@ -33,6 +33,11 @@ namespace OSIsoft.AF.Asset
 
         internal AFElement(XElement x, AFObject parent) : base(x, parent) => Load(x);
 
+        /// <summary>An element of that name in no database (a placeholder).</summary>
+        public AFElement(string name) : this(new XElement("AFElement", new XAttribute("name", name)), null)
+        {
+        }
+
         public AFNamedCollectionList<AFElement> Elements { get; } = new AFNamedCollectionList<AFElement>();
 
         internal override IEnumerable<AFObject> Children => Elements;

@@ -266,11 +266,14 @@ namespace OSIsoft.AF.UI
             Fill();
         }
 
+        /// <summary>Whether rows show the object's full path rather than its name.</summary>
+        internal bool FullPaths;
+
         internal virtual void Fill()
         {
             Items.Clear();
             foreach (AFObject o in AFCollection as IList ?? new object[0])
-                AddItem(new ListViewItem(o.Name) { Tag = o });
+                AddItem(new ListViewItem(FullPaths ? o.GetPath() : o.Name) { Tag = o });
         }
 
         internal virtual void AddItem(ListViewItem item) => Items.Add(item);
@@ -281,6 +284,18 @@ namespace OSIsoft.AF.UI
     public class AFGridViewBase : AFListView
     {
         internal string Filter = "";
+
+        // The grid's look: the stand-in's list keeps these settings only.
+        public DataGridViewCellStyle CellStyle { get; set; }
+        public System.Drawing.Color GridLineColor { get; set; }
+        public DataGridViewCellStyle GroupRowStyle { get; set; }
+        public int HeaderHeight { get; set; }
+        public new DataGridViewCellStyle HeaderStyle { get; set; }
+        public long HelpContext { get; set; }
+        public DataGridViewCellStyle PageRowStyle { get; set; }
+        public bool RowHeaderVisible { get; set; }
+        public int RowHeight { get; set; }
+        public DataGridViewCellStyle RowStyle { get; set; }
 
         public AFGridViewBase()
         {
@@ -330,7 +345,7 @@ namespace OSIsoft.AF.UI
 
         internal override void AddItem(ListViewItem item)
         {
-            AFGridViewRow row = new AFGridViewRow { Item = item, Tag = item.Tag, Hidden = !AFElement.Like("*" + Filter + "*").IsMatch(item.Text) };
+            AFGridViewRow row = new AFGridViewRow { Item = item, Tag = item.Tag, Index = Rows.Count, Hidden = !AFElement.Like("*" + Filter + "*").IsMatch(item.Text) };
             Rows.Add(row);
             if (!row.Hidden)
                 base.AddItem(item);
@@ -371,7 +386,12 @@ namespace OSIsoft.AF.UI
     {
         internal ListViewItem Item;
 
+        /// <summary>The row's place in its grid's rows.</summary>
+        public int Index { get; internal set; }
+
         public bool Hidden { get; internal set; }
+
+        public bool Selected => Item.Selected;
 
         public bool ReadOnly { get; set; }
 
@@ -410,6 +430,8 @@ namespace OSIsoft.AF.UI
 
     public delegate void ItemDoubleClickEventHandler(object sender, SelectionChangeEventArgs e);
 
+    public delegate void ItemSelectedEventHandler(object sender, SelectionChangeEventArgs e);
+
     public delegate void SelectionCommittedEventHandler(object sender, SelectionChangeEventArgs e);
 
     public class AFHitTestInfo
@@ -429,6 +451,21 @@ namespace OSIsoft.AF.UI
         internal Action<MenuCommand> Execute;
 
         public event MenuItemClickedEventHandler MenuItemClicked;
+
+        /// <summary>Raised before Opening; a handler may cancel the opening.</summary>
+        public event CancelEventHandler BeforeOpening;
+
+        /// <summary>The item of the command, or null.</summary>
+        public ToolStripMenuItem FindMenuItem(MenuCommand command) => Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.MergeIndex == (int)command);
+
+        public void AddSeparator() => Items.Add(new ToolStripSeparator());
+
+        protected override void OnOpening(CancelEventArgs e)
+        {
+            BeforeOpening?.Invoke(this, e);
+            if (!e.Cancel)
+                base.OnOpening(e);
+        }
 
         public object AFObject { get; set; }
 
@@ -589,10 +626,39 @@ namespace OSIsoft.AF.UI
         {
             Controls.Add(page);
             page.View.ItemDoubleClick += (sender, e) => ItemDoubleClick?.Invoke(this, e);
+            page.Grid.ItemSelectionChanged += (sender, e) => ItemSelected?.Invoke(this, new SelectionChangeEventArgs(AFSelection));
+            // The view's context menu is its grid's.
+            ContextMenuStrip = page.Grid.ContextMenuStrip;
         }
 
         /// <summary>A double-click on a row, with the row's object.</summary>
         public event ItemDoubleClickEventHandler ItemDoubleClick;
+
+        /// <summary>A change of the selected rows, with the selection (an object, or a list of several).</summary>
+        public event ItemSelectedEventHandler ItemSelected;
+
+        public bool MultiSelect
+        {
+            get => page.Grid.MultiSelect;
+            set => page.Grid.MultiSelect = value;
+        }
+
+        /// <summary>Rows named by the object's full path instead of its name.</summary>
+        public bool ShowFullPathInNameColumn
+        {
+            get => page.Grid.FullPaths;
+            set
+            {
+                page.Grid.FullPaths = value;
+                page.Grid.Fill();
+            }
+        }
+
+        // The search box's texts and options: the stand-in's search box keeps these only.
+        public string SearchLabel { get; set; }
+        public string RecentSearchesLabel { get; set; }
+        public bool ShowReadOnlyBackground { get; set; }
+        public bool ShowIncludeChildrenOptionForSearchResults { get; set; }
 
         public object AFObject { get; private set; }
 
@@ -634,6 +700,62 @@ namespace OSIsoft.AF.UI
             if (UpdateOnLoad)
                 DoUpdateLoad();
         }
+    }
+
+    /// <summary>Picks a PI System and one of its databases; ReadOnly keeps the databases from being edited (there is no
+    /// editing here anyway).</summary>
+    public class DatabaseSearchDialog : Form
+    {
+        readonly PISystemPicker systemPicker = new PISystemPicker { Dock = DockStyle.Top };
+        readonly AFDatabasePicker databasePicker = new AFDatabasePicker { Dock = DockStyle.Top };
+
+        public DatabaseSearchDialog()
+        {
+            Text = "PI Systems";
+            databasePicker.SystemPicker = systemPicker;
+            Button ok = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
+            Button cancel = new Button { Dock = DockStyle.Bottom, Text = "Cancel", DialogResult = DialogResult.Cancel };
+            Controls.AddRange(new Control[] { databasePicker, systemPicker, ok, cancel });
+            AcceptButton = ok;
+            CancelButton = cancel;
+            ClientSize = new System.Drawing.Size(320, 110);
+        }
+
+        public PISystem PISystem
+        {
+            get => systemPicker.PISystem;
+            set => systemPicker.PISystem = value;
+        }
+
+        public AFDatabase Database
+        {
+            get => databasePicker.AFDatabase;
+            set => databasePicker.AFDatabase = value;
+        }
+
+        public bool ReadOnly { get; set; }
+    }
+
+    /// <summary>The images of AF objects (blank placeholders), one per kind, keyed by its name.</summary>
+    public static class AFImageList
+    {
+        static ImageList objects16;
+
+        public static ImageList ImageListAFObject16
+        {
+            get
+            {
+                if (objects16 == null)
+                {
+                    objects16 = new ImageList { ImageSize = new System.Drawing.Size(16, 16) };
+                    foreach (string name in Enum.GetNames(typeof(AFIdentity)))
+                        objects16.Images.Add(name, new System.Drawing.Bitmap(16, 16));
+                }
+                return objects16;
+            }
+        }
+
+        public static string GetStateImageKey(ImageList imageList, AFIdentity identity) => identity.ToString();
     }
 
     /// <summary>Picks a system (or takes the one of a linked system picker) and one of its databases from the data file;
@@ -783,6 +905,14 @@ namespace OSIsoft.AF.UI
         }
 
         internal override void OnSearch() => Search(Database);
+
+        /// <summary>Shows the dialog on the database (none: the one set).</summary>
+        public DialogResult ShowDialog(AFDatabase database)
+        {
+            if (database != null)
+                Database = database;
+            return ShowDialog();
+        }
 
         public PISystem PISystem { get; set; }
 

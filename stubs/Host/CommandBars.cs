@@ -1,7 +1,6 @@
 // Part of the host stand-in (stands in for the desktop host program): command bars (tool strips and the menu bar), their controls, and dock windows hosting add-in controls.
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using PBObjLib;
 
@@ -14,7 +13,8 @@ namespace Host
 		internal PBCommandBars(Application app)
 		{
 			this.app = app;
-			ActiveMenuBar = new PBCommandBar(app, this, "Menu Bar", new MenuStrip());
+			ActiveMenuBar = new PBCommandBar(app, this, "Menu Bar", new MenuStrip()) { BuiltIn = true };
+			List.Add(ActiveMenuBar);
 		}
 
 		public PBCommandBar ActiveMenuBar { get; }
@@ -49,6 +49,9 @@ namespace Host
 		}
 
 		internal override string Key => name;
+
+		/// <summary>The host's own menu bar is built in.</summary>
+		public bool BuiltIn { get; internal set; }
 
 		public PBCommandBarControls Controls { get; }
 
@@ -95,9 +98,11 @@ namespace Host
 		}
 
 		// Omitted arguments arrive as the defaults here: the proxy hands Type.Missing on to reflection.
-		public PBCommandBarControl Add(object type = null, object id = null, object parameter = null, object before = null, object temporary = null) => Add(type == null ? pbControlType.pbControlButton : (pbControlType)Convert.ToInt32(type), "");
+		// Before (from 1) puts the control in that place.
+		public PBCommandBarControl Add(object type = null, object id = null, object parameter = null, object before = null, object temporary = null) =>
+			Add(type == null ? pbControlType.pbControlButton : (pbControlType)Convert.ToInt32(type), "", null, before is int at ? at : 0);
 
-		internal PBCommandBarControl Add(pbControlType type, string caption, Action action = null)
+		internal PBCommandBarControl Add(pbControlType type, string caption, Action action = null, int before = 0)
 		{
 			PBCommandBarControl control;
 			if (type == pbControlType.pbControlPopup)
@@ -107,8 +112,16 @@ namespace Host
 			else
 				control = new PBCommandBarButton(this, menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton(), action);
 			control.Tool.Text = caption;
-			List.Add(control);
-			items.Add(control.Tool);
+			if (before >= 1 && before <= List.Count)
+			{
+				items.Insert(items.IndexOf(List[before - 1].Tool), control.Tool);
+				List.Insert(before - 1, control);
+			}
+			else
+			{
+				List.Add(control);
+				items.Add(control.Tool);
+			}
 			return control;
 		}
 
@@ -134,7 +147,10 @@ namespace Host
 
 		static int lastId;
 
-		public int Id { get; } = ++lastId;
+		public int Id { get; internal set; } = ++lastId;
+
+		/// <summary>The control's place (from 1) among its bar's or popup's controls.</summary>
+		public int Index => owner.List.IndexOf(this) + 1;
 
 		public string Caption { get => Tool.Text; set => Tool.Text = value; }
 
@@ -233,8 +249,7 @@ namespace Host
 
 		public void Remove(object selector)
 		{
-			// Of the windows with that title, the one of the display being closed goes first.
-			PBDockWindow window = List.FirstOrDefault(w => w.Display != null && w.Display == app.Closing && Equals(w.Title, selector)) ?? Item(selector);
+			PBDockWindow window = Item(selector);
 			if (window != null)
 			{
 				List.Remove(window);
@@ -260,8 +275,6 @@ namespace Host
 			this.app = app;
 			Title = title;
 			this.visible = visible;
-			if (app.Name != "PROCBOOK")
-				Display = app.Latest;
 			Pane.Controls.Add(new Label { Text = title, Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText });
 			Views = new PBViews(Pane);
 			menuButton = (PBCommandBarButton)app.ViewMenu.Controls.Add(pbControlType.pbControlButton, title, () => Visible = !Visible);
@@ -282,9 +295,6 @@ namespace Host
 			set { position = value; app.Form?.Place(Pane, (int)value, Title, visible); }
 		}
 
-		/// <summary>For the alternate host, the display the window belongs to: it shows only while that display is active.</summary>
-		internal readonly Display Display;
-
 		public bool Visible
 		{
 			get => visible;
@@ -292,13 +302,10 @@ namespace Host
 			{
 				if (value == visible)
 					return;
-				visible = value;
-				Show();
+				MainForm.Frame(Pane).Visible = visible = value;
 				Raise("Show", value, Pinned);
 			}
 		}
-
-		internal void Show() => MainForm.Frame(Pane).Visible = visible && (Display == null || Display == app.ActiveDisplay);
 
 		public int Top { get => MainForm.Frame(Pane).Top; set => MainForm.Frame(Pane).Top = value; }
 

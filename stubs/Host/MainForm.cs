@@ -39,12 +39,20 @@ namespace Host
 			file.Add(pbControlType.pbControlButton, "Open...", OpenFile);
 			file.Add(pbControlType.pbControlButton, "New display", () => app.Displays.Add());
 			file.Add(pbControlType.pbControlButton, "New book", () => app.ProcBooks.Add());
+			file.Add(pbControlType.pbControlButton, "Save", () => app.ActiveDisplay?.Save());
+			file.Add(pbControlType.pbControlButton, "Duplicate display", () =>
+			{
+				if (app.ActiveDisplay != null)
+					app.Displays.Duplicate(app.ActiveDisplay);
+			});
 			file.Add(pbControlType.pbControlButton, "Save As SVG...", SaveAsSvg);
 			file.Add(pbControlType.pbControlButton, "Close", () => ActiveMdiChild?.Close());
 			file.Add(pbControlType.pbControlButton, "Exit", Close);
 			var run = (ToolStripMenuItem)app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Run mode", () => app.RunMode = !app.RunMode).Tool;
 			app.ModeMenu.Controls.Add(pbControlType.pbControlButton, "Update data", () => app.ActiveDisplay?.DataUpdate());
 			((ToolStripMenuItem)app.ModeMenu.Tool).DropDownOpening += (s, e) => run.Checked = app.RunMode;
+			// The application is idle whenever the window's message queue runs empty.
+			System.Windows.Forms.Application.Idle += (s, e) => app.Raise("OnIdle");
 			MdiChildActivate += (s, e) =>
 			{
 				if (ActiveMdiChild is DocForm child)
@@ -177,19 +185,16 @@ namespace Host
 			}
 		}
 
-		/// <summary>Host.exe [--progid ProgId]... [--name Name] [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
+		/// <summary>Host.exe [--progid ProgId]... [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
 		[STAThread]
 		static void Main(string[] args)
 		{
 			var progIds = new List<string>();
-			string name = "PROCBOOK";
 			var files = new List<string>();
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--progid" && i + 1 < args.Length)
 					progIds.Add(args[++i]);
-				else if (args[i] == "--name" && i + 1 < args.Length)
-					name = args[++i];
 				else
 					files.Add(args[i]);
 			}
@@ -205,7 +210,7 @@ namespace Host
 			}
 			if (progIds.Count == 0)
 				progIds.AddRange(Application.Types().Where(t => !t.IsAbstract && typeof(IDTExtensibility2).IsAssignableFrom(t)).Select(t => t.GetCustomAttribute<ProgIdAttribute>()?.Value).Where(id => id != null));
-			var app = new Application { Name = name };
+			var app = new Application();
 			var form = new MainForm(app);
 			var addIns = new List<IDTExtensibility2>();
 			foreach (string progId in progIds)
@@ -270,7 +275,8 @@ namespace Host
 	}
 
 	/// <summary>
-	/// The child window of a display (its symbols as boxes: a value symbol shows its tag (or its dataset value and UOM),
+	/// The child window of a display (its symbols as boxes: a value symbol shows its tag (or its dataset value and UOM,
+	/// or the PI value of the point a relative tag resolved to),
 	/// others their tags (a trend of a dataset: each trace's count of values and last value); a click selects a symbol,
 	/// Ctrl+click adds one, the selected ones have a thick frame; in run mode hovering one shows its tooltip; text dropped raises OnOleDrop)
 	/// or of a book (its entries; double-click runs one).
@@ -337,11 +343,6 @@ namespace Host
 			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
 			var tip = new ToolTip();
 			Symbol hovered = null;
-			MouseLeave += (s, e) =>
-			{
-				hovered = null;
-				tip.Hide(this);
-			};
 			MouseMove += (s, e) =>
 			{
 				Symbol at = display.Symbols.List.LastOrDefault(y => Box(display, y).Contains(e.Location));
@@ -376,6 +377,8 @@ namespace Host
 				DataPoint first = symbol.Trace(1);
 				if (symbol is Value && first != null)
 					text = first.Values.Count == 0 ? "" : DataPoint.Text(first.Values.Last().Value) + " " + DataPoint.Text(first.Attribute("UOM"));
+				else if (symbol is Value && symbol.GetResolvedTagName(1) != symbol.GetTagName(1))
+					text = DataPoint.Text(symbol.Snapshot(1)?.Value);
 				else if (symbol is Trend && first != null)
 					text = symbol.Kind + " " + symbol.Name + string.Concat(symbol.DataPoints.Select(d => "\n" + d.ColumnName + ": " + d.Values.Count + " values"
 						+ (d.Values.Count > 0 ? ", last " + DataPoint.Text(d.Values.Last().Value) : "")));

@@ -172,6 +172,11 @@ namespace Host
 			List.Add(item);
 			return item;
 		}
+
+		public void Remove(object selector) => List.Remove(Item(selector));
+
+		/// <summary>The values as &lt;namedvalue name= value=/&gt; elements.</summary>
+		internal IEnumerable<XElement> Elements() => List.Select(v => new XElement("namedvalue", new XAttribute("name", v.Name), new XAttribute("value", Convert.ToString(v.Value ?? ""))));
 	}
 
 	/// <summary>

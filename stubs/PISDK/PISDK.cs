@@ -516,6 +516,10 @@ namespace PISDK
 		{
 			get;
 		}
+		PIModuleDB PIModuleDB
+		{
+			get;
+		}
 		/// <summary>The points whose tag matches the mask (* any text, ? one character, any case).</summary>
 		PointList GetPoints(string tagMask);
 	}

@@ -3,6 +3,7 @@ namespace PISDKCommon
 {
     using System.Collections;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
 
     /// <summary>Restores an object from its persist string.</summary>
     public interface PIGlobalRestorer
@@ -11,6 +12,7 @@ namespace PISDKCommon
     }
 
     /// <summary>A list of named values (summaries by name, point and value attributes); enumerating gives NamedValue2 items.</summary>
+    [ComImport, Guid("A1B2C3D4-5E6F-4A1B-9C2D-3E4F5A6B7C8D"), CoClass(typeof(NamedValuesClass))]
     public interface NamedValues : IEnumerable
     {
     }

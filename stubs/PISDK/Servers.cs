@@ -108,6 +108,7 @@ namespace PISDK
                     point.Values.Sort((x, y) => x.Key.CompareTo(y.Key));
                     server.PIPoints.Items[point.Name] = point;
                 }
+                ((PIModulesClass)server.PIModuleDB.PIModules).Read(s);
                 servers.Items[server.Name] = server;
                 if (servers.DefaultServer == null)
                     servers.DefaultServer = server;
@@ -147,12 +148,14 @@ namespace PISDK
         public bool Connected { get; set; }
         public PIPointsClass PIPoints { get; } = new PIPointsClass();
         public StateSetsClass StateSets { get; } = new StateSetsClass();
+        public PIModuleDBClass PIModuleDB { get; } = new PIModuleDBClass();
         public PITimeZoneInfo PITimeZoneInfo { get; set; }
         public string Description => Name;
         public PITimeZoneInfo TimeZoneInfo => PITimeZoneInfo;
         public double UTCSeconds => PITimeText.Now;
         PIPoints Server.PIPoints => PIPoints;
         StateSets Server.StateSets => StateSets;
+        PIModuleDB Server.PIModuleDB => PIModuleDB;
 
         /// <summary>The points whose tag matches the mask: * stands for any text, ? for one character, in any case.</summary>
         public PointList GetPoints(string tagMask)

@@ -18,6 +18,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
         public WrappedAFGridViewBase(AF.AFIdentity ident)
         {
             identity = ident;
+            afmenu = ContextMenuStrip as AF.UI.AFMenu;
         }
 
         //

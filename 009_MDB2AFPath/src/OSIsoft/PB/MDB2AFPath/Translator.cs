@@ -5,7 +5,7 @@ using System.Threading;
 
 using OSIsoft.AF;
 using OSIsoft.AF.Asset;
-using AFWrapper_Internal;
+using static AFWrapper_Internal;
 using PISDK;
 using OSIsoft.PB.MDB2AFPath.Properties;
 using System.Windows.Forms;
