@@ -63,7 +63,12 @@ namespace Host
 		// own name, so its getter is written as the method the proxy calls for it.
 		public Application get_Application() => this;
 
-		public string Name => "PROCBOOK";
+		/// <summary>PROCBOOK, or the name Host.exe --name gives: the add-ins take any other as the alternate host.</summary>
+		public string Name { get; internal set; } = "PROCBOOK";
+
+		/// <summary>The display last opened or activated, and the one being closed: a dock window added
+		/// for a display belongs to it (see PBDockWindow.Display).</summary>
+		internal Display Latest, Closing;
 
 		public pbTimeFormat TimeFormat => pbTimeFormat.pbPITimeFormat;
 
@@ -150,6 +155,7 @@ namespace Host
 			else
 				ProcBooks.List.Add((ProcBook)doc);
 			Documents.Add(doc);
+			Latest = doc as Display ?? Latest;
 			Raise(eventName, doc);
 			if (doc is Display opened)
 			{
@@ -167,6 +173,9 @@ namespace Host
 			active = doc;
 			if (previous != null)
 				Raise(previous is Display ? "DisplayDeactivate" : "ProcbookDeactivate", previous);
+			Latest = doc as Display ?? Latest;
+			foreach (PBDockWindow window in DockWindows.List)
+				window.Show();
 			if (doc != null)
 			{
 				Form?.ShowDoc(doc);
@@ -180,7 +189,11 @@ namespace Host
 				return;
 			// TerminateDisplay comes while the display is still open.
 			if (doc is Display)
+			{
+				Closing = (Display)doc;
 				Raise("TerminateDisplay", doc);
+				Closing = null;
+			}
 			Documents.Remove(doc);
 			if (doc is Display display)
 			{
@@ -650,11 +663,7 @@ namespace Host
 		{
 			try
 			{
-				// A resolved tag "\\server\tag" names its server.
-				string tag = GetResolvedTagName(index);
-				PISDK.Servers servers = new PISDK.PISDK().Servers;
-				PISDK.Server server = tag.StartsWith(@"\\") ? servers[tag.Substring(2, tag.IndexOf('\\', 2) - 2)] : servers.DefaultServer;
-				return PISDK.PIValueClass.Snapshot(server.PIPoints[tag.StartsWith(@"\\") ? tag.Substring(tag.IndexOf('\\', 2) + 1) : tag]);
+				return PISDK.PIValueClass.Snapshot(Point(GetResolvedTagName(index)));
 			}
 			catch (COMException)
 			{
@@ -711,6 +720,19 @@ namespace Host
 		}
 
 		public MultiState GetMultiState() => null;
+
+		/// <summary>A tag's recorded values over the symbol's range.</summary>
+		internal PISDK.PIValues Recorded(string tag) => Point(tag).Data.RecordedValues(UTCStartTime, UTCEndTime, PISDK.BoundaryTypeConstants.btInside, "", PISDK.FilteredViewConstants.fvNoFilter, null);
+
+		/// <summary>The PI point a tag names: \\server\tag, else a tag of the default server.</summary>
+		internal static PISDK.PIPoint Point(string tag)
+		{
+			PISDK.Servers servers = new PISDK.PISDK().Servers;
+			if (!tag.StartsWith(@"\\"))
+				return servers.DefaultServer.PIPoints[tag];
+			int slash = tag.IndexOf('\\', 2);
+			return servers[tag.Substring(2, slash - 2)].PIPoints[tag.Substring(slash + 1)];
+		}
 
 		internal static double Seconds(string time) => new PITimeServer.PITimeFormatClass { InputString = time }.UTCSeconds;
 
@@ -884,13 +906,114 @@ namespace Host
 		public XYDefinition GetDefinition() => new XYDefinition(Tags);
 
 		public void SetDefinition(XYDefinition definition) => Tags = definition.Tags.List.Select(t => t.TagName).ToArray();
+
+		/// <summary>The first tag's recorded values over the plot's range, each with the value each other tag has at the same time.</summary>
+		public XYPairs Pairs
+		{
+			get
+			{
+				var pairs = new XYPairs();
+				if (Tags.Length < 2)
+					return pairs;
+				PISDK.PIValues x = Recorded(Tags[0]);
+				foreach (string y in Tags.Skip(1))
+				{
+					PISDK.PIValue[] ys = Recorded(y).Cast<PISDK.PIValue>().ToArray();
+					foreach (PISDK.PIValue xValue in x)
+					{
+						PISDK.PIValue match = ys.FirstOrDefault(v => v.TimeStamp.UTCSeconds == xValue.TimeStamp.UTCSeconds);
+						if (match != null)
+							pairs.List.Add(new XYPair(Tags[0], y, xValue, match));
+					}
+				}
+				return pairs;
+			}
+		}
+
+		/// <summary>Per tag: mean and standard deviation of its paired values; for a Y tag also the correlation with X and the line Y = slope * X + offset.</summary>
+		public XYStats Stats
+		{
+			get
+			{
+				var stats = new XYStats();
+				XYPair[] pairs = Pairs.List.ToArray();
+				XYDefinition definition = GetDefinition();
+				foreach (XYTag tag in definition.Tags.List)
+				{
+					XYPair[] own = tag.IsXTag ? pairs.GroupBy(p => p.XValue.TimeStamp.UTCSeconds).Select(g => g.First()).ToArray() : pairs.Where(p => p.YTag == tag.TagName).ToArray();
+					double[] xs = own.Select(p => Convert.ToDouble(p.XValue.Value)).ToArray();
+					double[] ys = tag.IsXTag ? xs : own.Select(p => Convert.ToDouble(p.YValue.Value)).ToArray();
+					stats.List.Add(new XYStat(tag, xs, ys));
+				}
+				return stats;
+			}
+		}
+
+	}
+
+	public class XYPairs : Items<XYPair>
+	{
+		public XYPair this[object index] => Item(index);
+	}
+
+	public class XYPair : Obj
+	{
+		internal XYPair(string xTag, string yTag, PISDK.PIValue xValue, PISDK.PIValue yValue)
+		{
+			XTag = xTag;
+			YTag = yTag;
+			XValue = xValue;
+			YValue = yValue;
+		}
+
+		public string XTag { get; }
+
+		public string YTag { get; }
+
+		public PISDK.PIValue XValue { get; }
+
+		public PISDK.PIValue YValue { get; }
+	}
+
+	public class XYStats : Items<XYStat>
+	{
+		public XYStat this[object index] => Item(index);
+	}
+
+	public class XYStat : Obj
+	{
+		internal XYStat(XYTag tag, double[] xs, double[] ys)
+		{
+			XYTag = tag;
+			double mx = xs.Average(), my = ys.Average();
+			double sxx = xs.Sum(v => (v - mx) * (v - mx)), syy = ys.Sum(v => (v - my) * (v - my)), sxy = xs.Zip(ys, (a, b) => (a - mx) * (b - my)).Sum();
+			Mean = Text(my);
+			StdDev = Text(Math.Sqrt(syy / (ys.Length - 1)));
+			CorrelationCoefficient = Text(sxy / Math.Sqrt(sxx * syy));
+			Slope = Text(sxy / sxx);
+			Offset = Text(my - sxy / sxx * mx);
+		}
+
+		static string Text(double v) => v.ToString("0.####");
+
+		public XYTag XYTag { get; }
+
+		public string Mean { get; }
+
+		public string StdDev { get; }
+
+		public string CorrelationCoefficient { get; }
+
+		public string Slope { get; }
+
+		public string Offset { get; }
 	}
 
 	public class XYDefinition : Obj
 	{
 		internal XYDefinition(string[] tags)
 		{
-			Tags.List.AddRange(tags.Select(t => new XYTag(t)));
+			Tags.List.AddRange(tags.Select((t, i) => new XYTag(t) { IsXTag = i == 0 }));
 		}
 
 		public XYTags Tags { get; } = new XYTags();
@@ -900,7 +1023,7 @@ namespace Host
 	{
 		public XYTag Add(string tag, bool isXTag)
 		{
-			var added = new XYTag(tag);
+			var added = new XYTag(tag) { IsXTag = isXTag };
 			List.Add(added);
 			return added;
 		}
@@ -932,26 +1055,134 @@ namespace Host
 
 		public string ResolvedTagName => TagName;
 
+		public bool IsXTag { get; set; }
+
+		/// <summary>The plot pairs recorded values.</summary>
+		public global::XYPlot.pbRetrievalMethod RetrievalMethod => global::XYPlot.pbRetrievalMethod.pbRMRecordedValues;
+
 		public pbTagInfoType TagInfoType => Symbol.InfoType(TagName);
 
 		public pbTagInfoType ResolvedTagInfoType => TagInfoType;
 	}
 
 	/// <summary>An SQC chart: its first tag is the chart and the source tag; its limits are inactive.</summary>
+	/// <summary>
+	/// An SQC chart of individual values: its first tag is the chart and the source tag; usl= ucl= cl=
+	/// lcl= lsl= give constant limits (else inactive). Its statistics come from the plotted values.
+	/// </summary>
 	public class SQCSymbol : Symbol
 	{
+		/// <summary>The number the statistics take when there is none.</summary>
+		const double None = -10101010;
+		double?[] limits;
+
 		internal SQCSymbol(XElement x) : base(x)
+		{
+			limits = new[] { "usl", "ucl", "cl", "lcl", "lsl" }.Select(a => (double?)x.Attribute(a)).ToArray();
+		}
+
+		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag, limits);
+
+		public void SetDefinition(SQCSymbolDefinition definition) => limits = definition.Limits;
+
+		public void Refresh()
 		{
 		}
 
-		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag);
+		public PISDK.PIValues RawDataPts => Recorded(CurrentTag);
+
+		public PISDK.PIValues PlotDataPts => RawDataPts;
+
+		double[] Plotted => RawDataPts.Cast<PISDK.PIValue>().Select(v => Convert.ToDouble(v.Value)).ToArray();
+
+		/// <summary>A limit's value at each plotted point; none for an inactive limit.</summary>
+		PISDK.PIValues Limit(int limit)
+		{
+			var values = new PISDK.PIValuesClass();
+			if (limits[limit] != null)
+				foreach (PISDK.PIValue v in PlotDataPts)
+					values.Add(v.TimeStamp, limits[limit].Value, null);
+			return values;
+		}
+
+		public PISDK.PIValues USLs => Limit(0);
+
+		public PISDK.PIValues UCLs => Limit(1);
+
+		public PISDK.PIValues CLs => Limit(2);
+
+		public PISDK.PIValues LCLs => Limit(3);
+
+		public PISDK.PIValues LSLs => Limit(4);
+
+		/// <summary>Per plotted point: "0" (outside 3 sigma) beyond the control limits, else "N/A".</summary>
+		public PISDK.PIValues Alarms
+		{
+			get
+			{
+				var values = new PISDK.PIValuesClass();
+				foreach (PISDK.PIValue v in PlotDataPts)
+				{
+					double x = Convert.ToDouble(v.Value);
+					values.Add(v.TimeStamp, x > (limits[1] ?? double.MaxValue) || x < (limits[3] ?? double.MinValue) ? "0" : "N/A", null);
+				}
+				return values;
+			}
+		}
+
+		public double Mean => Plotted.Length > 0 ? Plotted.Average() : None;
+
+		public double Median
+		{
+			get
+			{
+				double[] sorted = Plotted.OrderBy(x => x).ToArray();
+				int n = sorted.Length;
+				return n == 0 ? None : n % 2 == 1 ? sorted[n / 2] : (sorted[n / 2 - 1] + sorted[n / 2]) / 2;
+			}
+		}
+
+		/// <summary>The most frequent value; none when no value repeats.</summary>
+		public double Mode => Plotted.GroupBy(x => x).Where(g => g.Count() > 1).OrderByDescending(g => g.Count()).Select(g => g.Key).DefaultIfEmpty(None).First();
+
+		public double STDEV
+		{
+			get
+			{
+				double[] x = Plotted;
+				if (x.Length < 2)
+					return None;
+				double mean = x.Average();
+				return Math.Sqrt(x.Sum(v => (v - mean) * (v - mean)) / (x.Length - 1));
+			}
+		}
+
+		/// <summary>Sigma estimated from the average moving range (divided by 1.128, as for individuals).</summary>
+		public double Sigma
+		{
+			get
+			{
+				double[] x = Plotted;
+				return x.Length < 2 ? None : x.Zip(x.Skip(1), (a, b) => Math.Abs(b - a)).Average() / 1.128;
+			}
+		}
+
+		/// <summary>The distance from the mean to the nearer specification limit, in 3 sigmas.</summary>
+		public double Cpk => limits[0] == null || limits[4] == null || Sigma == None ? None : Math.Min(limits[0].Value - Mean, Mean - limits[4].Value) / (3 * Sigma);
+
+		public double Max => Plotted.Length > 0 ? Plotted.Max() : None;
+
+		public double Min => Plotted.Length > 0 ? Plotted.Min() : None;
 	}
 
 	public class SQCSymbolDefinition : Obj
 	{
-		internal SQCSymbolDefinition(string tag)
+		internal readonly double?[] Limits;
+
+		internal SQCSymbolDefinition(string tag, double?[] limits)
 		{
 			ChartTag = tag;
+			Limits = limits;
 		}
 
 		public string ChartTag { get; }
@@ -964,11 +1195,18 @@ namespace Host
 
 		public pbTagInfoType ResolvedChartTagInfoType => ChartTagInfoType;
 
-		/// <summary>The status -10101010 marks a limit inactive.</summary>
+		/// <summary>The status -10101010 marks a limit inactive, 1 a constant value.</summary>
 		public void GetLimit(global::SQCSymbol.LimitEnum limit, out int status, out object value)
 		{
-			status = -10101010;
-			value = null;
+			value = Limits[(int)limit];
+			status = value == null ? -10101010 : 1;
+		}
+
+		/// <summary>Individual values, no filter, sampled as recorded.</summary>
+		public void GetCalculationBasis(out int filterAlgorithm, out int sampleInterval, out int sampleType, out object overflowState, out object overflow, out object divisor)
+		{
+			filterAlgorithm = sampleInterval = sampleType = 0;
+			overflowState = overflow = divisor = null;
 		}
 	}
 

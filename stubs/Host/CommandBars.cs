@@ -1,6 +1,7 @@
 // Part of the host stand-in (stands in for the desktop host program): command bars (tool strips and the menu bar), their controls, and dock windows hosting add-in controls.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PBObjLib;
 
@@ -249,7 +250,8 @@ namespace Host
 
 		public void Remove(object selector)
 		{
-			PBDockWindow window = Item(selector);
+			// Of the windows with that title, the one of the display being closed goes first.
+			PBDockWindow window = List.FirstOrDefault(w => w.Display != null && w.Display == app.Closing && Equals(w.Title, selector)) ?? Item(selector);
 			if (window != null)
 			{
 				List.Remove(window);
@@ -275,6 +277,8 @@ namespace Host
 			this.app = app;
 			Title = title;
 			this.visible = visible;
+			if (app.Name != "PROCBOOK")
+				Display = app.Latest;
 			Pane.Controls.Add(new Label { Text = title, Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText });
 			Views = new PBViews(Pane);
 			menuButton = (PBCommandBarButton)app.ViewMenu.Controls.Add(pbControlType.pbControlButton, title, () => Visible = !Visible);
@@ -295,6 +299,9 @@ namespace Host
 			set { position = value; app.Form?.Place(Pane, (int)value, Title, visible); }
 		}
 
+		/// <summary>For the alternate host, the display the window belongs to: it shows only while that display is active.</summary>
+		internal readonly Display Display;
+
 		public bool Visible
 		{
 			get => visible;
@@ -302,10 +309,13 @@ namespace Host
 			{
 				if (value == visible)
 					return;
-				MainForm.Frame(Pane).Visible = visible = value;
+				visible = value;
+				Show();
 				Raise("Show", value, Pinned);
 			}
 		}
+
+		internal void Show() => MainForm.Frame(Pane).Visible = visible && (Display == null || Display == app.ActiveDisplay);
 
 		public int Top { get => MainForm.Frame(Pane).Top; set => MainForm.Frame(Pane).Top = value; }
 

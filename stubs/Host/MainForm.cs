@@ -185,16 +185,19 @@ namespace Host
 			}
 		}
 
-		/// <summary>Host.exe [--progid ProgId]... [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
+		/// <summary>Host.exe [--progid ProgId]... [--name Name] [file]...: connects the add-ins named (default: all next to Host.exe), then opens the files.</summary>
 		[STAThread]
 		static void Main(string[] args)
 		{
 			var progIds = new List<string>();
+			string name = "PROCBOOK";
 			var files = new List<string>();
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--progid" && i + 1 < args.Length)
 					progIds.Add(args[++i]);
+				else if (args[i] == "--name" && i + 1 < args.Length)
+					name = args[++i];
 				else
 					files.Add(args[i]);
 			}
@@ -210,7 +213,7 @@ namespace Host
 			}
 			if (progIds.Count == 0)
 				progIds.AddRange(Application.Types().Where(t => !t.IsAbstract && typeof(IDTExtensibility2).IsAssignableFrom(t)).Select(t => t.GetCustomAttribute<ProgIdAttribute>()?.Value).Where(id => id != null));
-			var app = new Application();
+			var app = new Application { Name = name };
 			var form = new MainForm(app);
 			var addIns = new List<IDTExtensibility2>();
 			foreach (string progId in progIds)
@@ -343,6 +346,11 @@ namespace Host
 			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
 			var tip = new ToolTip();
 			Symbol hovered = null;
+			MouseLeave += (s, e) =>
+			{
+				hovered = null;
+				tip.Hide(this);
+			};
 			MouseMove += (s, e) =>
 			{
 				Symbol at = display.Symbols.List.LastOrDefault(y => Box(display, y).Contains(e.Location));

@@ -206,6 +206,7 @@ namespace OSIsoft.PISDK.Controls
             int first = HighLightedRows.FirstOrDefault();
             if (first > 0)
                 grid.FirstDisplayedScrollingRowIndex = first - 1;
+            grid.Invalidate();
         }
 
         public int[] HighLightedRows => grid.Rows.Cast<DataGridViewRow>().Where(r => r.DefaultCellStyle.BackColor == Color.Yellow).Select(r => r.Index + 1).ToArray();

@@ -24,7 +24,9 @@ namespace Tests.Details
         // CDT158 is archived every 2 hours (pidata.xml); over *-7h..* lie its last 4 values.
         const string Display = "<display start=\"*-7h\" end=\"*\">"
             + "<symbol type=\"value\" name=\"V\" tag=\"\\\\PISRV1\\CDT158\"/><symbol type=\"value\" name=\"U\" tag=\"NOSUCHTAG\"/>"
-            + "<symbol type=\"trend\" name=\"T\" left=\"0\" width=\"700\" tag=\"\\\\PISRV1\\CDT158;\\\\PISRV1\\SINUSOID\"/></display>";
+            + "<symbol type=\"trend\" name=\"T\" left=\"0\" width=\"700\" tag=\"\\\\PISRV1\\CDT158;\\\\PISRV1\\SINUSOID\"/>"
+            + "<symbol type=\"xyplot\" name=\"XY\" tag=\"\\\\PISRV1\\SINUSOID;\\\\PISRV1\\CDT158\"/>"
+            + "<symbol type=\"sqc\" name=\"SQC\" tag=\"\\\\PISRV1\\CDT158\" usl=\"180\" ucl=\"175\" cl=\"165\" lcl=\"155\" lsl=\"150\"/></display>";
         readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         readonly string ini, savedIni;
         Host.Application host;
@@ -40,9 +42,9 @@ namespace Tests.Details
             File.Delete(ini);
         }
 
-        void Start()
+        void Start(string name = "PROCBOOK")
         {
-            host = new Host.Application();
+            host = new Host.Application { Name = name };
             connect = new Connect();
             Array custom = new object[0];
             connect.OnConnection(Host.Proxy.Wrap(host), ext_ConnectMode.ext_cm_Startup, null, ref custom);
@@ -144,6 +146,41 @@ namespace Tests.Details
         }
 
         [Fact]
+        public void XYPlotListsItsPairsAndStatistics()
+        {
+            DetailsComposite pane = Select(Open(), "XY");
+            Assert.Equal(new[] { @"X: \\PISRV1\SINUSOID", @"\\PISRV1\CDT158", "Show All" }, Items(pane, "comboDataSource"));
+            Choose(pane, "comboDataSource", @"\\PISRV1\CDT158");
+            Assert.Equal(new[] { "153.59", "166", "178.41", "172.05" }, RawRows(pane).Select(r => r.Split('|')[1]));
+            Choose(pane, "comboOption", "Statistics");
+            // Against SINUSOID's 0 6.699 25 50 at the same times.
+            Assert.Equal(167.5125, Statistic(pane, "Mean"), 3);
+            Assert.Equal(0.6893, Statistic(pane, "Correlation coefficient"), 3);
+        }
+
+        [Fact]
+        public void SQCChartShowsItsPointsLimitsAndStatistics()
+        {
+            DetailsComposite pane = Select(Open(), "SQC");
+            const string Chart = @"\\PISRV1\CDT158";
+            Assert.Equal(new[] { "Chart: " + Chart, "USL: " + Chart, "UCL: " + Chart, "CL: " + Chart, "LCL: " + Chart, "LSL: " + Chart, "Show All" }, Items(pane, "comboDataSource"));
+            Assert.Equal(new[] { "Raw Data", "Statistics", "Plot Data", "Control Limits", "Point Attributes" }, Items(pane, "comboOption"));
+            Assert.Equal(4, RawRows(pane).Length);
+            Choose(pane, "comboOption", "Plot Data");
+            // 153.59 lies below the lower control limit.
+            Assert.Equal("153.59|180|175|165|155|150|Outside 3 sigma", Rows(Field<DataGridView>(pane, "gridSqcPlotData"))[0].Substring(Rows(Field<DataGridView>(pane, "gridSqcPlotData"))[0].IndexOf('|') + 1));
+            Choose(pane, "comboOption", "Statistics");
+            string[] stats = Rows(Field<DataGridView>(pane, "gridSqcStatistics"));
+            // Sigma from the moving ranges 12.41 12.41 6.36: 9.2139; Cpk = (167.5125 - 150) / (3 sigma).
+            Assert.Contains("Mean|167.5125", stats);
+            Assert.Contains("Mode|N/A", stats);
+            Assert.Equal(0.4518, double.Parse(stats.Single(r => r.StartsWith("Cpk|")).Split('|')[1], CultureInfo.CurrentCulture), 3);
+            Choose(pane, "comboDataSource", "UCL: " + Chart);
+            Choose(pane, "comboOption", "Raw Data");
+            Assert.Equal(new[] { "N/A|175" }, Rows(Field<DataGridView>(pane, "gridSQCControlLimit")));
+        }
+
+        [Fact]
         public void AnnotationTypedForARowIsKeptAndFlagged()
         {
             DetailsComposite pane = Select(Open(), "V");
@@ -221,6 +258,25 @@ namespace Tests.Details
             Choose(pane, "comboDataSource", "Show All");
             Pump();
             Assert.Equal(string.Format("Too many points: only the first {0} are shown", 5), Error(pane));
+        }
+
+        [Fact]
+        public void AlternateHostGivesEachDisplayItsOwnPane()
+        {
+            Quit();
+            Start("AltHost");
+            Host.Display first = Open(), second = Open();
+            Assert.Equal(2, host.DockWindows.Count);
+            Host.PBDockWindow firstPane = host.DockWindows.List[0], secondPane = host.DockWindows.List[1];
+            Assert.True(firstPane.Visible && secondPane.Visible);
+            Assert.False(firstPane.Pane.Visible);
+            Assert.True(secondPane.Pane.Visible);
+            first.Activate();
+            Assert.True(firstPane.Pane.Visible);
+            Assert.False(secondPane.Pane.Visible);
+
+            second.Close(false);
+            Assert.Equal(new[] { firstPane }, host.DockWindows.List);
         }
 
         [Fact]
