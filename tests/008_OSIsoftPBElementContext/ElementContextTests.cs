@@ -117,6 +117,113 @@ namespace Tests.ElementContext
             Assert.Equal("No Data", ((PISDK.DigitalState)Shown(display, "Element")).Name);
         }
 
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        DockWindowControl Pane => (DockWindowControl)host.DockWindows.List.Single().Views.List[0].Control;
+
+        // Runs the action on the dialog of type T once it shows (inside the dialog's own message loop).
+        static void OnDialog<T>(Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void E2_PaneFindsRemovesAndKeepsElements()
+        {
+            Host.Display display = Open(Value("T", "E.|Temperature"), Contexts(Reactor1, Reactor1, Reactor2));
+            DockWindowControl pane = Pane;
+            var view = Field<WrappedAFViewControl_Element>(pane, "afViewControl");
+            Assert.Equal(new[] { "Reactor 1", "Reactor 2" }, view.AFObject.Select(o => o.ToString()));
+
+            var mask = Field<TextBox>(pane, "txtMask");
+            var go = Field<Button>(pane, "btnGo");
+            mask.Text = "";
+            go.PerformClick();
+            Assert.Equal(2, view.AFObject.Count);
+            mask.Text = "Feed*";
+            go.PerformClick();
+            Assert.Equal("Feed Pump", view.AFObject.Last().ToString());
+
+            view.AFSelection = new System.Collections.Generic.List<OSIsoft.PB.Utilities.AFWrappers.AFObjectWrapper> { view.AFObject.Last() };
+            typeof(DockWindowControl).GetMethod("RemoveSelectedItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
+            Assert.Equal(2, view.AFObject.Count);
+
+            display.Save();
+            display.Close(null);
+            Host.Display reopened = host.Displays.Open(display.Path, null);
+            Assert.Equal("Feed*", reopened.NamedValues.Item("ERDSearchMask").Value);
+            Assert.Equal(new[] { "Reactor 1", "Reactor 2" }, Field<WrappedAFViewControl_Element>(Pane, "afViewControl").AFObject.Select(o => o.ToString()));
+        }
+
+        [Fact]
+        public void E4_ConfigurationMakesRelativeColumnsWithUom()
+        {
+            Host.Display display = Open(Value("T", "E.|Temperature"), Contexts(Reactor1, Reactor1));
+            display.SelectedSymbols.List.Add(display.Symbols.Item("T"));
+            OnDialog<ConfigDialog>(dialog =>
+            {
+                var list = Field<ListView>(dialog, "selectedListView");
+                list.Items[0].Selected = true;
+                Field<ComboBox>(dialog, "UOMCombo").SelectedItem = "degC";
+                Field<Button>(dialog, "OK").PerformClick();
+            });
+            host.ConfigureColumns(Handler);
+            Assert.Equal("E.|Temperature;degC", display.Symbols.Item("T").GetTagName(1));
+            Assert.Equal(@"AF2.\\AFSRV1\Plant\Site\Reactor 1|Temperature;degC", display.Symbols.Item("T").GetResolvedTagName(1));
+
+            // A stored context that no longer resolves gives the server failure message.
+            Host.Display gone = Open(Value("T", "E.|Temperature"), Contexts(@"\\AFSRV1\Plant\Site\Reactor 9", @"\\AFSRV1\Plant\Site\Reactor 9"));
+            gone.SelectedSymbols.List.Add(gone.Symbols.Item("T"));
+            string message = null;
+            OnDialog<Form>(box =>
+            {
+                // Mono's message box draws its text: it is in the box's own string fields.
+                message = string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+                box.Close();
+            });
+            host.ConfigureColumns(Handler);
+            Assert.Contains("could not be found on the server", message);
+        }
+
+        [Fact]
+        public void E6_LegacyDisplayIsUpgradedWhenIdle()
+        {
+            Host.Display display = Open(Value("F", @"Alias.\Feed Pump|Flow"), "<namedvalue name=\"MRDContext\" value=\"\\\\PISRV1\\Site\\Reactor 1\"/>");
+            display.Modified = false;
+            host.Raise("OnIdle");
+            Assert.Equal("E.Feed Pump|Flow", display.Symbols.Item("F").GetTagName(1));
+            Assert.Equal(Reactor1, display.NamedValues.Item("ERDContext").Value);
+            Assert.False(display.Modified);
+            Assert.Equal(3.0, (double)Shown(display, "F"), 6);
+        }
+
+        [Fact]
+        public void E6_AGoneDatabaseMarksItsServerBad()
+        {
+            Quit();
+            var settings = new OSIsoft.PB.Utilities.AppSettings("OSIsoft.PB.ElementContext.dll");
+            settings.SetSettingValue("", "CurrentSystem", @"\\AFSRV1");
+            settings.SetSettingValue("", "CurrentDatabase", @"\\AFSRV1\Gone");
+            settings.Save();
+            Start();
+            Open(Value("T", "E.|Temperature"), Contexts(Reactor1, Reactor1));
+            DockWindowControl pane = Pane;
+            Field<TextBox>(pane, "txtMask").Text = "Feed*";
+            Field<Button>(pane, "btnGo").PerformClick();
+            string error = Field<ErrorProvider>(pane, "errorProvider").GetError(Field<Label>(pane, "lblAreas"));
+            Assert.Contains("AFSRV1", error);
+            Assert.Contains("could not be reached", error);
+        }
+
         [Fact]
         public void E5_SaveAndDuplicateKeepTheContexts()
         {
