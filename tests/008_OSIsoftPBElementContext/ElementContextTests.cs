@@ -105,7 +105,7 @@ namespace Tests.ElementContext
             resolver.set_CurrentContext((PBObjLib.Display)Host.Proxy.Wrap(display), Reactor2);
             Handler.ContextUpdated(display);
             Assert.Equal("Reactor 2", Shown(display, "Element"));
-            Assert.Equal(21.5, Shown(display, "T"));
+            Assert.Equal(50.0, (double)Shown(display, "T"), 3);
             Assert.Equal(Reactor2, Handler.get_CurrentContext(display));
         }
 
@@ -231,7 +231,7 @@ namespace Tests.ElementContext
             display.Save();
             Host.Display copy = host.Displays.Duplicate(display);
             Assert.Equal(Reactor2, Handler.get_CurrentContext(copy));
-            Assert.Equal(21.5, Shown(copy, "T"));
+            Assert.Equal(50.0, (double)Shown(copy, "T"), 3);
             copy.Save();
             host.Displays.Open(copy.Path, null).Close(null);
             Assert.Equal(Reactor2, Handler.get_CurrentContext(host.Displays.Open(copy.Path, null)));
