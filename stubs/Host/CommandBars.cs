@@ -311,11 +311,21 @@ namespace Host
 					return;
 				visible = value;
 				Show();
-				Raise("Show", value, Pinned);
+				if (Display == null)
+					Raise("Show", value, Pinned);
 			}
 		}
 
-		internal void Show() => MainForm.Frame(Pane).Visible = visible && (Display == null || Display == app.ActiveDisplay);
+		bool shown;
+
+		internal void Show()
+		{
+			bool now = visible && (Display == null || Display == app.ActiveDisplay);
+			MainForm.Frame(Pane).Visible = now;
+			// An alternate host's pane tells its sinks when it shows or hides with its display.
+			if (Display != null && now != shown)
+				Raise("Show", shown = now, Pinned);
+		}
 
 		public int Top { get => MainForm.Frame(Pane).Top; set => MainForm.Frame(Pane).Top = value; }
 

@@ -274,6 +274,9 @@ namespace Tests.Details
             first.Activate();
             Assert.True(firstPane.Pane.Visible);
             Assert.False(secondPane.Pane.Visible);
+            first.SelectedSymbols.List.Add(first.Symbols.Item("V"));
+            first.Raise("SelectionChange");
+            Assert.Equal(4, RawRows((DetailsComposite)firstPane.Views.List[0].Control).Length);
 
             second.Close(false);
             Assert.Equal(new[] { firstPane }, host.DockWindows.List);
