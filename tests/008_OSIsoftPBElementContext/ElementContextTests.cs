@@ -86,6 +86,18 @@ namespace Tests.ElementContext
             Assert.NotNull(host.Datasets.Item("ERD"));
             // A name can be taken once.
             Assert.False(host.ContextHandlers.Add("E", "", new object()));
+
+            // PI Systems... picks the database the pane searches; it is kept over a restart.
+            OnDialog<OSIsoft.AF.UI.DatabaseSearchDialog>(dialog =>
+            {
+                Assert.Equal("Plant", dialog.Database.Name);
+                dialog.Database = dialog.PISystem.Databases["Batch"];
+                dialog.AcceptButton.PerformClick();
+            });
+            ((Host.PBCommandBarButton)file.Item("PI Systems...")).Tool.PerformClick();
+            Quit();
+            Start();
+            Assert.Equal(@"\\AFSRV1\Batch", connect.Database.GetPath());
         }
 
         [Fact]
@@ -157,10 +169,23 @@ namespace Tests.ElementContext
             typeof(DockWindowControl).GetMethod("RemoveSelectedItems", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
             Assert.Equal(2, view.AFObject.Count);
 
+            // Show full paths (the view's menu) and the filter (Enter in its box) are kept in the display.
+            foreach (string load in new[] { "afViewControl_Load", "DockWindowControl_Load" })
+                typeof(DockWindowControl).GetMethod(load, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, new object[] { null, EventArgs.Empty });
+            var menu = (OSIsoft.AF.UI.AFMenu)view.ContextMenuStrip;
+            typeof(DockWindowControl).GetMethod("AddUpdateContextMenus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane, null);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items["Show full paths"]) });
+            Assert.True(view.ShowFullPathInNameColumn);
+            var filter = Field<OSIsoft.AF.UI.AFSimpleSearchInputCtrl>(pane, "filterCtrl");
+            filter.Text = "2";
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(filter, new object[] { new KeyEventArgs(Keys.Enter) });
+
             display.Save();
             display.Close(null);
             Host.Display reopened = host.Displays.Open(display.Path, null);
             Assert.Equal("Feed*", reopened.NamedValues.Item("ERDSearchMask").Value);
+            Assert.Equal("True", reopened.NamedValues.Item("ERDShowFullPaths").Value);
+            Assert.Equal("2", reopened.NamedValues.Item("ERDFilter").Value);
             Assert.Equal(new[] { "Reactor 1", "Reactor 2" }, Field<WrappedAFViewControl_Element>(Pane, "afViewControl").AFObject.Select(o => o.ToString()));
         }
 
