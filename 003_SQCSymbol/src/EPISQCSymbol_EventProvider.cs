@@ -101,7 +101,7 @@ namespace SQCSymbol
                             // Init again and looks the connection point up afresh.
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -166,7 +166,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -227,7 +227,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -287,7 +287,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -347,7 +347,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -407,7 +407,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -467,7 +467,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -527,7 +527,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -587,7 +587,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -647,7 +647,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -707,7 +707,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -767,7 +767,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -827,7 +827,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -888,7 +888,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -948,7 +948,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -1008,7 +1008,7 @@ namespace SQCSymbol
                             m_ConnectionPoint.Unadvise(ES.m_dwCookie);
                             if (c <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }

@@ -898,8 +898,27 @@ namespace Host
 	/// <summary>An XY plot: its definition holds a tag each.</summary>
 	public class XYPlot : Symbol
 	{
-		internal XYPlot(XElement x) : base(x)
+		internal XYPlot(XElement x) : base(x, typeof(global::XYPlot.EXYPlot))
 		{
+		}
+
+		public XYCursors Cursors { get; } = new XYCursors();
+
+		/// <summary>Drops a cursor at a fraction of the X axis (the plot's X values from least to most): its
+		/// points are the pairs of the X value nearest there. DropCursor goes to the sinks, which may cancel it.</summary>
+		internal void DropCursor(double fraction)
+		{
+			XYPair[] pairs = Pairs.List.ToArray();
+			if (pairs.Length == 0)
+				return;
+			double[] xs = pairs.Select(p => Convert.ToDouble(p.XValue.Value)).ToArray();
+			double at = xs.Min() + fraction * (xs.Max() - xs.Min());
+			XYPair nearest = pairs.OrderBy(p => Math.Abs(Convert.ToDouble(p.XValue.Value) - at)).First();
+			var cursor = new XYCursor();
+			cursor.CursorPoints.List.AddRange(pairs.Where(p => p.XValue.TimeStamp.UTCSeconds == nearest.XValue.TimeStamp.UTCSeconds));
+			Cursors.List.Add(cursor);
+			if ((bool)Raise("DropCursor", false, (short)Cursors.Count)[0])
+				Cursors.List.Remove(cursor);
 		}
 
 		/// <summary>A copy of the definition; its tags take effect through SetDefinition.</summary>
@@ -973,6 +992,16 @@ namespace Host
 		public PISDK.PIValue XValue { get; }
 
 		public PISDK.PIValue YValue { get; }
+	}
+
+	public class XYCursors : Items<XYCursor>
+	{
+		public XYCursor this[object index] => Item(index);
+	}
+
+	public class XYCursor : Obj
+	{
+		public XYPairs CursorPoints { get; } = new XYPairs();
 	}
 
 	public class XYStats : Items<XYStat>
@@ -1076,12 +1105,22 @@ namespace Host
 		const double None = -10101010;
 		double?[] limits;
 
-		internal SQCSymbol(XElement x) : base(x)
+		internal SQCSymbol(XElement x) : base(x, typeof(global::SQCSymbol.EPISQCSymbol))
 		{
 			limits = new[] { "usl", "ucl", "cl", "lcl", "lsl" }.Select(a => (double?)x.Attribute(a)).ToArray();
 		}
 
 		public SQCSymbolDefinition GetDefinition() => new SQCSymbolDefinition(CurrentTag, limits);
+
+		int cursors;
+
+		/// <summary>Drops a cursor on the plotted point nearest a time: DropCursorUTC goes to the sinks.</summary>
+		internal void DropCursor(double time)
+		{
+			PISDK.PIValue nearest = PlotDataPts.Cast<PISDK.PIValue>().OrderBy(v => Math.Abs(v.TimeStamp.UTCSeconds - time)).FirstOrDefault();
+			if (nearest != null)
+				Raise("DropCursorUTC", false, (short)++cursors, nearest.TimeStamp.UTCSeconds);
+		}
 
 		public void SetDefinition(SQCSymbolDefinition definition) => limits = definition.Limits;
 

@@ -337,11 +337,19 @@ namespace Host
 				Invalidate();
 				((MainForm)MdiParent).UpdateStatus();
 			};
-			// In run mode a double-click in a trend drops a cursor at the time under the mouse.
+			// In run mode a double-click in a trend, XY plot or SQC chart drops a cursor there.
 			MouseDoubleClick += (s, e) =>
 			{
-				if (doc.App.RunMode && display.Symbols.List.LastOrDefault(x => Box(display, x).Contains(e.Location)) is Trend trend)
-					trend.DropCursor(trend.UTCStartTime + (trend.UTCEndTime - trend.UTCStartTime) * (e.X - trend.Left) / trend.Width);
+				Symbol at = display.Symbols.List.LastOrDefault(x => Box(display, x).Contains(e.Location));
+				if (!doc.App.RunMode || at == null)
+					return;
+				double fraction = (double)(e.X - at.Left) / at.Width, time = at.UTCStartTime + (at.UTCEndTime - at.UTCStartTime) * fraction;
+				if (at is Trend trend)
+					trend.DropCursor(time);
+				else if (at is XYPlot xyplot)
+					xyplot.DropCursor(fraction);
+				else if (at is SQCSymbol sqc)
+					sqc.DropCursor(time);
 			};
 			// In run mode the mouse resting on a symbol shows its tooltip, as the display's sinks make it.
 			var tip = new ToolTip();

@@ -217,7 +217,7 @@ namespace Tests.Details
         }
 
         [Fact]
-        public void DroppedTrendCursorHighlightsItsRowAndDataUpdateRefreshes()
+        public void DroppedCursorsHighlightTheirRowsAndDataUpdateRefreshes()
         {
             Host.Display display = Open();
             DetailsComposite pane = Select(display, "T");
@@ -230,6 +230,16 @@ namespace Tests.Details
             trend.SetTimeRange("*-3h", "*");
             display.DataUpdate();
             Assert.Equal(2, RawRows(pane).Length);
+
+            // XY: the cursor at SINUSOID's 6.699 (of 0 6.699 25 50) marks CDT158's value of that time.
+            pane = Select(display, "XY");
+            Choose(pane, "comboDataSource", @"\\PISRV1\CDT158");
+            ((Host.XYPlot)display.Symbols.Item("XY")).DropCursor(6.699 / 50);
+            Assert.Equal(new[] { 2 }, editor.HighLightedRows);
+
+            pane = Select(display, "SQC");
+            ((Host.SQCSymbol)display.Symbols.Item("SQC")).DropCursor(editor.PIValuesCollection[3].TimeStamp.UTCSeconds + 1200);
+            Assert.Equal(new[] { 3 }, editor.HighLightedRows);
         }
 
         [Fact]

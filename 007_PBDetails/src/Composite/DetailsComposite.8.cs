@@ -10,7 +10,10 @@ namespace PB.Details.Composite
 {
     public partial class DetailsComposite : AddInDockWindowControl, EDisplay, EApplication
     {
-        private List<OSIsoft.PB.Utilities.Events.ConnectionPoint> m_cpSymbols = new List<OSIsoft.PB.Utilities.Events.ConnectionPoint>();
+        /// <summary>
+        /// What undoes each symbol's sign-up.
+        /// </summary>
+        private List<Action> m_symbolUnSign = new List<Action>();
 
         /// <summary>
         /// Fills the data-source list and m_tags with the sources of a symbol: an XY plot's tags
@@ -69,22 +72,53 @@ namespace PB.Details.Composite
         }
 
         /// <summary>
-        /// Signs the tag up for its symbol's data updates: a trend's events reach the trend
-        /// handlers once per symbol.
+        /// Signs the tag up for its symbol's events, once per symbol: a trend's, an XY plot's and
+        /// an SQC chart's cursor drops, zooms and time range changes reach their handlers.
         /// </summary>
         void SymbolEvents_Sign(TagDetails tag)
         {
             bool signed = m_SignUps.Exists(t => t.symbol == tag.symbol);
             m_SignUps.Add(tag);
-            if (!signed && tag.symbol is Trend)
-                m_cpSymbols.Add(new OSIsoft.PB.Utilities.Events.ConnectionPoint(tag.symbol, new TrendEvents(this), typeof(ETrend)));
+            if (signed)
+                return;
+            if (tag.symbol is Trend)
+            {
+                OSIsoft.PB.Utilities.Events.ConnectionPoint cp = new OSIsoft.PB.Utilities.Events.ConnectionPoint(tag.symbol, new TrendEvents(this), typeof(ETrend));
+                m_symbolUnSign.Add(cp.Dispose);
+            }
+            else if (tag.symbol is XYPlot.XYPlot)
+            {
+                XYPlot.XYPlot xyplot = (XYPlot.XYPlot)tag.symbol;
+                xyplot.DropCursor += xyplot_DropCursor;
+                xyplot.Zoom += Plot_Zoom;
+                xyplot.TimeRangeChangeUTC += Plot_TimeRangeChangeUTC;
+                m_symbolUnSign.Add(() =>
+                {
+                    xyplot.DropCursor -= xyplot_DropCursor;
+                    xyplot.Zoom -= Plot_Zoom;
+                    xyplot.TimeRangeChangeUTC -= Plot_TimeRangeChangeUTC;
+                });
+            }
+            else if (tag.symbol is SQCSymbol.SQCSymbol)
+            {
+                SQCSymbol.SQCSymbol sqc = (SQCSymbol.SQCSymbol)tag.symbol;
+                sqc.DropCursorUTC += sqc_DropCursorUTC;
+                sqc.Zoom += Plot_Zoom;
+                sqc.TimeRangeChangeUTC += Plot_TimeRangeChangeUTC;
+                m_symbolUnSign.Add(() =>
+                {
+                    sqc.DropCursorUTC -= sqc_DropCursorUTC;
+                    sqc.Zoom -= Plot_Zoom;
+                    sqc.TimeRangeChangeUTC -= Plot_TimeRangeChangeUTC;
+                });
+            }
         }
 
         void SymbolEvents_UnSign()
         {
-            foreach (OSIsoft.PB.Utilities.Events.ConnectionPoint cp in m_cpSymbols)
-                cp.Dispose();
-            m_cpSymbols.Clear();
+            foreach (Action unSign in m_symbolUnSign)
+                unSign();
+            m_symbolUnSign.Clear();
             m_SignUps.Clear();
         }
 
