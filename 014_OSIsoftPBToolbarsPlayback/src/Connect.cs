@@ -16,6 +16,9 @@ namespace OSIsoft.PB.Toolbars.Playback
     {
         #region Variable and Property
 
+        private int defWidth;
+        private int defHeight;
+
         /// <summary>
         /// Must overwrite the abstract property
         /// so the window will have the right title.

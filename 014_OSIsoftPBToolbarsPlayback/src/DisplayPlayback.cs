@@ -851,6 +851,15 @@ namespace OSIsoft.PB.Toolbars.Playback
         }
 
         /// <summary>
+        /// A maximized symbol is an XY plot shown maximized, as the first selected symbol.
+        /// </summary>
+        private bool IsSymbolMaximized(Display disp)
+        {
+            XYPlot.XYPlot xyPlot = disp.SelectedSymbols.Count > 0 ? disp.SelectedSymbols.Item(1) as XYPlot.XYPlot : null;
+            return xyPlot != null && xyPlot.IsMaximized;
+        }
+
+        /// <summary>
         /// Applies at most one queued range change per idle, using the latest stored values. During
         /// playback it also measures how long the update took and slows the timer when it falls
         /// behind.

@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using OSIsoft.PBObjLib;
 using PITimeServer;
 using AppSettings = OSIsoft.PB.Utilities.AppSettings;
 using OSIsoft.PB.TimeRangeCtrl;
 using OSIsoft.PB.Utilities.DockWindowSupport;
-using OSIsoft.PB.Utilities.PEAddin;
 using System.Globalization;
 using OSIsoft.PB.Utilities.Controls;
 using OSIsoft.PB.Toolbars.Playback.Properties;
@@ -22,6 +20,7 @@ namespace OSIsoft.PB.Toolbars.Playback
 
         private TimeRangeCtrl.TimeRangeCtrl TRCtrl;
         private bool isAV;
+        private AddInDockWindowConnect connect;
 
         /// <summary>
         /// This is the enum for the config file versions. 

@@ -163,6 +163,8 @@ namespace Host
 				opened.Bind();
 			}
 			Activate(doc);
+			if (doc is Display)
+				doc.Raise("Open");
 		}
 
 		internal void Activate(Doc doc)
@@ -171,6 +173,8 @@ namespace Host
 				return;
 			Doc previous = active;
 			active = doc;
+			if (previous is Display)
+				previous.Raise("Deactivate");
 			if (previous != null)
 				Raise(previous is Display ? "DisplayDeactivate" : "ProcbookDeactivate", previous);
 			Latest = doc as Display ?? Latest;
@@ -304,6 +308,9 @@ namespace Host
 
 		internal override string Key => Path;
 
+		/// <summary>The window title.</summary>
+		internal virtual string Title => Caption;
+
 		public string Path { get; }
 	}
 
@@ -313,19 +320,21 @@ namespace Host
 	/// viewwidth= viewheight=) is the part of the display coordinates the window shows; zoom=,
 	/// state= (0 normal, 2 maximized), servertimezone= and background= (a colour number) are the
 	/// window's. &lt;namedvalue/&gt;, &lt;layer/&gt;, &lt;dataset/&gt; and &lt;module type= name=&gt;code&lt;/module&gt;
-	/// children give its named values, layers, datasets and code modules.
+	/// children give its named values, layers, datasets and code modules. Its time range is a pair
+	/// of PI time strings; one set in UTC seconds or scrolled is kept as absolute times.
 	/// </summary>
 	public class Display : Doc
 	{
 		internal readonly ProcBook Book;
 		internal readonly VBIDE.VBProjectClass Project = new VBIDE.VBProjectClass();
+		readonly string fileStart, fileEnd;
 
 		internal Display(Application app, string path, ProcBook book, XElement x) : base(app, path, (string)x.Attribute("name") ?? IOPath.GetFileName(path), typeof(EDisplay))
 		{
 			Source = x;
 			Book = book;
-			StartTime = (string)x.Attribute("start") ?? "*-8h";
-			EndTime = (string)x.Attribute("end") ?? "*";
+			StartTime = fileStart = (string)x.Attribute("start") ?? "*-8h";
+			EndTime = fileEnd = (string)x.Attribute("end") ?? "*";
 			Width = (int?)x.Attribute("width") ?? 400;
 			Height = (int?)x.Attribute("height") ?? 300;
 			ViewLeft = (int?)x.Attribute("viewleft") ?? 0;
@@ -405,6 +414,8 @@ namespace Host
 			return (bool)converter.GetType().GetMethod("SaveAsSvg").Invoke(converter, new[] { Proxy.Wrap(this), IOPath.GetFullPath(fileName) });
 		}
 
+		internal override string Title => Caption + "  (" + StartTime + " - " + EndTime + ")";
+
 		public bool IsPDI => Book == null && !Path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
 
 		public double UTCStartTime => Symbol.Seconds(StartTime);
@@ -419,9 +430,41 @@ namespace Host
 					trend.Raise("DataUpdate", trace);
 		}
 
-		public string StartTime { get; }
+		public string StartTime { get; private set; }
 
-		public string EndTime { get; }
+		public string EndTime { get; private set; }
+
+		/// <summary>The range, its UTC ends read from its strings at each call (a relative range follows the clock); no server.</summary>
+		public bool DisplayTimeZoneInfo(out string serverName, out double utcStart, out double utcEnd, out string start, out string end)
+		{
+			serverName = "";
+			start = StartTime;
+			end = EndTime;
+			utcStart = Symbol.Seconds(start);
+			utcEnd = Symbol.Seconds(end);
+			return true;
+		}
+
+		/// <summary>A string that is no PI time throws COMException and the range stays.</summary>
+		public bool SetTimeRange(string start, string end)
+		{
+			Symbol.Seconds(start);
+			Symbol.Seconds(end);
+			StartTime = start;
+			EndTime = end;
+			Refresh();
+			return true;
+		}
+
+		/// <summary>A range in UTC seconds, kept as absolute times.</summary>
+		public bool SetUTCTimeRange(double start, double end) => SetTimeRange(Absolute(start), Absolute(end));
+
+		public void ScrollByTime(double seconds) => SetUTCTimeRange(UTCStartTime + seconds, UTCEndTime + seconds);
+
+		/// <summary>Back to the range of the file.</summary>
+		public bool Revert() => SetTimeRange(fileStart, fileEnd);
+
+		static string Absolute(double seconds) => new PITimeServer.PITimeFormatClass { UTCSeconds = seconds, LocaleIndependent = true }.OutputString;
 
 		public Symbols Symbols { get; } = new Symbols();
 
@@ -605,6 +648,18 @@ namespace Host
 
 		internal Display Display;
 		string start, end;
+
+		public bool Selected
+		{
+			get => Display.SelectedSymbols.List.Contains(this);
+			set
+			{
+				Display.SelectedSymbols.List.Remove(this);
+				if (value)
+					Display.SelectedSymbols.List.Add(this);
+				Display.Refresh();
+			}
+		}
 
 		internal Symbol(XElement x, Type events = null) : base(events)
 		{
@@ -809,6 +864,12 @@ namespace Host
 
 	public class SelectedSymbols : Items<Symbol>
 	{
+		public bool RemoveAll()
+		{
+			foreach (Symbol symbol in List.ToArray())
+				symbol.Selected = false;
+			return true;
+		}
 	}
 
 	public class Value : Symbol

@@ -104,11 +104,20 @@ namespace Host
 			child.Activate();
 		}
 
-		/// <summary>Repaints the window of the display given, or of every display.</summary>
+		/// <summary>Repaints the window of the display given, or of every display, its title showing the range.</summary>
 		internal void Repaint(Doc doc)
 		{
 			foreach (DocForm child in MdiChildren.OfType<DocForm>().Where(f => doc == null || f.Doc == doc))
+			{
+				if (child.Text != child.Doc.Title)
+				{
+					child.Text = child.Doc.Title;
+					// Mono redraws an MDI child's title bar only when the child is resized.
+					child.Width++;
+					child.Width--;
+				}
 				child.Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -292,7 +301,7 @@ namespace Host
 		internal DocForm(Doc doc)
 		{
 			Doc = doc;
-			Text = doc.Caption;
+			Text = doc.Title;
 			FormClosed += (s, e) =>
 			{
 				Gone = true;
