@@ -333,8 +333,8 @@ namespace OSIsoft.PB.ToolBars.Browser
         private void ProcessOpenDisplay(PBObjLib.Display display)
         {
             ClearAddressError();
-            // Non-PDI displays, SVG among them, are recorded as embedded displays.
-            if (display.IsPDI)
+            // Book displays are recorded as embedded displays; PDI and SVG files as displays.
+            if (display.IsPDI || IsSVGFile(display.Path))
             {
                 historyManager.AddItem(display.Path, BrowseItemType.Display);
             }

@@ -253,7 +253,7 @@ namespace SvgConverter
 		public static bool FileExist(string sFullQualifiedFileName)
 		{
 			bool bExists = false;
-			if (Strings.Len(sFullQualifiedFileName) > 0 && Win32Api.GetFileAttributesW((int)Marshal.StringToHGlobalAuto(sFullQualifiedFileName)) != -1)
+			if (Strings.Len(sFullQualifiedFileName) > 0 && Win32Api.GetFileAttributesW(Marshal.StringToHGlobalAuto(sFullQualifiedFileName)) != -1)
 			{
 				bExists = true;
 			}
@@ -373,11 +373,11 @@ namespace SvgConverter
 				sDecimalSeparator = LocalDecimalSeparator;
 				sThousandSeparator = LocalThousandSeparator;
 				sLocalFormat = ReplaceSeparators(sFormat, sDecimalSeparator, sThousandSeparator, ".", ",");
-				sResult = string.Format(Conversions.ToString(dValue), sLocalFormat);
+				sResult = Strings.Format(dValue, sLocalFormat);
 			}
 			else
 			{
-				sResult = string.Format(Conversions.ToString(dValue), sFormat);
+				sResult = Strings.Format(dValue, sFormat);
 			}
 			for (int i = 0; i < aFormatChars.Length; i++)
 			{

@@ -3,6 +3,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using MSXML2;
 using PBObjLib;
+using VBIDE;
 using Collection = Microsoft.VisualBasic.Collection;
 
 namespace SvgConverter
@@ -87,6 +88,89 @@ namespace SvgConverter
             string sPrefix = "";
             DisplayErrorSummary(ref sPrefix);
             return bOK;
+        }
+
+        /// <summary>
+        /// Reads an SVG file (or URL) into the display: its display space, layers, datasets, code
+        /// modules and symbols, then the layers' states and the display style. displayMode is
+        /// Services.DisplayMode's: 0 asks about unknown tags, 1 is silent. Shows the error summary
+        /// when something could not be read; false when the file could not be loaded or the
+        /// document is not usable.
+        /// </summary>
+        public bool OpenSvg(string sFileName, Display oDisplay, short displayMode)
+        {
+            Globals_Renamed.App = oDisplay.Application;
+            if (!TestAndSetupApplicationEnvironment())
+                return false;
+            Services oServices = Globals_Renamed.goLogAndIniServices;
+            oServices.DisplayMode = displayMode;
+            oServices.WorkBookName = sFileName;
+            oServices.SvgFolderPath = sFileName;
+            bool bJustReference = false;
+            string sName = sFileName;
+            oServices.GetPbDisplayName(ref sName, ref bJustReference);
+
+            MSXML2.DOMDocument oDOM = null;
+            if (!LoadXMLFileIntoDOM(sFileName, ref oDOM))
+                return false;
+            GetTransformDataObj(oDOM.namespaces);
+            SetViewPort(ref oDOM, ref oDisplay);
+
+            IXMLDOMNode oRootNode = oDOM.documentElement;
+            foreach (IXMLDOMNode tempLoopVar_oNode in oRootNode.childNodes)
+            {
+                IXMLDOMNode oNode = tempLoopVar_oNode;
+                string sPbType = Conversions.ToString(oNode.attributes?.getNamedItem("PB:Type")?.nodeValue) ?? "";
+                if (sPbType == Conversions.ToString(Globals_Renamed.SYMBOL_TYPE_HAS_DEFAULTS))
+                    GetSvgDisplaySpace(ref oNode, ref oDisplay);
+                else if (oNode.nodeName == "PB:Layer")
+                    new svgLayer().RecreatePbLayer(ref oDisplay, ref oNode);
+                else if (oNode.nodeName == "PB:Dataset")
+                    new PbDataset().CreatePbDataset(ref oNode, ref oDisplay);
+                else if (oNode.nodeName == PB_ELEMENT_VBACODE)
+                    AddComponents(ref oDisplay, ref oNode);
+                else
+                    ConvertSvgSymbol2PB(ref sPbType, ref oNode, ref oDisplay);
+            }
+
+            ActivateLayers(ref oDisplay, ref oRootNode);
+            Globals_Renamed.goLineStyle.SetPBDisplayStyle(ref oDisplay);
+            bool bOK = IsDocOK2Use();
+            string sPrefix = "";
+            DisplayErrorSummary(ref sPrefix);
+            return bOK;
+        }
+
+        /// <summary>
+        /// Adds each module of the PB:VBACode node (standard modules, classes, forms, display
+        /// objects) to the display's code project, with the code of its CDATA section.
+        /// </summary>
+        private void AddComponents(ref Display oDisplay, ref IXMLDOMNode oVBANode)
+        {
+            var oVBProject = (VBProject)NewLateBinding.LateGet(oDisplay.Application.VBE, null, "VBProjects", new object[] { 1 }, null, null, null);
+            foreach (IXMLDOMNode oGroup in oVBANode.childNodes)
+            {
+                short iComponentType;
+                switch (oGroup.nodeName)
+                {
+                    case PB_ELEMENT_STDMODULES: iComponentType = (short)vbext_ComponentType.vbext_ct_StdModule; break;
+                    case PB_ELEMENT_CLASSES: iComponentType = (short)vbext_ComponentType.vbext_ct_ClassModule; break;
+                    case PB_ELEMENT_FORMS: iComponentType = (short)vbext_ComponentType.vbext_ct_MSForm; break;
+                    default: iComponentType = vbext_ct_DisplayObject; break;
+                }
+                foreach (IXMLDOMNode oSection in oGroup.childNodes)
+                {
+                    string sComponentName = Conversions.ToString(oSection.attributes.getNamedItem("PB:Name").nodeValue);
+                    AddComponent(ref oVBProject, ref iComponentType, ref sComponentName);
+                    IXMLDOMNode oCode = oSection.firstChild;
+                    if (oCode != null)
+                    {
+                        foreach (VBComponent oComponent in oVBProject.VBComponents)
+                            if (oComponent.Name == sComponentName)
+                                oComponent.CodeModule.AddFromString(oCode.text);
+                    }
+                }
+            }
         }
     }
 }

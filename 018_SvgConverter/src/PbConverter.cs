@@ -436,7 +436,7 @@ namespace SvgConverter
                 // false.
                 if (oDOM.parseError.errorCode != 0)
                 {
-                    if (~oDOM.validate().errorCode != 0)
+                    if (oDOM.validate().errorCode == 0)
                     {
                         FileErrMsg = Globals_Renamed.GetResourceString(5018);
                     }
@@ -647,7 +647,7 @@ namespace SvgConverter
         /// Reverse mapping from a PB:Type string, or failing that an SVG element name, to a writer
         /// that builds the host symbol; returns null when nothing was created.
         /// </summary>
-        private PBObjLib.Symbol ConvertSvgSymbol2PB(ref string sPbType, ref IXMLDOMNode oNode,
+        internal static PBObjLib.Symbol ConvertSvgSymbol2PB(ref string sPbType, ref IXMLDOMNode oNode,
             ref PBObjLib.Display oDisplay)
         {
             PBObjLib.Symbol ConvertSvgSymbol2PB = default;
@@ -862,7 +862,7 @@ namespace SvgConverter
                     ConvertSvgSymbol2PB = PBSymbol;
                 }
             }
-            else if (Conversions.ToDouble(sPbType) == 56D && oDisplay.Symbols.Count > 0) // possible this is the closing tag of a unknown symbol, if so do this...
+            else if (Conversion.Val(sPbType) == 56D && oDisplay.Symbols.Count > 0) // possible this is the closing tag of a unknown symbol, if so do this...
             {
                 ConvertSvgSymbol2PB = oDisplay.Symbols.Item(oDisplay.Symbols.Count);
             }

@@ -482,5 +482,61 @@ namespace SvgConverter
             oNode.appendChild(oSvgDoc.createCDATASection(sText));
             oElem.appendChild(oNode);
         }
+
+        /// <summary>
+        /// Adds the dataset a PB:Dataset node describes to the display, unless one with the same
+        /// name and settings is there already: ODBC (1), PI summary (2), PI expression (4) or an
+        /// add-in's. A tag is taken through its persist string.
+        /// </summary>
+        internal void CreatePbDataset(ref IXMLDOMNode oNode, ref Display oDisplay)
+        {
+            string sName = Strings.Replace(Conversions.ToString(oNode.attributes.getNamedItem("id").nodeValue), "_DS", "", 1, -1, CompareMethod.Binary);
+            if (oDisplay.Datasets.Item(sName) != null && DatasetsAlreadyExist(ref oNode, ref oDisplay))
+                return;
+            IXMLDOMNamedNodeMap oAttributes = oNode.attributes;
+            Func<string, string> attribute = sAttName => Conversions.ToString(oAttributes.getNamedItem(sAttName)?.nodeValue);
+            int iType = Conversions.ToInteger(attribute("PB:DSType"));
+            Dataset oDataset = oDisplay.Datasets.Add(sName, null, Conversions.ToBoolean(attribute("PB:Stepped") ?? "False"), Conversions.ToInteger(attribute("PB:RefreshInterval") ?? "0"), Conversions.ToBoolean(attribute("PB:DSVisible") ?? "True"), iType);
+            var oElem = (IXMLDOMElement)oNode;
+            switch (iType)
+            {
+                case 1:
+                    {
+                        var oOdbc = (ODBCDataset)oDataset;
+                        SetOdbcParams(ref oNode, ref oOdbc);
+                        break;
+                    }
+                case 2:
+                    {
+                        var oSummary = (PISummaryDataset)oDataset;
+                        string sTag = Globals_Renamed.GetPersistStrTag("\\\\" + attribute("PB:ServerName") + "\\" + attribute("PB:TagName"), oElem, false);
+                        string sServer = "", sPoint = "", sExtra = "";
+                        Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+                        oSummary.Description = attribute("PB:Description");
+                        oSummary.ServerName = sServer;
+                        oSummary.TagName = sPoint;
+                        oSummary.SyncTime = attribute("PB:SyncTime");
+                        oSummary.Interval = attribute("PB:CalcInterval");
+                        break;
+                    }
+                case 4:
+                    {
+                        var oExpression = (PIExpressionDataset)oDataset;
+                        oExpression.Description = attribute("PB:Description");
+                        oExpression.ServerName = attribute("PB:ServerName");
+                        oExpression.ColumnName = attribute("PB:ColName");
+                        oExpression.Expression = GetExpressionText(ref oElem);
+                        oExpression.SyncTime = attribute("PB:SyncTime");
+                        oExpression.Interval = attribute("PB:CalcInterval");
+                        break;
+                    }
+                default:
+                    {
+                        var oAddin = (AddInDataset)oDataset;
+                        SetAddinParams(ref oNode, ref oAddin);
+                        break;
+                    }
+            }
+        }
     }
 }

@@ -138,7 +138,7 @@ namespace SvgConverter
 							string tmpVar9 = msDisplayName + ":" + sItemName + ":TimeStamp";
 							// Uses the current clock twice, so the date and the time can come from
 							// two slightly different readings.
-							string tmpVar10 = string.Format(Conversions.ToString(DateAndTime.Now), "Medium Date") + " " + string.Format(Conversions.ToString(DateAndTime.Now), "Short Time");
+							string tmpVar10 = Strings.Format(DateAndTime.Now, "Medium Date") + " " + Strings.Format(DateAndTime.Now, "Short Time");
 							WriteLogItem(ref sContext, ref tmpVar9, ref tmpVar10);
 						}
 						{

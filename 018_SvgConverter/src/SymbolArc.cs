@@ -251,7 +251,16 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The host's own place, size and angles, kept by SaveRountrip.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolArc, oNode);
+            var oArc = (PBSymLib.Arc)oSymbol;
+            oSymbol.Left = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_LEFT));
+            oSymbol.Top = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_TOP));
+            oSymbol.Width = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_WIDTH));
+            oSymbol.Height = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_HEIGHT));
+            oArc.StartAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_START_ANGLE));
+            oArc.EndAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_END_ANGLE));
+            return oSymbol;
         }
     }
 }

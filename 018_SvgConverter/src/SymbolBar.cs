@@ -240,7 +240,14 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolBar, oNode);
+            IXMLDOMNode oFrameNode = oNode.selectSingleNode("rect") ?? oNode;
+            oFrame.CreateCoordinateArray(oFrameNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            string sTag = SymbolBase.TagOf(oNode);
+            if (sTag.Length > 0)
+                ((PBSymLib.Bar)oSymbol).SetTagName(sTag);
+            return oSymbol;
         }
     }
 }

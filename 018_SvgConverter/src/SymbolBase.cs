@@ -61,6 +61,97 @@ namespace SvgConverter
             return null;
         }
 
+        /// <summary>
+        /// A new symbol of the type for the node, named by its id, with the PB: attributes every
+        /// kind shares: colours, line weight and ends, rotation and visibility.
+        /// </summary>
+        internal static Symbol NewSymbol(Symbols collSymbols, pbSYMBOLTYPE eType, IXMLDOMNode oNode)
+        {
+            Symbol oSymbol = collSymbols.Add(eType, System.Reflection.Missing.Value);
+            string sValue;
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_ID)) != null)
+                oSymbol.SetName(sValue);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_COLOR)) != null)
+                oSymbol.LineColor = Conversions.ToInteger(sValue);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FILL_COLOR)) != null)
+                oSymbol.FillColor = Conversions.ToInteger(sValue);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_WIDTH)) != null)
+                NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { Conversions.ToInteger(sValue) }, null, null);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_STYLE_ARROWS)) != null)
+                NewLateBinding.LateSet(oSymbol.LineStyle, null, "End", new object[] { Conversions.ToInteger(sValue) }, null, null);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_ROTATION)) != null)
+                oSymbol.Rotation = Conversions.ToShort(sValue);
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_VISIBLE)) != null)
+                oSymbol.Visible = Conversions.ToBoolean(sValue);
+            return oSymbol;
+        }
+
+        internal static string Attribute(IXMLDOMNode oNode, string sName) => Conversions.ToString(oNode.attributes?.getNamedItem(sName)?.nodeValue);
+
+        /// <summary>Places the symbol on the box whose upper left corner is the frame's first point, with the frame's size.</summary>
+        internal static void PlaceOnBox(Symbol oSymbol, Frame oFrame)
+        {
+            oSymbol.Left = oFrame[1];
+            oSymbol.Top = oFrame.get_GetEndpointY(1);
+            oSymbol.Width = oFrame.Width;
+            oSymbol.Height = oFrame.Height;
+        }
+
+        /// <summary>Gives the symbol the frame's points as its endpoints, and their bounding box as its place.</summary>
+        internal static void PlaceOnPoints(Symbol oSymbol, PBSymLib.Endpoints oEndpoints, Frame oFrame)
+        {
+            int lLeft = int.MaxValue, lTop = int.MinValue, lRight = int.MinValue, lBottom = int.MaxValue;
+            for (short i = 1; i <= oFrame.GetEndpointCount; i++)
+            {
+                int x = oFrame[i], y = oFrame.get_GetEndpointY(i);
+                oEndpoints.Add(x, y);
+                lLeft = System.Math.Min(lLeft, x);
+                lRight = System.Math.Max(lRight, x);
+                lTop = System.Math.Max(lTop, y);
+                lBottom = System.Math.Min(lBottom, y);
+            }
+            oSymbol.Left = lLeft;
+            oSymbol.Top = lTop;
+            oSymbol.Width = lRight - lLeft;
+            oSymbol.Height = lTop - lBottom;
+        }
+
+        /// <summary>
+        /// The tag an element names (PBD:PtTagName), restored through its persist string; an
+        /// unknown one is asked about, and a removed one gives an empty string. A point is given by
+        /// its name alone.
+        /// </summary>
+        internal static string TagOf(IXMLDOMNode oNode)
+        {
+            string sTag = Attribute(oNode, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME);
+            if (sTag == null)
+                return "";
+            sTag = Globals_Renamed.GetPersistStrTag(sTag, (IXMLDOMElement)oNode, false);
+            string sServer = "", sPoint = "", sExtra = "";
+            return Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra) == PBSymLib.pbTagInfoType.pbTagInfoContext ? sTag : sPoint;
+        }
+
+        /// <summary>The font of a text element (PB:FontName, PB:FontSize, weight and style) onto the symbol.</summary>
+        internal static void GetFont(IXMLDOMNode oNode, Symbol oSymbol)
+        {
+            IDualFont oFont = oSymbol.Font;
+            string sValue;
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FONT_NAME) ?? Attribute(oNode, Globals_Renamed.ATTRIB_FONT_FAMILY)) != null)
+                oFont.Name = sValue;
+            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FONT_SIZE) ?? Attribute(oNode, Globals_Renamed.ATTRIB_FONT_SIZE)) != null)
+                oFont.Size = (int)System.Math.Round(Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(sValue)) / Globals_Renamed.gSCALE_FONTS);
+            oFont.Bold = Attribute(oNode, Globals_Renamed.ATTRIB_FONT_WEIGHT) == "bold";
+            oFont.Italic = Attribute(oNode, Globals_Renamed.ATTRIB_FONT_STYLE) == "italic";
+        }
+
+        /// <summary>A text element's symbol sits one font height above its baseline.</summary>
+        internal static void PlaceText(IXMLDOMNode oNode, Symbol oSymbol, Frame oFrame)
+        {
+            oFrame.CreateCoordinateArray(oNode);
+            oSymbol.Left = oFrame[1];
+            oSymbol.Top = oFrame.get_GetEndpointY(1) + oSymbol.Font.Size;
+        }
+
         /// <summary>The stroke, fill and stroke width of a drawn shape, from the symbol's colours and line weight.</summary>
         internal static void SetStrokeAndFill(IXMLDOMElement oElem, Symbol oPbSymbol, bool bFilled)
         {

@@ -148,7 +148,18 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The picture is read from the file the link names, beside the .svg when relative.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolBitmap, oNode);
+            oFrame.CreateCoordinateArray(oNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            string sImage = Conversions.ToString(((IXMLDOMElement)oNode).getAttribute("xlink:href"));
+            if (sImage != null)
+            {
+                if (!System.IO.Path.IsPathRooted(sImage))
+                    sImage = Globals_Renamed.goLogAndIniServices.SvgFolderPath + sImage;
+                NewLateBinding.LateCall(oSymbol, null, "Load", new object[] { sImage }, null, null, null, true);
+            }
+            return oSymbol;
         }
     }
 }

@@ -139,7 +139,20 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolButton, oNode);
+            IXMLDOMNode oFrameNode = oNode.selectSingleNode("rect") ?? oNode;
+            oFrame.CreateCoordinateArray(oFrameNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            IXMLDOMNode oText = oNode.selectSingleNode("text");
+            if (oText != null)
+            {
+                SymbolBase.GetFont(oText, oSymbol);
+                ((PBSymLib.Button)oSymbol).Contents = oText.text;
+            }
+            string sAction = SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_BUTTON_ACTION);
+            if (sAction != null)
+                ((IDualButtonDefinition)((PBSymLib.Button)oSymbol).ButtonDefinition).Action = sAction;
+            return oSymbol;
         }
     }
 }

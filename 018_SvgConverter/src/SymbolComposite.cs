@@ -41,7 +41,33 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The members are read by their own handlers into the display, then grouped.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolComposite, oNode);
+            Display oDisplay = Globals_Renamed.App.ActiveDisplay;
+            int lLeft = int.MaxValue, lTop = int.MinValue, lRight = int.MinValue, lBottom = int.MaxValue;
+            foreach (IXMLDOMNode tempLoopVar_oChild in oNode.childNodes)
+            {
+                IXMLDOMNode oChild = tempLoopVar_oChild;
+                if (oChild.nodeName == Globals_Renamed.ELEM_PB_LAYERS)
+                    continue;
+                string sPbType = SymbolBase.Attribute(oChild, Globals_Renamed.ATTRIB_PB_TYPE) ?? "";
+                Symbol oMember = PbConverter.ConvertSvgSymbol2PB(ref sPbType, ref oChild, ref oDisplay);
+                if (oMember == null)
+                    continue;
+                ((Composite)oSymbol).GroupedSymbols.Add(oMember);
+                lLeft = Math.Min(lLeft, oMember.Left);
+                lRight = Math.Max(lRight, oMember.Left + oMember.Width);
+                lTop = Math.Max(lTop, oMember.Top);
+                lBottom = Math.Min(lBottom, oMember.Top - oMember.Height);
+            }
+            if (lLeft != int.MaxValue)
+            {
+                oSymbol.Left = lLeft;
+                oSymbol.Top = lTop;
+                oSymbol.Width = lRight - lLeft;
+                oSymbol.Height = lTop - lBottom;
+            }
+            return oSymbol;
         }
     }
 }

@@ -39,7 +39,14 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The centre and radii give the box.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolEllipse, oNode);
+            oFrame.CreateCoordinateArray(oNode);
+            oSymbol.Width = oFrame.Width;
+            oSymbol.Height = oFrame.Height;
+            oSymbol.Left = oFrame[1] - oFrame.Width / 2;
+            oSymbol.Top = oFrame.get_GetEndpointY(1) + oFrame.Height / 2;
+            return oSymbol;
         }
     }
 }

@@ -45,7 +45,11 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The line is the group's line child (or the node itself).
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolLine, oNode);
+            oFrame.CreateCoordinateArray(oNode.selectSingleNode("line") ?? oNode);
+            SymbolBase.PlaceOnPoints(oSymbol, ((PBSymLib.Line)oSymbol).Endpoints, oFrame);
+            return oSymbol;
         }
     }
 }

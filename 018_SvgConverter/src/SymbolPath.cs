@@ -410,7 +410,11 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The path's points (its commands' end points) make a polyline.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolPolyline, oNode);
+            oFrame.CreateCoordinateArray(oNode);
+            SymbolBase.PlaceOnPoints(oSymbol, ((PBSymLib.Polyline)oSymbol).Endpoints, oFrame);
+            return oSymbol;
         }
     }
 }

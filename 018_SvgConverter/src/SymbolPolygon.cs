@@ -49,7 +49,18 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // A rect node is a rectangle; a polygon node gives its points.
+            if (oNode.nodeName == "rect")
+            {
+                Symbol oRectangle = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolRectangle, oNode);
+                oFrame.CreateCoordinateArray(oNode);
+                SymbolBase.PlaceOnBox(oRectangle, oFrame);
+                return oRectangle;
+            }
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolPolygon, oNode);
+            oFrame.CreateCoordinateArray(oNode);
+            SymbolBase.PlaceOnPoints(oSymbol, ((PBSymLib.Polygon)oSymbol).Endpoints, oFrame);
+            return oSymbol;
         }
     }
 }

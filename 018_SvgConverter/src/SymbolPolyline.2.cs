@@ -1,20 +1,27 @@
 using MSXML2;
 using PBObjLib;
+using PBSymLib;
 
 namespace SvgConverter
 {
     public partial class SymbolPolyline
     {
-        /// <summary>Reading a connector back goes through SymbolBase, which does not create symbols.</summary>
+        /// <summary>A connector from the points of the group's polyline child (or of the node itself).</summary>
         private Symbol CreatePbConnector(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolConnector, oNode);
+            oFrame.CreateCoordinateArray(oNode.selectSingleNode("polyline") ?? oNode);
+            SymbolBase.PlaceOnPoints(oSymbol, ((Connector)oSymbol).Endpoints, oFrame);
+            return oSymbol;
         }
 
-        /// <summary>Reading a polyline back goes through SymbolBase, which does not create symbols.</summary>
+        /// <summary>A polyline from the points of the group's polyline child (or of the node itself).</summary>
         private Symbol CreatePbPolyline(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolPolyline, oNode);
+            oFrame.CreateCoordinateArray(oNode.selectSingleNode("polyline") ?? oNode);
+            SymbolBase.PlaceOnPoints(oSymbol, ((PBSymLib.Polyline)oSymbol).Endpoints, oFrame);
+            return oSymbol;
         }
     }
 }

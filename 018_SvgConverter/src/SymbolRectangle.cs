@@ -59,7 +59,10 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolRectangle, oNode);
+            oFrame.CreateCoordinateArray(oNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            return oSymbol;
         }
     }
 }

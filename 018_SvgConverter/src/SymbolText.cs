@@ -49,7 +49,11 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolText, oNode);
+            SymbolBase.GetFont(oNode, oSymbol);
+            SymbolBase.PlaceText(oNode, oSymbol, oFrame);
+            ((PBSymLib.Text)oSymbol).Contents = oNode.text;
+            return oSymbol;
         }
     }
 }

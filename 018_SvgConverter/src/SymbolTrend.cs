@@ -842,7 +842,18 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // A trace per PB:TraceElem, its tag through its persist string.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolTrend, oNode);
+            IXMLDOMNode oFrameNode = oNode.selectSingleNode("rect") ?? oNode;
+            oFrame.CreateCoordinateArray(oFrameNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            foreach (IXMLDOMNode oTraceNode in oNode.selectNodes(Globals_Renamed.ELEM_PB_TRACE))
+            {
+                string sTag = SymbolBase.TagOf(oTraceNode);
+                if (sTag.Length > 0)
+                    ((PBSymLib.Trend)oSymbol).AddTrace(sTag);
+            }
+            return oSymbol;
         }
     }
 }

@@ -118,7 +118,14 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            // The value's tag comes through its persist string; the text shown is not kept.
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolValue, oNode);
+            SymbolBase.GetFont(oNode, oSymbol);
+            SymbolBase.PlaceText(oNode, oSymbol, oFrame);
+            string sTag = SymbolBase.TagOf(oNode);
+            if (sTag.Length > 0)
+                ((PBSymLib.Value)oSymbol).SetTagName(sTag);
+            return oSymbol;
         }
     }
 }

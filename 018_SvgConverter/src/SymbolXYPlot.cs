@@ -288,7 +288,11 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            return oSymbolBase.CreatePBSymbol(ref oNode, ref collSymbols);
+            Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolXYPlot, oNode);
+            IXMLDOMNode oFrameNode = oNode.selectSingleNode("rect") ?? oNode;
+            oFrame.CreateCoordinateArray(oFrameNode);
+            SymbolBase.PlaceOnBox(oSymbol, oFrame);
+            return oSymbol;
         }
     }
 }

@@ -1229,7 +1229,7 @@ sealed class Win32Api
 	public static extern int IsWindowUnicode(int hWnd);
 
 	[DllImport("kernel32.dll", EntryPoint = "GetFileAttributesW", CharSet = CharSet.Ansi, SetLastError = true)]
-	public static extern int GetFileAttributesW(int lpFileName);
+	public static extern int GetFileAttributesW(IntPtr lpFileName);
 
 	[DllImport("kernel32.dll", EntryPoint = "SetFileAttributesW", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int SetFileAttributesW(int lpFileName, int dwFileAttributes);

@@ -204,7 +204,6 @@ namespace SvgConverter
                 if (withBlock != null)
                 {
                     withBlock.Click += handler;
-                    withBlock.Click += handler1;
                 }
             }
         }
@@ -231,7 +230,6 @@ namespace SvgConverter
                 if (withBlock != null)
                 {
                     withBlock.Click += handler;
-                    withBlock.Click += handler1;
                 }
             }
         }
@@ -258,7 +256,6 @@ namespace SvgConverter
                 if (withBlock != null)
                 {
                     withBlock.Click += handler;
-                    withBlock.Click += handler1;
                 }
             }
         }
@@ -309,7 +306,6 @@ namespace SvgConverter
                 if (withBlock != null)
                 {
                     withBlock.Click += handler;
-                    withBlock.CheckedChanged += handler1;
                 }
             }
         }
@@ -410,8 +406,7 @@ namespace SvgConverter
             set
             {
                 bApplyAll = value;
-                // Only Checked or Unchecked is ever set here, never Indeterminate. This raises
-                // CheckedChanged, which writes the same value back into bApplyAll.
+                // Only Checked or Unchecked is ever set here, never Indeterminate.
                 chkApplyAll.CheckState = bApplyAll ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
             }
         }

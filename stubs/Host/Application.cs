@@ -272,6 +272,24 @@ namespace Host
 			}
 		});
 
+		/// <summary>
+		/// Runs the call and enables again the windows that were enabled before: under Mono a modal
+		/// dialog that ends by hiding itself (as the converter's dialogs do) leaves them disabled.
+		/// </summary>
+		internal static T KeepEnabled<T>(Func<T> call)
+		{
+			Form[] enabled = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Enabled).ToArray();
+			try
+			{
+				return call();
+			}
+			finally
+			{
+				foreach (Form form in enabled)
+					form.Enabled = true;
+			}
+		}
+
 		/// <summary>Creates the managed type whose [ProgId] (else full name) is progId, in any case.</summary>
 		internal static object Create(string progId)
 		{
@@ -365,9 +383,7 @@ namespace Host
 				symbol.Display = this;
 				foreach (string name in symbol.LayerNames)
 				{
-					Layer layer = Layers.Item(name) ?? Layers.Add(name, null);
-					layer.LayerSymbols.Add(symbol);
-					symbol.Layers.List.Add(layer);
+					Layers.Add(name).LayerSymbols.Add(symbol);
 				}
 			}
 			Datasets.List.AddRange(x.Elements("dataset").Select(Dataset.Read));
@@ -405,13 +421,29 @@ namespace Host
 
 		public Datasets Datasets { get; } = new Datasets();
 
+		/// <summary>Shows the part of the display from (left, top), height by width.</summary>
+		public bool SetViewPort(int top, int left, int height, int width)
+		{
+			ViewTop = top;
+			ViewLeft = left;
+			ViewHeight = height;
+			ViewWidth = width;
+			return true;
+		}
+
+		public bool Maximize()
+		{
+			WindowState = pbWindowState.pbWindowStateMaximized;
+			return true;
+		}
+
 		/// <summary>Saving as SVG (format pbpdFormatSVG) goes through the converter, created by its ProgId; other formats are not written.</summary>
 		public bool SaveAs(string fileName, object format)
 		{
 			if ((pbpdFILEFORMAT)Convert.ToInt32(format ?? 0) != pbpdFILEFORMAT.pbpdFormatSVG)
 				throw new COMException("Host stand-in: saving writes SVG only");
 			object converter = Application.Create("SvgConverter.PbConverter");
-			return (bool)converter.GetType().GetMethod("SaveAsSvg").Invoke(converter, new[] { Proxy.Wrap(this), IOPath.GetFullPath(fileName) });
+			return Application.KeepEnabled(() => (bool)converter.GetType().GetMethod("SaveAsSvg").Invoke(converter, new[] { Proxy.Wrap(this), IOPath.GetFullPath(fileName) }));
 		}
 
 		internal override string Title => Caption + "  (" + StartTime + " - " + EndTime + ")";
@@ -597,10 +629,26 @@ namespace Host
 			return display;
 		}
 
+		/// <summary>
+		/// An .svg file opens as an empty display that the SVG converter (created by its ProgId)
+		/// fills, asking about unknown tags; when it can't be read the display closes again and
+		/// COMException tells so. Other files are displays of the stand-in's own.
+		/// </summary>
 		internal Display Load(string file, string path, ProcBook book)
 		{
-			var display = new Display(app, path, book, Application.Read(file));
+			bool svg = path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
+			var display = new Display(app, path, book, svg ? new XElement("display", new XAttribute("name", IOPath.GetFileNameWithoutExtension(path))) : Application.Read(file));
 			app.Opened(display, "OpenDisplay");
+			if (svg)
+			{
+				object converter = Application.Create("SvgConverter.PbConverter");
+				if (!Application.KeepEnabled(() => (bool)converter.GetType().GetMethod("OpenSvg").Invoke(converter, new[] { file, Proxy.Wrap(display), (object)(short)0 })))
+				{
+					display.Close(false);
+					throw new COMException("Host stand-in: " + file + " could not be read as SVG");
+				}
+				app.Form?.Repaint(display);
+			}
 			return display;
 		}
 	}
@@ -726,7 +774,13 @@ namespace Host
 			}
 		}
 
-		public string Name { get; }
+		public string Name { get; private set; }
+
+		public bool SetName(string name)
+		{
+			Name = name;
+			return true;
+		}
 
 		public int Type { get; }
 
@@ -851,13 +905,15 @@ namespace Host
 		};
 
 		/// <summary>Appends a symbol of the kind with the kind's default size, named after the kind and its number.</summary>
-		public Symbol Add(pbSYMBOLTYPE type, object progId)
+		public Symbol Add(pbSYMBOLTYPE type, object progId = null)
 		{
 			string kind = Enum.GetNames(typeof(pbSYMBOLTYPE)).First(n => n.StartsWith("pbSymbol") && Enum.Parse(typeof(pbSYMBOLTYPE), n).Equals(type)).Substring("pbSymbol".Length);
 			int[] size = sizes.TryGetValue(type, out int[] s) ? s : new[] { 100, 20 };
 			Symbol symbol = Symbol.Create(new XElement("symbol", new XAttribute("type", kind.ToLowerInvariant()), new XAttribute("name", kind + (Count + 1)), new XAttribute("width", size[0]), new XAttribute("height", size[1])));
 			symbol.Display = Owner;
 			List.Add(symbol);
+			if (symbol is Composite composite)
+				composite.GroupedSymbols.Owner = this;
 			return symbol;
 		}
 	}
@@ -954,6 +1010,15 @@ namespace Host
 
 	public class GroupedSymbols : Items<Symbol>
 	{
+		internal Symbols Owner;
+
+		/// <summary>The symbol joins the group, leaving the display's own symbols.</summary>
+		public object Add(object symbol)
+		{
+			Owner?.List.Remove((Symbol)symbol);
+			List.Add((Symbol)symbol);
+			return symbol;
+		}
 	}
 
 	/// <summary>An XY plot: its definition holds a tag each.</summary>

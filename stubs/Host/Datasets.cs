@@ -19,8 +19,19 @@ namespace Host
 	{
 		internal Application App;
 
+		/// <summary>
+		/// A display's datasets (no App) take a dataset of the type, with no settings yet: 1 ODBC, 2 PI
+		/// summary, 4 PI expression, else an add-in's.
+		/// </summary>
 		public Dataset Add(string name, object provider, bool step, int interval, bool visible, int type)
 		{
+			if (App == null)
+			{
+				Dataset added = Dataset.Read(new XElement("dataset", new XAttribute("name", name), new XAttribute("stepped", step), new XAttribute("refresh", interval), new XAttribute("visible", visible),
+					new XAttribute("kind", type == 1 ? "odbc" : type == 2 ? "summary" : type == 4 ? "expression" : "addin")));
+				List.Add(added);
+				return added;
+			}
 			var dataset = new AddInDataset(App, name, (IDataProvider3)provider, step, interval, visible);
 			List.Add(dataset);
 			dataset.Provider.Initialize((PBObjLib.Dataset)Proxy.Wrap(dataset));

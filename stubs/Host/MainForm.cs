@@ -178,7 +178,6 @@ namespace Host
 			{
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;
-				Form[] enabled = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Enabled).ToArray();
 				try
 				{
 					app.ActiveDisplay.SaveAs(dialog.FileName, pbpdFILEFORMAT.pbpdFormatSVG);
@@ -187,10 +186,6 @@ namespace Host
 				{
 					MessageBox.Show(this, (e.InnerException ?? e).Message, Text);
 				}
-				// Under Mono a modal dialog that ends by hiding itself (the converter's login) leaves
-				// the windows it disabled so; they are enabled again.
-				foreach (Form form in enabled)
-					form.Enabled = true;
 			}
 		}
 

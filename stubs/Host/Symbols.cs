@@ -25,6 +25,8 @@ namespace Host
 				List.Add(new Endpoint { x = int.Parse(xy[0], CultureInfo.InvariantCulture), y = int.Parse(xy[1], CultureInfo.InvariantCulture) });
 			}
 		}
+
+		public void Add(int x, int y) => List.Add(new Endpoint { x = x, y = y });
 	}
 
 	public class Endpoint : Obj
@@ -115,9 +117,12 @@ namespace Host
 	/// <summary>A picture from the file image= (next to the display file); SaveAs writes it in the format asked (0 JPEG, 1 BMP, 5 PNG).</summary>
 	public class Bitmap : Symbol
 	{
-		readonly string image;
+		string image;
 
 		internal Bitmap(XElement x) : base(x) => image = (string)x.Attribute("image") ?? "";
+
+		/// <summary>Takes the picture from the file.</summary>
+		public void Load(string fileName) => image = fileName;
 
 		public bool SaveAs(string fileName, ref object format, bool overwrite)
 		{
@@ -129,29 +134,44 @@ namespace Host
 
 	public class Layer : Obj
 	{
-		internal Layer(string name) => Name = name;
+		internal Layer(string name)
+		{
+			Name = name;
+			LayerSymbols = new LayerSymbols(this);
+		}
 		internal override string Key => Name;
 		public string Name { get; }
 		public bool Active { get; set; }
 		public bool Locked { get; set; }
 		public bool Visible { get; set; } = true;
 		public PBNamedValues NamedValues { get; } = new PBNamedValues();
-		public LayerSymbols LayerSymbols { get; } = new LayerSymbols();
+		public LayerSymbols LayerSymbols { get; }
 	}
 
 	public class Layers : Items<Layer>
 	{
-		public Layer Add(string name, object selector)
+		/// <summary>A new layer; a display's layer names are unique, so an existing name gives that layer.</summary>
+		public Layer Add(string name, object selector = null)
 		{
-			var layer = new Layer(name);
-			List.Add(layer);
+			Layer layer = Item(name);
+			if (layer == null)
+				List.Add(layer = new Layer(name));
 			return layer;
 		}
 	}
 
+	/// <summary>A layer's symbols; a symbol added has the layer among its own.</summary>
 	public class LayerSymbols : Items<Symbol>
 	{
-		public void Add(object symbol) => List.Add((Symbol)symbol);
+		readonly Layer layer;
+
+		internal LayerSymbols(Layer layer) => this.layer = layer;
+
+		public void Add(object symbol)
+		{
+			List.Add((Symbol)symbol);
+			((Symbol)symbol).Layers.List.Add(layer);
+		}
 	}
 
 	public class PBNamedValue : Obj

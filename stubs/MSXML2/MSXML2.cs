@@ -1,6 +1,7 @@
 // Stand-in for MSXML2, the Windows XML DOM library (COM), which no registry serves: the members the
 // project calls, each working on System.Xml. Documents load with DTD fetching off; the prefixes PB,
-// PBD, PBI and xlink resolve in XPath; a node made in one document joins another by import.
+// PBD, PBI and xlink resolve in XPath; a node made in one document joins another by import; white
+// space between elements is not kept (MSXML's default).
 namespace MSXML2
 {
     using System;
@@ -255,7 +256,7 @@ namespace MSXML2
         static readonly ConditionalWeakTable<XmlDocument, DOMDocumentClass> documents = new ConditionalWeakTable<XmlDocument, DOMDocumentClass>();
         ParseError error = new ParseError();
 
-        public DOMDocumentClass() : base(new XmlDocument { XmlResolver = null, PreserveWhitespace = true })
+        public DOMDocumentClass() : base(new XmlDocument { XmlResolver = null, PreserveWhitespace = false })
         {
             documents.Add((XmlDocument)X, this);
         }

@@ -274,3 +274,23 @@ int SHGetFolderPathA(void *hwnd, int folder, void *token, int flags, char *path)
     strcpy(path, buf);
     return 0;
 }
+
+/* GetFileAttributesW as the converter (018) calls it: with the pointer Marshal.StringToHGlobalAuto
+   gives, whose characters are the platform's "Auto" ones, UTF-8 bytes under Mono off Windows.
+   Backslashes become slashes. Returns FILE_ATTRIBUTE_DIRECTORY (0x10) or FILE_ATTRIBUTE_NORMAL
+   (0x80), or -1 (INVALID_FILE_ATTRIBUTES) when there is no such file. */
+int GetFileAttributesW(const char *name)
+{
+    struct stat st;
+    char *path, *c;
+    int result;
+    if (!name)
+        return -1;
+    path = strdup(name);
+    for (c = path; *c; c++)
+        if (*c == '\\')
+            *c = '/';
+    result = stat(path, &st) != 0 ? -1 : S_ISDIR(st.st_mode) ? 0x10 : 0x80;
+    free(path);
+    return result;
+}

@@ -110,6 +110,7 @@ namespace PBSymLib
     {
         [DispId(1)] int Count { get; }
         [DispId(2)] Endpoint Item(int index);
+        [DispId(3)] void Add(int x, int y);
     }
 
     [ComImport, Guid("CFDE8B43-8729-4753-8D53-E359249929B1"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -140,7 +141,7 @@ namespace PBSymLib
     [ComImport, Guid("94F5C593-6C3E-4D64-B311-7C858136F2D3"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IDualButtonDefinition
     {
-        [DispId(1)] string Action { get; }
+        [DispId(1)] string Action { get; set; }
         [DispId(2)] string RelativePath { get; }
     }
 

@@ -36,6 +36,7 @@ namespace VBIDE
     {
         int CountOfLines { get; }
         string get_Lines(int StartLine, int Count);
+        void AddFromString(string String);
     }
 
     /// <summary>The editor; VBProjects(1) is the project it was made for.</summary>
@@ -99,5 +100,8 @@ namespace VBIDE
         public int CountOfLines => Split.Length;
 
         public string get_Lines(int StartLine, int Count) => string.Join("\r\n", Split, StartLine - 1, Count);
+
+        /// <summary>Appends the lines to the code.</summary>
+        public void AddFromString(string String) => Code = Code.Length == 0 ? String : Code.TrimEnd('\r', '\n') + "\r\n" + String;
     }
 }

@@ -24,11 +24,22 @@ namespace Tests.SvgConverter
             Assembly.Load("SvgConverter");
         }
 
-        public void Dispose() => Directory.Delete(dir, true);
+        public void Dispose()
+        {
+            // The converter hides its dialogs rather than closing them.
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly.GetName().Name == "SvgConverter").ToList())
+                form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>The last visible form opened since the forms given (those of other tests stay out).</summary>
+        static Form Newest(HashSet<Form> before) => System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
 
         static string Sample(string name) => Path.Combine(Path.GetDirectoryName(typeof(Host.Application).Assembly.Location), "samples", name);
 
-        static T Member<T>(object o, string name) => (T)o.GetType().GetProperty(name)?.GetValue(o) ?? (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Member<T>(object o, string name) => (T)o.GetType().GetProperty(name, All)?.GetValue(o) ?? (T)o.GetType().GetField(name, All).GetValue(o);
 
         /// <summary>
         /// Saves the sample as SVG, answering each ODBC login with the next password (Cancel when
@@ -37,10 +48,11 @@ namespace Tests.SvgConverter
         XmlDocument Save(string sample, params string[] passwords)
         {
             var answers = new Queue<string>(passwords);
+            var before = new HashSet<Form>(System.Windows.Forms.Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form form = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                Form form = Newest(before);
                 if (form?.GetType().Name == "frmODBCLogin")
                 {
                     dialogs.Add("login");
@@ -126,6 +138,110 @@ namespace Tests.SvgConverter
             Assert.Contains("- Slider", summary);
             string log = File.ReadAllText(Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME") ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".local", "share"), "pisystem", "PI ProcessBook"), "unsupported.ini").Single());
             Assert.Matches(@"\[UnhandledSymbols\]\r?\nSlider=", log);
+        }
+
+        /// <summary>
+        /// Runs the call while a timer answers the dialogs it opens: the unknown-tag dialog by its
+        /// button (Search picks the tag given in the list), a message box by OK; the dialogs met
+        /// (a message box by its text) are kept in order.
+        /// </summary>
+        T Answering<T>(Func<T> call, string button = null, string pick = null)
+        {
+            var answered = new HashSet<Form>();
+            var before = new HashSet<Form>(System.Windows.Forms.Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Newest(before);
+                // A click that opens another dialog is left to the message loop, where the timer still runs.
+                if (form?.GetType().Name == "frmTag" && answered.Add(form))
+                {
+                    dialogs.Add("frmTag");
+                    form.BeginInvoke((Action)Member<Button>(form, button).PerformClick);
+                }
+                else if (form?.Controls.OfType<ListBox>().FirstOrDefault() is ListBox list)
+                {
+                    list.SelectedItem = pick;
+                    form.Controls.OfType<Button>().Single().PerformClick();
+                }
+                else if (form != null && form.GetType().Name.Contains("MessageBox"))
+                {
+                    dialogs.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>A copy of the sample under a name of its own, so that its log (named after it) starts empty.</summary>
+        string Copy(string sample)
+        {
+            string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".svg");
+            File.Copy(Sample(sample), file);
+            return file;
+        }
+
+        static string Log(string svg) => Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME") ?? Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".local", "share"), "pisystem", "PI ProcessBook", Path.GetFileNameWithoutExtension(svg) + ".ini");
+
+        [Fact]
+        public void SavedDisplayOpensAgainWithItsSymbolsLayersNamedValuesDatasetsAndModules()
+        {
+            Save("export.pdi", "svgpass");
+            Host.Display original = host.Displays.List[0];
+            Host.Display opened = host.Displays.Open(Path.Combine(dir, "export.svg"), null);
+            Func<Host.Display, string[]> symbols = d => d.Symbols.List.Select(s => s.Kind + " " + s.Name + " " + s.Left + "," + s.Top + " [" + string.Join(";", s.Tags) + "] " + string.Join(";", s.Layers.List.Select(l => l.Name))).OrderBy(x => x).ToArray();
+            Assert.Equal(symbols(original), symbols(opened));
+            Assert.Equal(new[] { "GroupBox", "GroupLabel" }, ((Host.Composite)opened.Symbols.Item("Group1")).GroupedSymbols.List.Select(s => s.Name));
+            Assert.Equal(new[] { "Labels True False", "Data False True" }, opened.Layers.List.Select(l => l.Name + " " + l.Active + " " + l.Locked));
+            Assert.Equal("Operations", opened.Layers.Item("Data").NamedValues.Item("Owner").Value);
+            Assert.Equal(new[] { "Unit=Reactor 1", "Area=North" }, opened.NamedValues.List.Select(v => v.Name + "=" + v.Value));
+            Assert.Equal(new[] { "Readings 1 svgsample", "AvgTemp 2 CDT158" }, opened.Datasets.List.Select(d => d.Name + " " + d.Type + " " + ((d as Host.ODBCDataset)?.DataSourceName ?? ((Host.PISummaryDataset)d).TagName)));
+            Assert.Equal(original.Project.Cast<VBIDE.VBComponentClass>().Select(c => c.Type + " " + c.Name + " " + c.Code), opened.Project.Cast<VBIDE.VBComponentClass>().Select(c => c.Type + " " + c.Name + " " + c.Code));
+        }
+
+        [Fact]
+        public void MissingOrUnparsableFileShowsItsMessageAndAddsNothing()
+        {
+            string missing = Path.Combine(dir, "missing.svg"), broken = Path.Combine(dir, "broken.svg");
+            File.WriteAllText(broken, "<svg><rect></svg>");
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => Answering<object>(() => host.Displays.Open(missing, null)));
+            Assert.Throws<System.Runtime.InteropServices.COMException>(() => Answering<object>(() => host.Displays.Open(broken, null)));
+            Assert.Equal(2, dialogs.Count);
+            Assert.Equal("The file " + missing + " does not exist.", dialogs[0]);
+            Assert.StartsWith("The file " + broken + " could not be loaded.\rError: ", dialogs[1]);
+            Assert.Empty(host.Displays.List);
+        }
+
+        [Fact]
+        public void SilentOpenReplacesAnUnknownTagWithSinusoid()
+        {
+            Host.Display display = host.Displays.Add();
+            var converter = new global::SvgConverter.PbConverter();
+            Assert.True(converter.OpenSvg(Copy("unknowntag.svg"), (PBObjLib.Display)Host.Proxy.Wrap(display), 1));
+            Assert.Equal(new[] { "SINUSOID" }, display.Symbols.Item("Level").Tags);
+        }
+
+        [Fact]
+        public void SearchedTagIsLoggedAndTakenOnTheNextOpen()
+        {
+            string file = Copy("unknowntag.svg");
+            Host.Display first = Answering(() => host.Displays.Open(file, null), "cmdSearch", "CDT158");
+            Assert.Equal(new[] { "frmTag" }, dialogs);
+            Assert.Equal(new[] { "CDT158" }, first.Symbols.Item("Level").Tags);
+            Assert.Contains("tank9_level=CDT158", File.ReadAllText(Log(file)));
+            first.Close(false);
+            Host.Display second = Answering(() => host.Displays.Open(file, null), "cmdSearch", "CDT158");
+            Assert.Equal(new[] { "frmTag" }, dialogs);
+            Assert.Equal(new[] { "CDT158" }, second.Symbols.Item("Level").Tags);
+            File.Delete(Log(file));
         }
     }
 }
