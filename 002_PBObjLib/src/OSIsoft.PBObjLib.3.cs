@@ -235,7 +235,8 @@ namespace PBObjLib
         pbTypeSingleViewWindow,
         pbTypeTabWindow,
         // Names that callers in the other parts use for the same values.
-        pbDockWindowView = pbTypeSingleViewWindow
+        pbDockWindowView = pbTypeSingleViewWindow,
+        pbDockWindowTypeStandard = pbTypeSingleViewWindow
     }
 
     public enum pbDropEffect

@@ -89,6 +89,16 @@ namespace OSIsoft.PB.PINotifications
         }
 
         /// <summary>
+        /// Creates an empty group node with the given name and type.
+        /// </summary>
+        /// <param name="groupName"></param>
+        /// <param name="type"></param>
+        public GroupNode(string groupName, NotificationGroupType type)
+            : this(groupName, type, (IMessengerContact[])null)
+        {
+        }
+
+        /// <summary>
         /// Needed for deserializing the node; the group field is not restored here.
         /// </summary>
         protected GroupNode(SerializationInfo info, StreamingContext context)

@@ -138,6 +138,28 @@ namespace OSIsoft.PB.PINotifications
             k.Close();
         }
 
+        /// <summary>
+        /// Binds the control to the host application and its dock window, finds the contacts pane by its
+        /// title and the contact list that the add-in publishes as its object, then restores the viewer
+        /// settings from the INI files.
+        /// </summary>
+        public void BindControl(PBObjLib.Application app, PBObjLib.PBDockWindow dockWindow, bool bLeaveVisibilitySettings)
+        {
+            m_appl = app;
+            m_ParentDock = dockWindow;
+            try
+            {
+                contactWindow = app.DockWindows.Item(m_RM.GetString("IDS_CONTACTS"));
+                contactList = ((VBIDE.Addins)app.Addins).Item("OSIsoft.PB.NotificationAddin.Connect").Object as OSIsoft.PB.Utilities.Interfaces.IContactList;
+            }
+            catch (Exception excep)
+            {
+                OSIsoft.AF.Diagnostics.AFTrace.TraceEvent(excep);
+            }
+            RestoreINISettings(bLeaveVisibilitySettings);
+            m_bInitialized = true;
+        }
+
         #region Properties
         public PBObjLib.Application Application
         {
@@ -532,7 +554,7 @@ namespace OSIsoft.PB.PINotifications
                 {
                     if (m_INIFiles == null)
                     {
-                        m_INIFiles = OSIsoft.PB.PINotificationsUtils.INI.GetINIFiles(m_appl);
+                        m_INIFiles = OSIsoft.PB.Utilities.INI.GetINIFiles(m_appl);
                     }
 
                     string sSection = VIEWER_SECTION;
@@ -543,14 +565,14 @@ namespace OSIsoft.PB.PINotifications
                     // The enum's hash code is its underlying integer, so the default written and
                     // parsed here matches the number that SaveINISettings stores.
                     int iDisplayMode = newDisplayMode.GetHashCode();
-                    string sDisplayMode = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(sSection, sKey, iDisplayMode.ToString(), m_INIFiles);
-                    sStart = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "StartRange", "", m_INIFiles);
-                    sEnd = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "EndRange", "", m_INIFiles);
-                    sRange = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "TimeSpan", "", m_INIFiles);
+                    string sDisplayMode = OSIsoft.PB.Utilities.INI.ReadINIFiles(sSection, sKey, iDisplayMode.ToString(), m_INIFiles);
+                    sStart = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "StartRange", "", m_INIFiles);
+                    sEnd = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "EndRange", "", m_INIFiles);
+                    sRange = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "TimeSpan", "", m_INIFiles);
 
-                    sInstance = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "InstanceLevelView", "1", m_INIFiles);
-                    sPinned = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "Pinned", "1", m_INIFiles);
-                    sVisible = OSIsoft.PB.PINotificationsUtils.INI.ReadINIFiles(VIEWER_SECTION, "Visible", "0", m_INIFiles);
+                    sInstance = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "InstanceLevelView", "1", m_INIFiles);
+                    sPinned = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "Pinned", "1", m_INIFiles);
+                    sVisible = OSIsoft.PB.Utilities.INI.ReadINIFiles(VIEWER_SECTION, "Visible", "0", m_INIFiles);
 
                     iDisplayMode = int.Parse(sDisplayMode);
 
@@ -646,25 +668,25 @@ namespace OSIsoft.PB.PINotifications
                 {
                     if (m_INIFiles.Length > 0)
                     {
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "Dock", ((int)m_ParentDock.Position).ToString(), m_INIFiles[0]);
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "Height", m_ParentDock.Height.ToString(), m_INIFiles[0]);
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "Width", m_ParentDock.Width.ToString(), m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "Dock", ((int)m_ParentDock.Position).ToString(), m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "Height", m_ParentDock.Height.ToString(), m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "Width", m_ParentDock.Width.ToString(), m_INIFiles[0]);
 
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "DisplayMode", this.piNotificationViewer1.DisplayMode.GetHashCode().ToString(), m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "DisplayMode", this.piNotificationViewer1.DisplayMode.GetHashCode().ToString(), m_INIFiles[0]);
 
                         if (this.piNotificationViewer1.DisplayMode == AN.UI.NotificationViewerDisplayMode.ActiveInstances)
                         {
-                            OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "TimeSpan", this.piNotificationViewer1.SpecifiedTimeSpan.Ticks.ToString(), m_INIFiles[0]);
+                            OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "TimeSpan", this.piNotificationViewer1.SpecifiedTimeSpan.Ticks.ToString(), m_INIFiles[0]);
                         }
                         else if (this.piNotificationViewer1.DisplayMode == AN.UI.NotificationViewerDisplayMode.Custom)
                         {
-                            OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "StartRange", this.piNotificationViewer1.StartTime, m_INIFiles[0]);
-                            OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "EndRange", this.piNotificationViewer1.EndTime, m_INIFiles[0]);
+                            OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "StartRange", this.piNotificationViewer1.StartTime, m_INIFiles[0]);
+                            OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "EndRange", this.piNotificationViewer1.EndTime, m_INIFiles[0]);
                         }
 
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "Pinned", (m_ParentDock.Pinned) ? "1" : "0", m_INIFiles[0]);
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "InstanceLevelView", (this.piNotificationViewer1.InstanceLevelView) ? "1" : "0", m_INIFiles[0]);
-                        OSIsoft.PB.PINotificationsUtils.INI.SetINIString(VIEWER_SECTION, "Visible", (m_ParentDock.Visible) ? "1" : "0", m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "Pinned", (m_ParentDock.Pinned) ? "1" : "0", m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "InstanceLevelView", (this.piNotificationViewer1.InstanceLevelView) ? "1" : "0", m_INIFiles[0]);
+                        OSIsoft.PB.Utilities.INI.SetINIString(VIEWER_SECTION, "Visible", (m_ParentDock.Visible) ? "1" : "0", m_INIFiles[0]);
 
                         if (contactWindow != null)
                         {

@@ -11,6 +11,7 @@ namespace OSIsoft.AF
     using System.Windows.Forms;
     using System.Xml.Linq;
     using OSIsoft.AF.Asset;
+    using OSIsoft.AF.Notification;
     using OSIsoft.AF.UnitsOfMeasure;
 
     public enum AFIdentity { Element, Attribute }
@@ -83,10 +84,26 @@ namespace OSIsoft.AF
 
         internal virtual IEnumerable<AFObject> Children => Enumerable.Empty<AFObject>();
 
-        internal static List<PISystem> Systems => systems ?? (systems = Root().Elements("PISystem").Select(x => new PISystem(x)).ToList());
+        static string systemsFile;
 
-        static XElement Root() => XDocument.Load(Environment.GetEnvironmentVariable("AF_DATA")
-            ?? Path.Combine(Path.GetDirectoryName(typeof(AFObject).Assembly.Location), "afdata.xml")).Root;
+        /// <summary>The systems of the data file, read again when the setting names another file.</summary>
+        internal static List<PISystem> Systems
+        {
+            get
+            {
+                if (systems == null || systemsFile != DataFile)
+                {
+                    systemsFile = DataFile;
+                    systems = Root().Elements("PISystem").Select(x => new PISystem(x)).ToList();
+                }
+                return systems;
+            }
+        }
+
+        internal static string DataFile => Environment.GetEnvironmentVariable("AF_DATA")
+            ?? Path.Combine(Path.GetDirectoryName(typeof(AFObject).Assembly.Location), "afdata.xml");
+
+        static XElement Root() => XDocument.Load(DataFile).Root;
 
         /// <summary>The object's entry in a fresh read of the data file, or null when it is gone.</summary>
         internal static XElement Locate(AFObject o) => (o.Parent == null ? Root() : Locate(o.Parent))?
@@ -148,6 +165,9 @@ namespace OSIsoft.AF
             foreach (PISystem system in AFObject.Systems)
                 system.ConnectionInfo.IsConnected = false;
         }
+
+        /// <summary>The version of the AF library, "major.minor.build.revision".</summary>
+        public string Version => typeof(PISystems).Assembly.GetName().Version.ToString();
     }
 
     public class AFConnectionInfo
@@ -157,9 +177,13 @@ namespace OSIsoft.AF
 
     public class PISystem : AFObject
     {
+        internal readonly List<AFContact> Contacts = new List<AFContact>();
+
         internal PISystem(XElement x) : base(x, null)
         {
             ServerVersion = (string)x.Attribute("version") ?? "";
+            foreach (XElement c in x.Elements("AFContact"))
+                Contacts.Add(new AFContact(c, this));
             foreach (XElement c in x.Elements("UOMClass"))
                 new UOMClass(c, UOMDatabase.UOMs);
             foreach (XElement d in x.Elements("AFDatabase"))

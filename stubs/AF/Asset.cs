@@ -4,10 +4,12 @@ namespace OSIsoft.AF.Asset
     using System;
     using System.Collections.Generic;
     using System.Globalization;
+    using System.IO;
     using System.Runtime.InteropServices;
     using System.Text.RegularExpressions;
     using System.Xml.Linq;
     using OSIsoft.AF.Data;
+    using OSIsoft.AF.Notification;
     using OSIsoft.AF.Time;
     using OSIsoft.AF.UnitsOfMeasure;
     using PISDK;
@@ -33,6 +35,8 @@ namespace OSIsoft.AF.Asset
 
         internal AFElement(XElement x, AFObject parent) : base(x, parent) => Load(x);
 
+        internal readonly List<AFNotification> Notifications = new List<AFNotification>();
+
         /// <summary>An element of that name in no database (a placeholder).</summary>
         public AFElement(string name) : this(new XElement("AFElement", new XAttribute("name", name)), null)
         {
@@ -51,6 +55,9 @@ namespace OSIsoft.AF.Asset
             DefaultAttribute = null;
             foreach (XElement e in x.Elements("AFElement"))
                 Elements.Add(new AFElement(e, this));
+            Notifications.Clear();
+            foreach (XElement n in x.Elements("AFNotification"))
+                Notifications.Add(new AFNotification(n, this));
             foreach (XElement a in x.Elements("AFAttribute"))
             {
                 Attributes.Add(new AFAttribute(a, this));
@@ -104,7 +111,14 @@ namespace OSIsoft.AF.Asset
     public class AFAttribute : AFObject
     {
         readonly string value;
+        readonly object held;
         AFEnumerationSet states;
+
+        /// <summary>An attribute that holds a value of its own, such as a notification content's.</summary>
+        internal AFAttribute(string name, AFObject parent, object value) : base(new XElement("AFAttribute", new XAttribute("name", name)), parent)
+        {
+            held = value;
+        }
 
         internal AFAttribute(XElement x, AFElement element) : base(x, element)
         {
@@ -222,6 +236,8 @@ namespace OSIsoft.AF.Asset
         /// number in the default UOM; none gives a Bad value at the time asked.</summary>
         internal AFValue Value(KeyValuePair<double, object>? archived, AFTime time)
         {
+            if (held != null)
+                return new AFValue(held, time, null, AFValueStatus.Good) { Attribute = this };
             if (Point == null && DataReference == null && value != null)
                 archived = new KeyValuePair<double, object>(time.UtcSeconds, double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : (object)value);
             if (archived == null)
@@ -311,6 +327,20 @@ namespace OSIsoft.AF.Asset
             timestamps = ConvertAll(v => v.Timestamp.UtcTime).ToArray();
             statuses = ConvertAll(v => v.Status).ToArray();
         }
+    }
+
+    /// <summary>A file held in AF: here a file on disk.</summary>
+    public class AFFile
+    {
+        readonly string path;
+
+        internal AFFile(string path)
+        {
+            this.path = path;
+        }
+
+        /// <summary>Copies the file to the path given; a missing file throws FileNotFoundException.</summary>
+        public void Download(string fileName) => File.Copy(path, fileName, true);
     }
 
     /// <summary>Attributes read together; each read gives one value per attribute, in their order.</summary>

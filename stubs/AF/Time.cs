@@ -36,6 +36,12 @@ namespace OSIsoft.AF.Time
 
         public double UtcSeconds => (UtcTime - epoch).TotalSeconds;
 
+        /// <summary>True for the default time, which stands for no time.</summary>
+        public bool IsEmpty => UtcTime == DateTime.MinValue;
+
+        /// <summary>The time as a PI time of the PI time library.</summary>
+        public object PITime => new PITimeServer.PITimeClass { UTCSeconds = UtcSeconds };
+
         internal static double Parse(string time, double now) =>
             PITimeServer.PITimeText.Parse(time ?? throw new ArgumentNullException(nameof(time)), now, null);
 

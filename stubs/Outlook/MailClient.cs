@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.InteropServices;
     using System.Text;
 
-    [ComImport, Guid("00063001-0000-0000-C000-000000000046"), CoClass(typeof(MailClient))]
+    [ComImport, Guid("00063001-0000-0000-C000-000000000046"), CoClass(typeof(ApplicationClass))]
     public interface Application : _Application
     {
     }
@@ -21,7 +21,7 @@ namespace Microsoft.Office.Interop.Outlook
     {
     }
 
-    public class MailClient : Application
+    public class ApplicationClass : Application
     {
         public object CreateItem(OlItemType ItemType)
         {

@@ -1,5 +1,6 @@
 // Stand-in for VBIDE, the VBA extensibility library (COM), which no registry serves: the code
-// project of a display, its components and their code, as far as the project calls them.
+// project of a display, its components and their code, and the add-in object a host hands to an
+// add-in with the host's collection of them, as far as the project calls them.
 namespace VBIDE
 {
     using System;
@@ -37,6 +38,18 @@ namespace VBIDE
         int CountOfLines { get; }
         string get_Lines(int StartLine, int Count);
         void AddFromString(string String);
+    }
+
+    /// <summary>A connected add-in; Object is what the add-in publishes to other code.</summary>
+    public interface AddIn
+    {
+        object Object { get; set; }
+    }
+
+    /// <summary>The connected add-ins, found by ProgId.</summary>
+    public interface Addins
+    {
+        AddIn Item(object index);
     }
 
     /// <summary>The editor; VBProjects(1) is the project it was made for.</summary>

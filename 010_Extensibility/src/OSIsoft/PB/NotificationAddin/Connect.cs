@@ -15,6 +15,7 @@ using OSIsoft.PB.Utilities.Interfaces;
 using OSIsoft.PB.Utilities.Exceptions;
 using OSIsoft.PB.PINotifications;
 using OSIsoft.PB.PINotificationsUtils;
+using ConnectionPoint = OSIsoft.PB.Utilities.Events.ConnectionPoint;
 
 namespace OSIsoft.PB.NotificationAddin
 {
@@ -634,12 +635,12 @@ namespace OSIsoft.PB.NotificationAddin
             PBViews procViews = window.Views;
             // remove the view first
             procViews.Remove(view);
-            Marshal.ReleaseComObject(procViews);
+            Interop.ReleaseCOM(procViews);
             PBDockWindows panels = application.DockWindows;
             // The window is removed by its Title, so two dock windows with the same title cannot
             // be told apart here.
             panels.Remove(window.Title);   // remove window by name
-            Marshal.ReleaseComObject(panels);
+            Interop.ReleaseCOM(panels);
         }
         private void SaveSettings(IAppSettings settings)
         {

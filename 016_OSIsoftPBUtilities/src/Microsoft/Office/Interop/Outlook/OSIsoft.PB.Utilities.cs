@@ -6,7 +6,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// Specifies files and OLE objects attached to or embedded in an Outlook message.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("0006303C-0000-0000-C000-000000000046"), System.Reflection.DefaultMember("Item"), System.Runtime.InteropServices.TypeIdentifier]
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("0006303C-0000-0000-C000-000000000046"), System.Reflection.DefaultMember("Item")]
     public interface Attachments : System.Collections.IEnumerable
     {
         /// <summary>
@@ -20,7 +20,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// Specifies the type of attachment.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlAttachmentType")]
     public enum OlAttachmentType
     {
         /// <summary>
@@ -47,7 +46,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// Specifies the format of the body of an item.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlBodyFormat")]
     public enum OlBodyFormat
     {
         /// <summary>
@@ -74,7 +72,6 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// Specifies the type of an Outlook Item.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("00062fff-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Outlook.OlItemType")]
     public enum OlItemType
     {
         /// <summary>
@@ -122,7 +119,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// Embedded interop type for the Outlook application object. Only CreateItem is declared, and
     /// only members declared here can be called through this type.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063001-0000-0000-C000-000000000046"), System.Runtime.InteropServices.TypeIdentifier]
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063001-0000-0000-C000-000000000046")]
     public interface _Application
     {
         /// <summary>
@@ -134,10 +131,10 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     /// <summary>
-    /// Embedded interop type for a mail item. It is bound to the Outlook type library through the
-    /// Guid and TypeIdentifier, so the Guid must stay exactly as it is.
+    /// Interop type for a mail item. It is bound to the Outlook type library through the Guid,
+    /// so the Guid must stay exactly as it is.
     /// </summary>
-    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063034-0000-0000-C000-000000000046"), System.Runtime.InteropServices.TypeIdentifier]
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("00063034-0000-0000-C000-000000000046")]
     public interface _MailItem
     {
         /// <summary>
@@ -631,7 +628,23 @@ namespace OSIsoft.PB.Utilities.Interfaces
         /// <summary>
         /// Escalation is 11.
         /// </summary>
-        Escalation = 11
+        Escalation = 11,
+        /// <summary>
+        /// A notification group whose contacts are all notified: shown as a group.
+        /// </summary>
+        AllContacts = Group,
+        /// <summary>
+        /// A notification group notified until a contact is found: shown as an escalation.
+        /// </summary>
+        FirstContactFound = Escalation,
+        /// <summary>
+        /// A context group of the contacts pane.
+        /// </summary>
+        Network = Group,
+        /// <summary>
+        /// The messenger's own contact groups.
+        /// </summary>
+        MYCONTACTS = Group
     }
 
     /// <summary>
