@@ -1551,7 +1551,15 @@ namespace OSIsoft.PB.PINotifications
                     PropertiesToLoad = { "msRTCSIP-PrimaryUserAddress" },
                 };
 
-                var foundUser = userSearcher.FindOne();
+                // A directory that cannot be searched (no domain) is a failed lookup, as one that finds nothing.
+                SearchResult foundUser = null;
+                try
+                {
+                    foundUser = userSearcher.FindOne();
+                }
+                catch (Exception)
+                {
+                }
                 if (foundUser != null && foundUser.Properties.Contains("msRTCSIP-PrimaryUserAddress")
                     && foundUser.Properties["msRTCSIP-PrimaryUserAddress"].Count > 0)
                 {

@@ -270,11 +270,6 @@ namespace OSIsoft.AF.Asset
         public override string ToString() => Name;
     }
 
-    /// <summary>A file attribute value; the data file has none.</summary>
-    public class AFFile
-    {
-    }
-
     /// <summary>Bits 0xC0 are the quality: both set is good, none bad.</summary>
     [Flags]
     public enum AFValueStatus
@@ -329,7 +324,7 @@ namespace OSIsoft.AF.Asset
         }
     }
 
-    /// <summary>A file held in AF: here a file on disk.</summary>
+    /// <summary>A file attribute value (a notification content's): here a file on disk.</summary>
     public class AFFile
     {
         readonly string path;

@@ -42,7 +42,7 @@ namespace OSIsoft.AN.UI
     public class PINotificationViewer : UserControl
     {
         readonly ComboBox mode = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly DataGridView grid = new DataGridView
+        readonly Grid grid = new Grid
         {
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
@@ -212,12 +212,34 @@ namespace OSIsoft.AN.UI
             }
         }
 
+        /// <summary>A grid that starts with no row selected: rows it selects itself as its window is made or rows
+        /// are added are let go unseen.</summary>
+        class Grid : DataGridView
+        {
+            internal bool Quiet;
+
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                Quiet = true;
+                base.OnHandleCreated(e);
+                ClearSelection();
+                Quiet = false;
+            }
+
+            protected override void OnSelectionChanged(EventArgs e)
+            {
+                if (!Quiet)
+                    base.OnSelectionChanged(e);
+            }
+        }
+
         void Fill()
         {
-            rows.Clear();
-            grid.Rows.Clear();
             if (notifications == null)
                 return;
+            grid.Quiet = true;
+            rows.Clear();
+            grid.Rows.Clear();
             AFTime now = new AFTime("*"), from = now, to = now;
             if (displayMode == NotificationViewerDisplayMode.ActiveInstances)
                 from = new AFTime("*-" + SpecifiedTimeSpan.TotalSeconds + "s");
@@ -240,6 +262,7 @@ namespace OSIsoft.AN.UI
                 }
             }
             grid.ClearSelection();
+            grid.Quiet = false;
         }
     }
 }

@@ -123,6 +123,9 @@ namespace Host
 
 		public PBDockWindows DockWindows { get; }
 
+		/// <summary>The connected add-ins, by ProgId.</summary>
+		public Addins Addins { get; } = new Addins();
+
 		/// <summary>The code editor, for the active display's code modules; not an object of the stand-in, so it reaches the add-ins as it is.</summary>
 		public object VBE => new VBIDE.VBE(ActiveDisplay?.Project);
 
@@ -437,11 +440,27 @@ namespace Host
 			return true;
 		}
 
-		/// <summary>Saving as SVG (format pbpdFormatSVG) goes through the converter, created by its ProgId; other formats are not written.</summary>
+		/// <summary>
+		/// Saving as SVG (format pbpdFormatSVG) goes through the converter, created by its ProgId; as PNG (pbpdFormatPNG)
+		/// it writes a picture of the display; other formats are not written.
+		/// </summary>
 		public bool SaveAs(string fileName, object format)
 		{
+			if ((pbpdFILEFORMAT)Convert.ToInt32(format ?? 0) == pbpdFILEFORMAT.pbpdFormatPNG)
+			{
+				using (var picture = new System.Drawing.Bitmap(Width, Height))
+				{
+					using (var g = System.Drawing.Graphics.FromImage(picture))
+					{
+						g.Clear(System.Drawing.Color.White);
+						DocForm.Draw(g, this, Symbols.List);
+					}
+					picture.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
+				}
+				return true;
+			}
 			if ((pbpdFILEFORMAT)Convert.ToInt32(format ?? 0) != pbpdFILEFORMAT.pbpdFormatSVG)
-				throw new COMException("Host stand-in: saving writes SVG only");
+				throw new COMException("Host stand-in: saving writes SVG and PNG only");
 			object converter = Application.Create("SvgConverter.PbConverter");
 			return Application.KeepEnabled(() => (bool)converter.GetType().GetMethod("SaveAsSvg").Invoke(converter, new[] { Proxy.Wrap(this), IOPath.GetFullPath(fileName) }));
 		}
@@ -811,6 +830,22 @@ namespace Host
 		/// <summary>The tag of a value or bar symbol.</summary>
 		public void SetTagName(string tagName) => SetTags(new[] { tagName });
 		public int PtCount => Tags.Length;
+
+		/// <summary>Selected when it is among its display's selected symbols.</summary>
+		public bool Selected
+		{
+			get => Display?.SelectedSymbols.List.Contains(this) == true;
+			set
+			{
+				if (Display == null || value == Selected)
+					return;
+				if (value)
+					Display.SelectedSymbols.List.Add(this);
+				else
+					Display.SelectedSymbols.List.Remove(this);
+				Display.Changed();
+			}
+		}
 
 		/// <summary>The symbol's time range: the display's until SetTimeRange gives one of its own.</summary>
 		public string StartTime => start ?? Display?.StartTime ?? "*-8h";
@@ -1476,5 +1511,25 @@ namespace Host
 
 	public class Entries : Items<Entry>
 	{
+	}
+
+	/// <summary>A connected add-in: Object is what the add-in publishes.</summary>
+	public class AddInInstance : Obj, VBIDE.AddIn
+	{
+		internal AddInInstance(string progId)
+		{
+			ProgId = progId;
+		}
+
+		internal override string Key => ProgId;
+
+		public string ProgId { get; }
+
+		public object Object { get; set; }
+	}
+
+	public class Addins : Items<AddInInstance>, VBIDE.Addins
+	{
+		VBIDE.AddIn VBIDE.Addins.Item(object index) => Item(index);
 	}
 }

@@ -262,32 +262,48 @@ namespace Host
 
 	/// <summary>
 	/// A dock window: a titled pane at an edge of the main window, or floating, with a View-menu
-	/// button (hidden until an add-in shows it) that toggles it. Setting Visible raises Show.
+	/// button under its title that toggles it (left out while an add-in's own entry has that
+	/// caption). Setting Visible raises Show.
 	/// </summary>
 	public class PBDockWindow : Obj
 	{
 		internal readonly Panel Pane = new Panel { Width = 220, Height = 160 };
 		readonly Application app;
 		readonly PBCommandBarButton menuButton;
+		readonly Label caption = new Label { Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
 		pbDockPosition position;
 		bool visible;
 
 		internal PBDockWindow(Application app, string title, bool visible) : base(typeof(EPBDockWindow))
 		{
 			this.app = app;
-			Title = title;
 			this.visible = visible;
 			if (app.Name != "PROCBOOK")
 				Display = app.Latest;
-			Pane.Controls.Add(new Label { Text = title, Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText });
+			Pane.Controls.Add(caption);
 			Views = new PBViews(Pane);
 			menuButton = (PBCommandBarButton)app.ViewMenu.Controls.Add(pbControlType.pbControlButton, title, () => Visible = !Visible);
-			menuButton.Visible = false;
+			((ToolStripMenuItem)app.ViewMenu.Tool).DropDownOpening += (s, e) =>
+			{
+				if (!menuButton.Tool.IsDisposed)
+					menuButton.Visible = !app.ViewMenu.Controls.List.Any(c => c != menuButton && c.Caption == Title);
+			};
+			Title = title;
 		}
 
 		internal override string Key => Title;
 
-		public string Title { get; }
+		/// <summary>The title, shown above the pane, on its floating window and in the View menu.</summary>
+		public string Title
+		{
+			get => caption.Text;
+			set
+			{
+				caption.Text = menuButton.Caption = value;
+				if (Pane.Parent is FloatForm floating)
+					floating.Text = value;
+			}
+		}
 
 		public PBViews Views { get; }
 

@@ -225,8 +225,10 @@ namespace Host
 				try
 				{
 					var addIn = (IDTExtensibility2)Application.Create(progId);
+					var instance = new AddInInstance(progId);
+					app.Addins.List.Add(instance);
 					Array custom = new object[0];
-					addIn.OnConnection(Proxy.Wrap(app), ext_ConnectMode.ext_cm_Startup, null, ref custom);
+					addIn.OnConnection(Proxy.Wrap(app), ext_ConnectMode.ext_cm_Startup, Proxy.Wrap(instance), ref custom);
 					addIns.Add(addIn);
 				}
 				catch (Exception e)
@@ -329,7 +331,11 @@ namespace Host
 				Point p = PointToClient(new Point(e.X, e.Y));
 				display.Raise("OnOleDrop", new PBDataObject((string)e.Data.GetData(typeof(string))), (int)e.Effect, p.X, display.Height - p.Y, false);
 			};
-			Paint += (s, e) => Draw(e.Graphics, display, display.Symbols.List);
+			Paint += (s, e) =>
+			{
+				Draw(e.Graphics, display, display.Symbols.List);
+				TextRenderer.DrawText(e.Graphics, display.StartTime + " - " + display.EndTime, Font, new Point(4, ClientSize.Height - 18), Color.DimGray);
+			};
 			MouseClick += (s, e) =>
 			{
 				Symbol hit = display.Symbols.List.LastOrDefault(x => Box(display, x).Contains(e.Location));
@@ -379,7 +385,7 @@ namespace Host
 
 		static Rectangle Box(Display display, Symbol symbol) => new Rectangle(symbol.Left - display.ViewLeft, display.ViewTop - symbol.Top, symbol.Width, symbol.Height);
 
-		void Draw(Graphics g, Display display, IEnumerable<Symbol> symbols)
+		internal static void Draw(Graphics g, Display display, IEnumerable<Symbol> symbols)
 		{
 			foreach (Symbol symbol in symbols)
 			{
@@ -402,7 +408,7 @@ namespace Host
 				else if (symbol is Trend && first != null)
 					text = symbol.Kind + " " + symbol.Name + string.Concat(symbol.DataPoints.Select(d => "\n" + d.ColumnName + ": " + d.Values.Count + " values"
 						+ (d.Values.Count > 0 ? ", last " + DataPoint.Text(d.Values.Last().Value) : "")));
-				TextRenderer.DrawText(g, text, Font, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(g, text, DefaultFont, box, Color.Black, TextFormatFlags.WordBreak | TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 			}
 		}
 	}
