@@ -574,7 +574,7 @@ namespace OSIsoft.PB.PINotifications
 
 				// if the group is found
 				if (group != null)
-					group.Nodes.Remove(group.Nodes[sip]);
+					group.Nodes.RemoveByKey(sip);
 			}
 		}
 

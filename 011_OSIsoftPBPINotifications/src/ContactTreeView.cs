@@ -2135,8 +2135,8 @@ namespace OSIsoft.PB.PINotifications
             // Get the current and active display.
             Display currDisplay = Application.ActiveDisplay;
 
-            // Windows path seperator was '\' so the file name is after the last '\'.
-            string[] currArray = currDisplay.Path.Split('\\');
+            // The file name is after the last path separator, '\' or '/'.
+            string[] currArray = currDisplay.Path.Split('\\', '/');
             if (currArray.Length > 0)
                 displayName = currArray[currArray.Length - 1];
 

@@ -144,6 +144,9 @@ namespace OSIsoft.AN.UI
             active = TotalActiveInstanceCount;
             Fill();
             timer.Start();
+            // The active instances found are told as created.
+            if (active > 0)
+                InstanceCreatedOrClosed?.Invoke(this, new NotificationViewerInstanceEventArgs());
         }
 
         public AFNamedCollectionList<AFNotification> GetNotifications()

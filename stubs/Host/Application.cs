@@ -831,22 +831,6 @@ namespace Host
 		public void SetTagName(string tagName) => SetTags(new[] { tagName });
 		public int PtCount => Tags.Length;
 
-		/// <summary>Selected when it is among its display's selected symbols.</summary>
-		public bool Selected
-		{
-			get => Display?.SelectedSymbols.List.Contains(this) == true;
-			set
-			{
-				if (Display == null || value == Selected)
-					return;
-				if (value)
-					Display.SelectedSymbols.List.Add(this);
-				else
-					Display.SelectedSymbols.List.Remove(this);
-				Display.Changed();
-			}
-		}
-
 		/// <summary>The symbol's time range: the display's until SetTimeRange gives one of its own.</summary>
 		public string StartTime => start ?? Display?.StartTime ?? "*-8h";
 
