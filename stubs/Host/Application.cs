@@ -666,6 +666,7 @@ namespace Host
 					display.Close(false);
 					throw new COMException("Host stand-in: " + file + " could not be read as SVG");
 				}
+				app.Form?.Fit(display);
 				app.Form?.Repaint(display);
 			}
 			return display;

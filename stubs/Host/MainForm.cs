@@ -105,6 +105,13 @@ namespace Host
 		}
 
 		/// <summary>Repaints the window of the display given, or of every display, its title showing the range.</summary>
+		/// <summary>Gives the display's window the display's size (as after an SVG file filled it).</summary>
+		internal void Fit(Display display)
+		{
+			foreach (DocForm child in MdiChildren.OfType<DocForm>().Where(f => f.Doc == display))
+				child.ClientSize = new Size(display.Width, display.Height);
+		}
+
 		internal void Repaint(Doc doc)
 		{
 			foreach (DocForm child in MdiChildren.OfType<DocForm>().Where(f => doc == null || f.Doc == doc))
