@@ -406,11 +406,11 @@ namespace Host
 				}
 				string tags = string.Join(", ", symbol.Tags);
 				string text = symbol.Type == (int)pbSYMBOLTYPE.pbSymbolValue ? tags : symbol.Kind + " " + symbol.Name + "\n" + tags;
-				// A value served by a dataset shows its value and UOM, a trend each trace's count and last value.
+				// A value served by a dataset shows its value and UOM, one of a PI point its snapshot, a trend each trace's count and last value.
 				DataPoint first = symbol.Trace(1);
 				if (symbol is Value && first != null)
 					text = first.Values.Count == 0 ? "" : DataPoint.Text(first.Values.Last().Value) + " " + DataPoint.Text(first.Attribute("UOM"));
-				else if (symbol is Value && symbol.GetResolvedTagName(1) != symbol.GetTagName(1))
+				else if (symbol is Value && (symbol.GetResolvedTagName(1) != symbol.GetTagName(1) || symbol.Snapshot(1) != null))
 					text = DataPoint.Text(symbol.Snapshot(1)?.Value);
 				else if (symbol is Trend && first != null)
 					text = symbol.Kind + " " + symbol.Name + string.Concat(symbol.DataPoints.Select(d => "\n" + d.ColumnName + ": " + d.Values.Count + " values"
