@@ -9,6 +9,7 @@ using OSIsoft.AF.UI;
 using OSIsoft.PB.AF2;
 using PBObjLib;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.AF2
 {
@@ -90,21 +91,6 @@ namespace Tests.AF2
         static double Now => (DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
 
         static double Fahrenheit(double celsius) => celsius * 9 / 5 + 32;
-
-        // Runs the action on the dialog of type T once it shows (inside the dialog's own message loop).
-        static void OnDialog<T>(Action<T> action) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Dispose();
-                action(form);
-            };
-            timer.Start();
-        }
 
         [Fact]
         public void D1_LoadRegistersTheDatasetWithTheIntervalOfTheSettings()

@@ -10,6 +10,7 @@ using OSIsoft.AF.Asset;
 using OSIsoft.AF.UI;
 using OSIsoft.PB.FoundationAFControls;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.FoundationAFControls
 {
@@ -53,8 +54,6 @@ namespace Tests.FoundationAFControls
             form.Dispose();
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\PB_BrowserView", false);
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static void Call(object o, Type type, string method, params object[] args) =>
             type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);

@@ -9,6 +9,7 @@ using OSIsoft.PB.DataFavoritesAddin;
 using OSIsoft.PB.Utilities;
 using PBObjLib;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.Favorites
 {
@@ -45,8 +46,6 @@ namespace Tests.Favorites
         }
 
         public void Dispose() => Forget();
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         void Click(string handler) => typeof(DFControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty });
 

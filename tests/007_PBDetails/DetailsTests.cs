@@ -12,6 +12,7 @@ using OSIsoft.PISDK.Controls;
 using PB.Details;
 using PB.Details.Composite;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.Details
 {
@@ -66,8 +67,6 @@ namespace Tests.Details
             Registry.CurrentUser.DeleteSubKeyTree(RegistryKey, false);
             Directory.Delete(dir, true);
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 

@@ -7,6 +7,7 @@ using Extensibility;
 using OSIsoft.PB.ElementContext;
 using PBObjLib;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.ElementContext
 {
@@ -129,24 +130,7 @@ namespace Tests.ElementContext
             Assert.Equal("No Data", ((PISDK.DigitalState)Shown(display, "Element")).Name);
         }
 
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
         DockWindowControl Pane => (DockWindowControl)host.DockWindows.List.Single().Views.List[0].Control;
-
-        // Runs the action on the dialog of type T once it shows (inside the dialog's own message loop).
-        static void OnDialog<T>(Action<T> action) where T : Form
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                    return;
-                timer.Dispose();
-                action(form);
-            };
-            timer.Start();
-        }
 
         [Fact]
         public void E2_PaneFindsRemovesAndKeepsElements()

@@ -11,6 +11,7 @@ using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.Interfaces;
 using PBObjLib;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.Notifications
 {
@@ -82,8 +83,6 @@ namespace Tests.Notifications
             Array custom = new object[0];
             connect.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 

@@ -8,6 +8,7 @@ using OSIsoft.PB.ToolBars.Browser;
 using OSIsoft.PB.Utilities;
 using PBObjLib;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.Browser
 {
@@ -69,8 +70,6 @@ namespace Tests.Browser
         }
 
         ToolStripItem Item(string name) => toolbar.BrowserToolStrip.Items[name];
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         void TypeAddress(string text)
         {

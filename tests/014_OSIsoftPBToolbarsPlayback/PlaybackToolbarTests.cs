@@ -8,6 +8,7 @@ using Extensibility;
 using OSIsoft.PB.Toolbars.Playback;
 using OSIsoft.PB.Utilities;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.Playback
 {
@@ -56,8 +57,6 @@ namespace Tests.Playback
             File.Delete(SettingsFile);
             Directory.Delete(dir, true);
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         OSIsoft.PB.TimeRangeCtrl.TimeRangeCtrl Range => Field<OSIsoft.PB.TimeRangeCtrl.TimeRangeCtrl>(toolbar, "m_TimeRangeCtrl");
 

@@ -2,13 +2,13 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Extensibility;
 using OSIsoft.PB.ToolTipStatistics;
 using OSIsoft.PB.Utilities;
 using OSIsoft.PB.Utilities.AddInCom;
 using Xunit;
+using static Tests.TestHelpers;
 
 namespace Tests.ToolTipStatistics
 {
@@ -51,8 +51,6 @@ namespace Tests.ToolTipStatistics
             string line = text.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith(name + ": "));
             return double.Parse(line.Substring(name.Length + 2).Split(' ')[0], CultureInfo.CurrentCulture);
         }
-
-        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         [Fact]
         public void HoverInRunModeAddsTheChosenStatisticsOfTheDisplayRange()
