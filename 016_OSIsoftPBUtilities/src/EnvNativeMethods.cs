@@ -99,8 +99,12 @@ namespace OSIsoft.PB.Utilities
 			if (control == null)
 				throw new ArgumentNullException(Resources.IDS_ERROR_NULLCONTROL);
 
-			// Reads the native scroll-bar positions from the window handle. Reading Handle creates
-			// the control's window if it does not exist yet.
+			// Reads the native scroll-bar positions from the window handle. A control without a
+			// window has not been scrolled: none is made here, as Mono never moves a hidden
+			// control's window, made before it had a parent, into the parent it joins later.
+			if (!control.IsHandleCreated)
+				return System.Drawing.Point.Empty;
+
 			return new System.Drawing.Point(GetScrollPos(control.Handle,SB_HORZ),GetScrollPos(control.Handle,SB_VERT));
 		}
 
@@ -115,7 +119,10 @@ namespace OSIsoft.PB.Utilities
 				throw new ArgumentNullException(Resources.IDS_ERROR_NULLCONTROL);
 
 			// Sets only the scroll bar thumb positions and redraws them. The control's contents
-			// are not scrolled by this call.
+			// are not scrolled by this call. A control without a window has no scroll bars yet.
+			if (!control.IsHandleCreated)
+				return;
+
 			SetScrollPos(control.Handle,SB_HORZ,pos.X,true);
 			SetScrollPos(control.Handle,SB_VERT,pos.Y,true);
 		}

@@ -255,6 +255,8 @@ namespace Tests.Notifications
                 System.Threading.Thread.Sleep(50);
             }
             Assert.Equal("found 1", status.Text);
+            var found = Field<ContactTreeView>(contacts, "findContactTreeView");
+            Assert.True(found.Parent.RectangleToScreen(found.Bounds).Contains(found.PointToScreen(System.Drawing.Point.Empty)), "the found contacts show in their pane");
 
             tree.SelectedNode = mine.Nodes["Operations"].Nodes["engineer@example.com"];
             Call(tree, "InstantToolStripMenuItem_Click", null, EventArgs.Empty);
