@@ -248,6 +248,14 @@ namespace Host
 				// Floating bars and panes placed before the main window showed stay above it.
 				foreach (Form floating in form.OwnedForms)
 					floating.BringToFront();
+				// The bars joined their edge's row while still empty; joined again now that the add-ins filled them, a bar
+				// that the row has no room for left starts a row of its own, as Mono keeps a bar in the row it joined.
+				foreach (ToolStripPanel panel in form.panels)
+					foreach (ToolStrip strip in panel.Controls.OfType<ToolStrip>().ToList())
+					{
+						panel.Controls.Remove(strip);
+						panel.Join(strip);
+					}
 				foreach (string file in files)
 				{
 					try
