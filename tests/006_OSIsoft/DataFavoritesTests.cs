@@ -78,6 +78,8 @@ namespace Tests.Favorites
         // Answers the file dialog the add-in opens with the file given, as a user types its name and confirms.
         static void Answer(FileDialog dialog, string file, string handler, DFControl control)
         {
+            // Mono's dialog would start in the folder it last used, which may be gone.
+            dialog.InitialDirectory = Path.GetDirectoryName(file);
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
