@@ -486,5 +486,11 @@ namespace SvgConverter
 			int lBlue = Convert.ToInt32(Strings.Mid(sColor, 5, 2), 16);
 			return lRed + lGreen * 256 + lBlue * 65536;
 		}
+
+		/// <summary>Gathers a fill colour for SetPBDisplayStyle to pick the background from.</summary>
+		internal void AddFillColor(string sFill)
+		{
+			collFillColor.Add(sFill);
+		}
     }
 }

@@ -117,6 +117,8 @@ namespace SvgConverter
             SetViewPort(ref oDOM, ref oDisplay);
 
             IXMLDOMNode oRootNode = oDOM.documentElement;
+            // The export writes the display's background as the root element's fill.
+            Globals_Renamed.goLineStyle.AddFillColor(SymbolBase.Attribute(oRootNode, Globals_Renamed.ATTRIB_FILL_COLOR));
             foreach (IXMLDOMNode tempLoopVar_oNode in oRootNode.childNodes)
             {
                 IXMLDOMNode oNode = tempLoopVar_oNode;

@@ -63,7 +63,8 @@ namespace SvgConverter
 
         /// <summary>
         /// A new symbol of the type for the node, named by its id, with the PB: attributes every
-        /// kind shares: colours, line weight and ends, rotation and visibility.
+        /// kind shares: colours, line weight and ends, rotation and visibility. Where a colour or
+        /// the weight has no PB: attribute, the SVG's stroke, fill and stroke-width give it.
         /// </summary>
         internal static Symbol NewSymbol(Symbols collSymbols, pbSYMBOLTYPE eType, IXMLDOMNode oNode)
         {
@@ -73,10 +74,16 @@ namespace SvgConverter
                 oSymbol.SetName(sValue);
             if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_COLOR)) != null)
                 oSymbol.LineColor = Conversions.ToInteger(sValue);
+            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_LINE_COLOR)) != null)
+                oSymbol.LineColor = Globals_Renamed.goLineStyle.GetPbColor(ref sValue);
             if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FILL_COLOR)) != null)
                 oSymbol.FillColor = Conversions.ToInteger(sValue);
+            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_FILL_COLOR)) != null)
+                oSymbol.FillColor = Globals_Renamed.goLineStyle.GetPbColor(ref sValue);
             if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_WIDTH)) != null)
                 NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { Conversions.ToInteger(sValue) }, null, null);
+            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_LINE_WIDTH)) != null)
+                NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { (int)System.Math.Ceiling(Conversion.Val(sValue) / Globals_Renamed.PB_LINE_WIDTH_FACTOR) }, null, null);
             if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_STYLE_ARROWS)) != null)
                 NewLateBinding.LateSet(oSymbol.LineStyle, null, "End", new object[] { Conversions.ToInteger(sValue) }, null, null);
             if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_ROTATION)) != null)

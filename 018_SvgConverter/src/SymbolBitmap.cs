@@ -148,7 +148,8 @@ namespace SvgConverter
 
         Symbol _SymbolBase.CreatePBSymbol(ref IXMLDOMNode oNode, ref Symbols collSymbols)
         {
-            // The picture is read from the file the link names, beside the .svg when relative.
+            // The picture is read from the file the link names, beside the .svg when relative; a
+            // missing file is logged instead.
             Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolBitmap, oNode);
             oFrame.CreateCoordinateArray(oNode);
             SymbolBase.PlaceOnBox(oSymbol, oFrame);
@@ -157,7 +158,14 @@ namespace SvgConverter
             {
                 if (!System.IO.Path.IsPathRooted(sImage))
                     sImage = Globals_Renamed.goLogAndIniServices.SvgFolderPath + sImage;
-                NewLateBinding.LateCall(oSymbol, null, "Load", new object[] { sImage }, null, null, null, true);
+                if (!Globals_Renamed.FileExist(sImage))
+                {
+                    string sLocation = "SymbolBitmap:CreatePBSymbol", sIssueType = Globals_Renamed.LOG_SECTION_MISSING_FILE, sDetails = "", sExtra = "";
+                    bool bShow = true;
+                    Globals_Renamed.goLogAndIniServices.LogIssue(ref sLocation, ref sIssueType, ref sImage, ref sDetails, ref bShow, ref sExtra);
+                }
+                else
+                    NewLateBinding.LateCall(oSymbol, null, "Load", new object[] { sImage }, null, null, null, true);
             }
             return oSymbol;
         }

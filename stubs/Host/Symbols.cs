@@ -247,7 +247,20 @@ namespace Host
 		}
 
 		public string DataSourceName { get; set; }
-		public string Query { get; set; }
+
+		/// <summary>The query; a placeholder is made for each ?name in it that the dataset lacks.</summary>
+		public string Query
+		{
+			get => query;
+			set
+			{
+				query = value;
+				foreach (System.Text.RegularExpressions.Match name in System.Text.RegularExpressions.Regex.Matches(value, @"\?\w+"))
+					if (Placeholders.Item(name.Value) == null)
+						Placeholders.List.Add(new Placeholder { Name = name.Value, Type = PBObjLib.pidbPlaceholderType.pidbTypeString, Value = "" });
+			}
+		}
+		string query;
 	}
 
 	public class PISummaryDataset : Dataset

@@ -142,8 +142,9 @@ namespace Tests.SvgConverter
 
         /// <summary>
         /// Runs the call while a timer answers the dialogs it opens: the unknown-tag dialog by its
-        /// button (Search picks the tag given in the list), a message box by OK; the dialogs met
-        /// (a message box by its text) are kept in order.
+        /// button (Search picks the tag given in the list), a message box by OK, the error summary
+        /// by Close; the dialogs met (a message box by its text, the summary by its error list)
+        /// are kept in order.
         /// </summary>
         T Answering<T>(Func<T> call, string button = null, string pick = null)
         {
@@ -163,6 +164,11 @@ namespace Tests.SvgConverter
                 {
                     list.SelectedItem = pick;
                     form.Controls.OfType<Button>().Single().PerformClick();
+                }
+                else if (form?.GetType().Name == "frmErrorSummary")
+                {
+                    dialogs.Add(Member<Label>(form, "TxtError").Text);
+                    form.Close();
                 }
                 else if (form != null && form.GetType().Name.Contains("MessageBox"))
                 {
@@ -205,6 +211,23 @@ namespace Tests.SvgConverter
             Assert.Equal(new[] { "Unit=Reactor 1", "Area=North" }, opened.NamedValues.List.Select(v => v.Name + "=" + v.Value));
             Assert.Equal(new[] { "Readings 1 svgsample", "AvgTemp 2 CDT158" }, opened.Datasets.List.Select(d => d.Name + " " + d.Type + " " + ((d as Host.ODBCDataset)?.DataSourceName ?? ((Host.PISummaryDataset)d).TagName)));
             Assert.Equal(original.Project.Cast<VBIDE.VBComponentClass>().Select(c => c.Type + " " + c.Name + " " + c.Code), opened.Project.Cast<VBIDE.VBComponentClass>().Select(c => c.Type + " " + c.Name + " " + c.Code));
+            Assert.Equal(0xFFF0F0, opened.BackgroundColor);
+            Assert.Equal(new[] { "?Unit=R1" }, ((Host.ODBCDataset)opened.Datasets.Item("Readings")).Placeholders.List.Select(p => p.Name + "=" + p.Value));
+        }
+
+        [Fact]
+        public void PlainSvgKeepsItsColoursAndAMissingImageIsLogged()
+        {
+            string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".svg"), image = Path.Combine(dir, "gone.png");
+            File.WriteAllText(file, "<svg xmlns:PB='urn:osisoft-com-pb' xmlns:xlink='http://www.w3.org/1999/xlink' width='300' height='200'>"
+                + "<rect id='Box' x='10' y='10' width='80' height='40' fill='#00FF00' stroke='#0000FF' stroke-width='6'/>"
+                + "<image id='Logo' PB:Type='13' x='100' y='10' width='32' height='32' xlink:href='gone.png'/></svg>");
+            Host.Display display = Answering(() => host.Displays.Open(file, null));
+            Host.Symbol box = display.Symbols.Item("Box");
+            Assert.Equal(new[] { 0x00FF00, 0xFF0000, 2 }, new[] { box.FillColor, box.LineColor, box.LineStyle.Weight });
+            Assert.Contains("- " + image, Assert.Single(dialogs));
+            Assert.Contains("=" + image, File.ReadAllText(Log(file)).Split(new[] { "[MissingFiles]" }, StringSplitOptions.None)[1]);
+            File.Delete(Log(file));
         }
 
         [Fact]
