@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OSIsoft.PB.Utilities.Controls
@@ -54,6 +55,8 @@ namespace OSIsoft.PB.Utilities.Controls
                     break;
             }
             SetError(control, value);
+            // Under Mono the icon is a window among the control's siblings, behind the control: bring it to the front.
+            if (control.Parent != null) foreach (Control icon in control.Parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType == typeof(ErrorProvider)).ToArray()) icon.BringToFront();
         }
     }
 }
