@@ -39,7 +39,7 @@ namespace PISDKDlg
                 {
                     list.Items.Clear();
                     foreach (PISDK.Server server in new PISDK.PISDKClass().Servers)
-                        foreach (PISDK.PIPoint point in server.GetPoints(mask.Text))
+                        foreach (PISDK.PIPoint point in server.GetPoints("tag = '" + mask.Text + "'"))
                             list.Items.Add(new ListViewItem(new[] { point.Name, server.Name, Convert.ToString(point.PointAttributes["descriptor"].Value) }) { Tag = point });
                 };
                 form.Controls.AddRange(new Control[] { mask, search, list, ok, cancel });

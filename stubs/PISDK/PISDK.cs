@@ -520,8 +520,8 @@ namespace PISDK
 		{
 			get;
 		}
-		/// <summary>The points whose tag matches the mask (* any text, ? one character, any case).</summary>
-		PointList GetPoints(string tagMask);
+		/// <summary>The points whose tag matches the where clause's tag mask (tag = 'mask'; * any text, ? one character, any case).</summary>
+		PointList GetPoints(string whereClause);
 	}
 
 	/// <summary>

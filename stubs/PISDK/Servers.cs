@@ -157,10 +157,11 @@ namespace PISDK
         StateSets Server.StateSets => StateSets;
         PIModuleDB Server.PIModuleDB => PIModuleDB;
 
-        /// <summary>The points whose tag matches the mask: * stands for any text, ? for one character, in any case.</summary>
-        public PointList GetPoints(string tagMask)
+        /// <summary>The points whose tag matches the where clause's tag mask (tag = 'mask'): * stands for any text, ? for one character, in any case.</summary>
+        public PointList GetPoints(string whereClause)
         {
-            var mask = new Regex("^" + Regex.Escape(tagMask ?? "").Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
+            string tagMask = Regex.Match(whereClause ?? "", @"\btag\s*=\s*'([^']*)'", RegexOptions.IgnoreCase).Groups[1].Value;
+            var mask = new Regex("^" + Regex.Escape(tagMask).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase);
             return new PointListClass(PIPoints.Items.Values.Where(p => mask.IsMatch(p.Name)));
         }
     }

@@ -654,7 +654,7 @@ namespace OSIsoft.PB.DataFavoritesAddin
                     if (aServer.Connected)
                     {
                         bServerFound = true;
-                        AddSearchRows(aServer.GetPoints(txtMask.Text));
+                        AddSearchRows(aServer.GetPoints("tag = '" + txtMask.Text + "'"));
                     }
                 }
                 if (!bServerFound)
