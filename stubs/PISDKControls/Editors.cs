@@ -100,7 +100,8 @@ namespace OSIsoft.PISDK.Controls
         public float GridFontSize
         {
             get => grid.Font.Size;
-            set => grid.Font = new Font(grid.Font.FontFamily, Math.Max(value, 1));
+            // Mono paints the cells in the default cell style's font, which does not follow Font.
+            set => grid.Font = grid.DefaultCellStyle.Font = new Font(grid.Font.FontFamily, Math.Max(value, 1));
         }
 
         /// <summary>The annotation editor whose changes this grid shows at once.</summary>

@@ -170,6 +170,8 @@ namespace PB.Details.Composite
                 gridSqcControlLimits.Font = newFont;
                 gridSqcPlotData.Font = newFont;
                 gridSqcStatistics.Font = newFont;
+                // Mono's grids paint their cells in the default cell style's font, which does not follow Font.
+                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics }) grid.DefaultCellStyle.Font = newFont;
             }
             catch (Exception ex)
             {
@@ -194,6 +196,7 @@ namespace PB.Details.Composite
                 gridSqcControlLimits.Font = newFont;
                 gridSqcPlotData.Font = newFont;
                 gridSqcStatistics.Font = newFont;
+                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics }) grid.DefaultCellStyle.Font = newFont;
             }
             catch (Exception ex)
             {
