@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using OSIsoft.AF;
 using OSIsoft.AF.Asset;
+using OSIsoft.AF.Diagnostics;
 using OSIsoft.AF.UI;
 using OSIsoft.AF.PI;
 using Resource = FoundationAFControls.Resource;
