@@ -194,7 +194,9 @@ namespace Host
 		{
 			if (!Documents.Contains(doc))
 				return;
-			// TerminateDisplay comes while the display is still open.
+			// Deactivate and TerminateDisplay come while the display is still open.
+			if (doc == active)
+				Activate(null);
 			if (doc is Display)
 			{
 				Closing = (Display)doc;
@@ -214,8 +216,6 @@ namespace Host
 				foreach (Display d in ((ProcBook)doc).Displays.List.ToArray())
 					Close(d);
 			}
-			if (doc == active)
-				Activate(null);
 			Form?.CloseDoc(doc);
 			if (active == null && Documents.Count > 0)
 				Activate(Documents[Documents.Count - 1]);

@@ -130,6 +130,16 @@ namespace Tests.Details
         }
 
         [Fact]
+        public void ClosingTheLastDisplayHidesTheButtonAndThePane()
+        {
+            Host.Display display = Open();
+            ShowDetails.Tool.PerformClick();
+            display.Close(false);
+            Assert.False(ShowDetails.Visible);
+            Assert.False(Pane.Visible);
+        }
+
+        [Fact]
         public void TrendListsItsTracesAndTheRawDataWithQualityFlags()
         {
             Host.Display display = Open();
