@@ -496,13 +496,16 @@ namespace Host
 			return true;
 		}
 
-		/// <summary>A string that is no PI time throws COMException and the range stays.</summary>
+		/// <summary>A string that is no PI time throws COMException and the range stays. The trends, XY plots
+		/// and SQC charts that follow the display's range raise TimeRangeChangeUTC.</summary>
 		public bool SetTimeRange(string start, string end)
 		{
 			Symbol.Seconds(start);
 			Symbol.Seconds(end);
 			StartTime = start;
 			EndTime = end;
+			foreach (Symbol symbol in Symbols.List.Where(s => (s is Trend || s is XYPlot || s is SQCSymbol) && s.FollowsDisplay))
+				symbol.Raise("TimeRangeChangeUTC", symbol.UTCStartTime, symbol.UTCEndTime);
 			Refresh();
 			return true;
 		}
@@ -840,6 +843,9 @@ namespace Host
 		public double UTCStartTime => Seconds(StartTime);
 
 		public double UTCEndTime => Seconds(EndTime);
+
+		/// <summary>Whether the symbol shows its display's times.</summary>
+		internal bool FollowsDisplay => start == null && end == null;
 
 		public bool SetTimeRange(string startTime, string endTime)
 		{

@@ -140,6 +140,16 @@ namespace Tests.Details
         }
 
         [Fact]
+        public void ANewRangeOfTheDisplayReachesThePane()
+        {
+            Host.Display display = Open();
+            DetailsComposite pane = Select(display, "T");
+            display.SetTimeRange("*-3h", "*");
+            Pump();
+            Assert.Equal(2, RawRows(pane).Length);
+        }
+
+        [Fact]
         public void TrendListsItsTracesAndTheRawDataWithQualityFlags()
         {
             Host.Display display = Open();
