@@ -820,7 +820,14 @@ namespace Host
 		/// <summary>The tag that TagInfoType tells of: the first.</summary>
 		internal virtual string CurrentTag => Tags.FirstOrDefault() ?? "";
 
-		public string GetTagName(int index) => index >= 1 && index <= Tags.Length ? Tags[index - 1] : "";
+		/// <summary>The tag as written, a PI tag without a server as one of the default server (\\server\tag).</summary>
+		public string GetTagName(int index)
+		{
+			string tag = index >= 1 && index <= Tags.Length ? Tags[index - 1] : "";
+			if (tag == "" || tag.StartsWith(@"\\") || InfoType(tag) != pbTagInfoType.pbPITag || Display?.App.ContextHandlers.Of(tag) != null || Display?.App.Datasets.Of(tag) != null)
+				return tag;
+			return @"\\" + new PISDK.PISDK().Servers.DefaultServer.Name + @"\" + tag;
+		}
 
 		/// <summary>The tags as their context handlers resolved them while the display is open.</summary>
 		internal string[] Resolved;
@@ -888,7 +895,7 @@ namespace Host
 		internal void Bind()
 		{
 			Unbind();
-			Resolved = (string[])Tags.Clone();
+			Resolved = Tags.Select((t, i) => GetTagName(i + 1)).ToArray();
 			for (int i = 0; i < Tags.Length; i++)
 			{
 				// A relative tag "NAME.reference" becomes the tag its context handler resolves it to.

@@ -25,6 +25,7 @@ namespace Tests.Details
         // CDT158 is archived every 2 hours (pidata.xml); over *-7h..* lie its last 4 values.
         const string Display = "<display start=\"*-7h\" end=\"*\">"
             + "<symbol type=\"value\" name=\"V\" tag=\"\\\\PISRV1\\CDT158\"/><symbol type=\"value\" name=\"U\" tag=\"NOSUCHTAG\"/>"
+            + "<symbol type=\"value\" name=\"B\" tag=\"CDT158\"/>"
             + "<symbol type=\"trend\" name=\"T\" left=\"0\" width=\"700\" tag=\"\\\\PISRV1\\CDT158;\\\\PISRV1\\SINUSOID\"/>"
             + "<symbol type=\"xyplot\" name=\"XY\" tag=\"\\\\PISRV1\\SINUSOID;\\\\PISRV1\\CDT158\"/>"
             + "<symbol type=\"sqc\" name=\"SQC\" tag=\"\\\\PISRV1\\CDT158\" usl=\"180\" ucl=\"175\" cl=\"165\" lcl=\"155\" lsl=\"150\"/></display>";
@@ -147,6 +148,14 @@ namespace Tests.Details
             display.SetTimeRange("*-3h", "*");
             Pump();
             Assert.Equal(2, RawRows(pane).Length);
+        }
+
+        [Fact]
+        public void ATagWithoutServerIsOneOfTheDefaultServer()
+        {
+            DetailsComposite pane = Select(Open(), "B");
+            Choose(pane, "comboOption", "Statistics");
+            Assert.Equal(167.5125, Statistic(pane, "AVERAGE"), 3);
         }
 
         [Fact]

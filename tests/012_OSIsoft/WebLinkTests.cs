@@ -93,15 +93,15 @@ namespace Tests.WebLink
                 <symbol type=""sqc"" name=""SQC1"" tag=""BA:LEVEL.1""/>
                 <symbol type=""value"" name=""AF1"" tag=""AF2.\\AFSRV1\Plant\Site\Reactor 1|Temperature;degC""/>
             </display>");
-            Assert.Contains(Url + @"CDT158;SINUSOID;CDM158;BA:TEMP.1;BA:LEVEL.1;\\AFSRV1\Plant\Site\Reactor 1|Temperature&StartTime=*-2h&EndTime=*", Click());
+            Assert.Contains(Url + @"\\PISRV1\CDT158;\\PISRV1\SINUSOID;\\PISRV1\CDM158;SINUSOID;BA:TEMP.1;BA:LEVEL.1;\\AFSRV1\Plant\Site\Reactor 1|Temperature&StartTime=*-2h&EndTime=*", Click());
 
             display.SelectedSymbols.List.Add(display.Symbols.Item("XY1"));
             display.SelectedSymbols.List.Add(display.Symbols.Item("G1"));
-            Assert.Contains(Url + "SINUSOID;BA:TEMP.1;CDM158&StartTime=*-2h&EndTime=*", Click());
+            Assert.Contains(Url + @"SINUSOID;BA:TEMP.1;\\PISRV1\CDM158&StartTime=*-2h&EndTime=*", Click());
 
             // No start: the default start, counted back from the end that is given.
             Open("e.pdi", @"<display start="""" end=""13-Dec-24 10:00:00""><symbol type=""value"" name=""V1"" tag=""CDT158""/></display>");
-            Assert.Contains(Url + "CDT158&StartTime=13-Dec-24 02:00:00&EndTime=13-Dec-24 10:00:00", Click());
+            Assert.Contains(Url + @"\\PISRV1\CDT158&StartTime=13-Dec-24 02:00:00&EndTime=13-Dec-24 10:00:00", Click());
         }
 
         [Fact]

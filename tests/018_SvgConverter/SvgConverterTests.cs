@@ -103,7 +103,7 @@ namespace Tests.SvgConverter
             Assert.Equal(new[] { "4", "7", "10", "12", "1", "2", "3", "6", "11", "13", "9", "0", "2", "4" },
                 new[] { "Title", "Temperature", "Trend1", "Level", "Pipe", "Tank", "Valve", "Wedge", "Gauge", "Logo", "Next", "Group1", "GroupBox", "GroupLabel" }.Select(Type));
             Assert.Equal("Reactor overview", doc.SelectSingleNode("//*[@id='Title']", ns).InnerText);
-            Assert.Equal("cdt158", doc.SelectSingleNode("//*[@id='Temperature']/@PBD:PtTagName", ns).Value);
+            Assert.Equal(@"\\pisrv1\cdt158", doc.SelectSingleNode("//*[@id='Temperature']/@PBD:PtTagName", ns).Value);
             Assert.Equal("reactor.svg", doc.SelectSingleNode("//*[@id='Next']/@PB:ButtonRelativePath", ns).Value);
             Assert.Equal("Labels", doc.SelectSingleNode("//*[@id='Tank']/PB:Layers/PB:Layer/@id", ns).Value);
             Assert.Equal(new[] { "Labels", "Data" }, doc.SelectNodes("/svg/PB:Layer/@id", ns).Cast<XmlNode>().Select(n => n.Value));
