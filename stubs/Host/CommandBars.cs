@@ -272,7 +272,7 @@ namespace Host
 		readonly PBCommandBarButton menuButton;
 		readonly Label caption = new Label { Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
 		pbDockPosition position;
-		bool visible;
+		bool visible, leftOut;
 
 		internal PBDockWindow(Application app, string title, bool visible) : base(typeof(EPBDockWindow))
 		{
@@ -283,10 +283,12 @@ namespace Host
 			Pane.Controls.Add(caption);
 			Views = new PBViews(Pane);
 			menuButton = (PBCommandBarButton)app.ViewMenu.Controls.Add(pbControlType.pbControlButton, title, () => Visible = !Visible);
+			// Left out while another entry has its caption; else it shows as the add-in set it.
 			((ToolStripMenuItem)app.ViewMenu.Tool).DropDownOpening += (s, e) =>
 			{
-				if (!menuButton.Tool.IsDisposed)
-					menuButton.Visible = !app.ViewMenu.Controls.List.Any(c => c != menuButton && c.Caption == Title);
+				bool other = app.ViewMenu.Controls.List.Any(c => c != menuButton && c.Caption == Title);
+				if (!menuButton.Tool.IsDisposed && (other || leftOut))
+					menuButton.Visible = !(leftOut = other);
 			};
 			Title = title;
 		}

@@ -463,8 +463,8 @@ namespace OSIsoft.PB.DataFavoritesAddin
 
         /// <summary>
         /// Finds the menu item the host keeps for the dock window, captioned with its title, and
-        /// makes it visible. The popup that holds it is the one searched, as its caption is the
-        /// host's own.
+        /// shows it in design mode only, as AfterModeChange does. The popup that holds it is the
+        /// one searched, as its caption is the host's own.
         /// </summary>
         private void AddMenuButton(ref PBCommandBarButton menuButton)
         {
@@ -496,7 +496,7 @@ namespace OSIsoft.PB.DataFavoritesAddin
                             menuButton = popup.Controls.Item(m_sDataFavorites) as PBCommandBarButton;
                             if (menuButton != null)
                             {
-                                menuButton.Visible = true;
+                                menuButton.Visible = !m_application.RunMode;
                                 return;
                             }
                         }
