@@ -33,6 +33,9 @@ namespace Host
 			if (Environment.GetEnvironmentVariable("APPDATA") == null)
 				Environment.SetEnvironmentVariable("APPDATA", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
 			Directory.CreateDirectory(IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "PISYSTEM", "PI-PROCESSBOOK", OSIsoft.PB.Utilities.EnvNativeMethods.GetCurrUILanguage()));
+			// On Windows a folder name is one in any case: the spelling the AF2 dataset add-in uses leads to the same folder.
+			symlink("PISYSTEM", IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "PISystem"));
+			symlink("PI-PROCESSBOOK", IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "PISYSTEM", "PI-ProcessBook"));
 			// An installed machine has a pipc.ini in the Windows directory naming the PI home folder.
 			if (Environment.GetEnvironmentVariable("WINDIR") == null)
 				Environment.SetEnvironmentVariable("WINDIR", IOPath.Combine(Environment.GetEnvironmentVariable("APPDATA"), "Host"));
@@ -58,6 +61,9 @@ namespace Host
 			FileMenu.Controls.Add(pbControlType.pbControlButton, "Connections...").Id = 32968;
 			CommandBars.Add("Standard", pbBarPosition.pbBarTop);
 		}
+
+		[DllImport("libc")]
+		static extern int symlink(string target, string link);
 
 		// The property Application (the application itself): C# lets no class have a member of its
 		// own name, so its getter is written as the method the proxy calls for it.

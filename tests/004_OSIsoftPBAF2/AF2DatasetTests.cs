@@ -300,6 +300,27 @@ namespace Tests.AF2
         }
 
         [Fact]
+        public void D8_SettingsAreReadAgainBesideTheHostsFolder()
+        {
+            // The host makes its folder in the same application data, as Host.exe does.
+            string appData = Environment.GetEnvironmentVariable("APPDATA");
+            Environment.SetEnvironmentVariable("APPDATA", null);
+            try
+            {
+                Start();
+                object appSet = Member<object>(connect, "AppSet");
+                appSet.GetType().GetProperty("FullName", Any).SetValue(appSet, false);
+                Quit();
+                Start();
+                Assert.Equal(false, Setting(connect, "FullName"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("APPDATA", appData);
+            }
+        }
+
+        [Fact]
         public void D8_DataReferenceServerTagAndClock()
         {
             Start();
