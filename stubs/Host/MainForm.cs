@@ -348,6 +348,7 @@ namespace Host
 			};
 			Paint += (s, e) =>
 			{
+				e.Graphics.Clear(ColorTranslator.FromWin32(display.BackgroundColor));
 				Draw(e.Graphics, display, display.Symbols.List);
 				TextRenderer.DrawText(e.Graphics, display.StartTime + " - " + display.EndTime, Font, new Point(4, ClientSize.Height - 18), Color.DimGray);
 			};
