@@ -288,7 +288,10 @@ namespace Host
 			{
 				bool other = app.ViewMenu.Controls.List.Any(c => c != menuButton && c.Caption == Title);
 				if (!menuButton.Tool.IsDisposed && (other || leftOut))
-					menuButton.Visible = !(leftOut = other);
+				{
+					menuButton.Visible = !other;
+					leftOut = other;
+				}
 			};
 			Title = title;
 		}

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace Host
@@ -255,7 +256,7 @@ namespace Host
 			set
 			{
 				query = value;
-				foreach (System.Text.RegularExpressions.Match name in System.Text.RegularExpressions.Regex.Matches(value, @"\?\w+"))
+				foreach (Match name in Regex.Matches(value, @"\?\w+"))
 					if (Placeholders.Item(name.Value) == null)
 						Placeholders.List.Add(new Placeholder { Name = name.Value, Type = PBObjLib.pidbPlaceholderType.pidbTypeString, Value = "" });
 			}

@@ -171,7 +171,10 @@ namespace PB.Details.Composite
                 gridSqcPlotData.Font = newFont;
                 gridSqcStatistics.Font = newFont;
                 // Mono's grids paint their cells in the default cell style's font, which does not follow Font.
-                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics }) grid.DefaultCellStyle.Font = newFont;
+                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics })
+                {
+                    grid.DefaultCellStyle.Font = newFont;
+                }
             }
             catch (Exception ex)
             {
@@ -196,7 +199,10 @@ namespace PB.Details.Composite
                 gridSqcControlLimits.Font = newFont;
                 gridSqcPlotData.Font = newFont;
                 gridSqcStatistics.Font = newFont;
-                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics }) grid.DefaultCellStyle.Font = newFont;
+                foreach (DataGridView grid in new[] { gridStatistics, gridShowAll, gridSQCControlLimit, gridSqcControlLimits, gridSqcPlotData, gridSqcStatistics })
+                {
+                    grid.DefaultCellStyle.Font = newFont;
+                }
             }
             catch (Exception ex)
             {

@@ -56,7 +56,13 @@ namespace OSIsoft.PB.Utilities.Controls
             }
             SetError(control, value);
             // Under Mono the icon is a window among the control's siblings, behind the control: bring it to the front.
-            if (control.Parent != null) foreach (Control icon in control.Parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType == typeof(ErrorProvider)).ToArray()) icon.BringToFront();
+            if (control.Parent != null)
+            {
+                foreach (Control icon in control.Parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType == typeof(ErrorProvider)).ToArray())
+                {
+                    icon.BringToFront();
+                }
+            }
         }
     }
 }
