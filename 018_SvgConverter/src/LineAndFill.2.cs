@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -472,19 +473,15 @@ namespace SvgConverter
 		}
 
 		/// <summary>
-		/// The inverse of GetSvgColor: "#RRGGBB" gives red in the low byte and blue in the high
-		/// one; "none" gives -1.
+		/// The inverse of GetSvgColor: "#RRGGBB", "#RGB" or a colour name gives red in the low
+		/// byte and blue in the high one; "none" gives -1.
 		/// </summary>
 		internal int GetPbColor(ref string sSvgColor)
 		{
 			string sColor = Strings.Trim(sSvgColor);
 			if (Strings.StrComp(sColor, "none", CompareMethod.Text) == 0)
 				return -1;
-			sColor = Strings.Replace(sColor, "#", "");
-			int lRed = Convert.ToInt32(Strings.Mid(sColor, 1, 2), 16);
-			int lGreen = Convert.ToInt32(Strings.Mid(sColor, 3, 2), 16);
-			int lBlue = Convert.ToInt32(Strings.Mid(sColor, 5, 2), 16);
-			return lRed + lGreen * 256 + lBlue * 65536;
+			return ColorTranslator.ToWin32(ColorTranslator.FromHtml(sColor));
 		}
 
 		/// <summary>Gathers a fill colour for SetPBDisplayStyle to pick the background from.</summary>

@@ -658,14 +658,15 @@ namespace Host
 		}
 
 		/// <summary>
-		/// An .svg file opens as an empty display that the SVG converter (created by its ProgId)
+		/// An .svg file opens as an empty display, its view at the upper left corner of the display
+		/// space where the converter puts the SVG's origin, that the SVG converter (created by its ProgId)
 		/// fills, asking about unknown tags; when it can't be read the display closes again and
 		/// COMException tells so. Other files are displays of the stand-in's own.
 		/// </summary>
 		internal Display Load(string file, string path, ProcBook book)
 		{
 			bool svg = path.EndsWith(".svg", StringComparison.OrdinalIgnoreCase);
-			var display = new Display(app, path, book, svg ? new XElement("display", new XAttribute("name", IOPath.GetFileNameWithoutExtension(path))) : Application.Read(file));
+			var display = new Display(app, path, book, svg ? new XElement("display", new XAttribute("name", IOPath.GetFileNameWithoutExtension(path)), new XAttribute("viewleft", -15000), new XAttribute("viewtop", 15000)) : Application.Read(file));
 			app.Opened(display, "OpenDisplay");
 			if (svg)
 			{

@@ -220,11 +220,12 @@ namespace Tests.SvgConverter
         {
             string file = Path.Combine(dir, Guid.NewGuid().ToString("N") + ".svg"), image = Path.Combine(dir, "gone.png");
             File.WriteAllText(file, "<svg xmlns:PB='urn:osisoft-com-pb' xmlns:xlink='http://www.w3.org/1999/xlink' width='300' height='200'>"
-                + "<rect id='Box' x='10' y='10' width='80' height='40' fill='#00FF00' stroke='#0000FF' stroke-width='6'/>"
+                + "<rect id='Box' x='10' y='10' width='80' height='40' fill='#00FF00' stroke='navy' stroke-width='6'/>"
                 + "<image id='Logo' PB:Type='13' x='100' y='10' width='32' height='32' xlink:href='gone.png'/></svg>");
             Host.Display display = Answering(() => host.Displays.Open(file, null));
             Host.Symbol box = display.Symbols.Item("Box");
-            Assert.Equal(new[] { 0x00FF00, 0xFF0000, 2 }, new[] { box.FillColor, box.LineColor, box.LineStyle.Weight });
+            Assert.Equal(new[] { 0x00FF00, 0x800000, 2 }, new[] { box.FillColor, box.LineColor, box.LineStyle.Weight });
+            Assert.True(new System.Drawing.Rectangle(display.ViewLeft, -display.ViewTop, display.ViewWidth, display.ViewHeight).Contains(new System.Drawing.Rectangle(box.Left, -box.Top, box.Width, box.Height)));
             Assert.Contains("- " + image, Assert.Single(dialogs));
             Assert.Contains("=" + image, File.ReadAllText(Log(file)).Split(new[] { "[MissingFiles]" }, StringSplitOptions.None)[1]);
             File.Delete(Log(file));
