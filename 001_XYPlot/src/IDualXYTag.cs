@@ -12,6 +12,36 @@ namespace XYPlot
     [Guid("C2C3B765-F109-4D79-B19C-A9400705C5D8")]
     public interface IDualXYTag : IDualXYTag_v3_2
     {
+        [DispId(1)]
+        new bool IsXTag { get; [param: In] set; }
+
+        [DispId(2)]
+        new XYTags Parent { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(3)]
+        new string TagName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(4)]
+        new pbRetrievalMethod RetrievalMethod { get; }
+
+        [DispId(5)]
+        new string StartTime { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(6)]
+        new string EndTime { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        [DispId(7)]
+        new pbMinMaxEnum Min { get; }
+
+        [DispId(8)]
+        new pbMinMaxEnum Max { get; }
+
+        [DispId(1610874889)]
+        new double _xAbsoluteMin { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; }
+
+        [DispId(1610874890)]
+        new double _xAbsoluteMax { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; }
+
         /// <summary>
         /// Temporary defaults to true when omitted. Start, end and interval are passed as VARIANTs,
         /// so the caller may send a string or another variant type and leave any of them out.
@@ -24,6 +54,27 @@ namespace XYPlot
 
         [DispId(13)]
         new void SetRetrievalMethod([In] pbRetrievalMethod Method);
+
+        [DispId(14)]
+        new string ScaleFormat { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(15)]
+        new object TimeInterval { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+
+        [DispId(16)]
+        new PBObjLib.DataPoint DataPoint { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(17)]
+        new object AutorangeMin { [return: MarshalAs(UnmanagedType.Struct)] get; }
+
+        [DispId(18)]
+        new object AutorangeMax { [return: MarshalAs(UnmanagedType.Struct)] get; }
+
+        [DispId(9)]
+        new object AbsoluteMin { [return: MarshalAs(UnmanagedType.Struct)] get; }
+
+        [DispId(10)]
+        new object AbsoluteMax { [return: MarshalAs(UnmanagedType.Struct)] get; }
 
         /// <summary>
         /// Same as SetTimeRange, but the start and end are plain doubles rather than variants.
