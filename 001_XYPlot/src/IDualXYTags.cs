@@ -12,6 +12,15 @@ namespace XYPlot
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IDualXYTags : IDualXYTags_v3_2
     {
+        [DispId(65537)]
+        new PBObjLib.Application Application { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(65538)]
+        new int Count { get; }
+
+        [DispId(65539)]
+        new XYDefinition Parent { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         /// <summary>
         /// DispId -4 is DISPID_NEWENUM. The custom marshaler wraps the native IEnumVARIANT as an
         /// IEnumerator, which lets foreach work over the tags.
@@ -19,6 +28,9 @@ namespace XYPlot
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
+
+        [DispId(0)]
+        new XYTag this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -22,12 +22,20 @@ namespace XYPlot
     [ComImport, Guid("E1EF90B5-2471-42BD-BDC4-09D6F32E5FCD"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class XYTagsClass : IDualXYTags, XYTags, IDualXYTags_v3_2, IEnumerable
     {
+        [DispId(65537)]
+        public virtual extern PBObjLib.Application Application { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(65538)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(65539)]
+        public virtual extern XYDefinition Parent { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Same DispId -4 enumerator as on the stats class. This is what makes foreach over the tag
         /// collection hand back each tag through IEnumVARIANT.
         /// </summary>
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")] [DispId(-4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern IEnumerator GetEnumerator();
+        [DispId(0)]
+        public virtual extern XYTag this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// IsXTag defaults to true, so a tag added without the flag lands on the X axis. Pass false
         /// to add a Y tag.
