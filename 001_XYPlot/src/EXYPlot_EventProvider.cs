@@ -1258,11 +1258,14 @@ namespace XYPlot
 
         public void Dispose()
         {
-            // Runs this type's Finalize method directly through reflection, because C# code cannot
-            // call a finalizer by name.
-            typeof(EXYPlot_EventProvider).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);
-            // The finalizer has already run once above, so the runtime is told not to run it again
-            // when the object is collected.
+            // Unadvises every sink still listed and releases the connection point.
+            lock (this) if (m_ConnectionPoint != null)
+            {
+                foreach (EXYPlot_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             GC.SuppressFinalize(this);
         }
     }

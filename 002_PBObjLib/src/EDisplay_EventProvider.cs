@@ -3652,11 +3652,42 @@ namespace PBObjLib
         } }
 
         /// <summary>
-        /// Only suppresses finalization. Advised sinks and the connection point stay as they are;
-        /// only the remove_ methods unadvise sinks and release the connection point.
+        /// Unadvises every listed sink, releases the connection point and suppresses finalization.
+        /// Both fields return to null, as after the last remove_ call.
         /// </summary>
         public void Dispose()
         {
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if (this.m_ConnectionPoint != null)
+                {
+                    try
+                    {
+                        if (this.m_aEventSinkHelpers != null)
+                        {
+                            foreach (EDisplay_SinkHelper helper in this.m_aEventSinkHelpers)
+                            {
+                                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            }
+                        }
+                    }
+                    finally
+                    {
+                        if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                        this.m_ConnectionPoint = null;
+                        this.m_aEventSinkHelpers = null;
+                    }
+                }
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
             GC.SuppressFinalize(this);
         }
 

@@ -97,7 +97,14 @@ namespace PBObjLib
 
         public void Dispose()
         {
-            typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+            // Unadvises every sink still listed and releases the connection point.
+            lock (this) if (m_ConnectionPoint != null)
+            {
+                foreach (EPBDockWindow_SinkHelper h in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(h.m_dwCookie);
+                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
             GC.SuppressFinalize(this);
         }
     }
