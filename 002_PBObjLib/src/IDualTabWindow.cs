@@ -33,6 +33,21 @@ namespace PBObjLib
       [DispId(65537)]
       new void set_ActiveView([In] [MarshalAs(UnmanagedType.IDispatch)] object retval);
 
+      new Application Application { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65538)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+      new bool Enabled { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65539)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65539)] [param: In] set; }
+      new int Height { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65540)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65540)] [param: In] set; }
+      new int Index { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65541)] get; }
+      new int Left { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65542)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65542)] [param: In] set; }
+      new PBNamedValues NamedValues { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65543)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+      new object Parent { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65544)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+      new pbDockPosition Position { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65545)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65545)] [param: In] set; }
+      new string Title { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65546)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65546)] [param: MarshalAs(UnmanagedType.BStr), In] set; }
+      new int Top { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65547)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65547)] [param: In] set; }
+      new pbDockWindowType Type { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65548)] get; }
+      new PBViews Views { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65549)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+      new bool Visible { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65550)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65550)] [param: In] set; }
+      new int Width { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65551)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(65551)] [param: In] set; }
+
       /// <summary>
       /// TabFont keeps DispId 1 here and on the base, so dispatch callers reach the same member
       /// through either interface.
@@ -50,6 +65,8 @@ namespace PBObjLib
       [SpecialName]
       [DispId(1)]
       new void set_TabFont([In] [MarshalAs(UnmanagedType.IDispatch)] object retval);
+
+      new pbTabOrientation TabOrientation { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(2)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [DispId(2)] [param: In] set; }
 
       /// <summary>
       /// Redeclared with DispId 3 so the slot order matches the base interface.
