@@ -3511,6 +3511,7 @@ namespace OSIsoft.PB.AF2
                 // A refresh may run data reads from inside only when AllowReentrancy is true.
                 if (mInRefresh && AllowReentrancy == false)
                 {
+                    mInGetData = false;
                     values = null;
                     Interop.ReleaseCOM(dp);
                     return;
@@ -3672,6 +3673,7 @@ namespace OSIsoft.PB.AF2
 
                 if (mInRefresh && AllowReentrancy == false)
                 {
+                    mInGetData = false;
                     return;
                 }
 
