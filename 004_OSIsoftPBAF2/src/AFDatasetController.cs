@@ -60,9 +60,8 @@ namespace OSIsoft.PB.AF2
 				OSIsoft.PB.Utilities.Interop.ReleaseCOM(pbds);
 			}
 
-			// If CreateDatasets failed before assigning AFDS, this dereference throws and disposed
-			// stays false.
-			AFDS.Dispose();
+			// If CreateDatasets failed before assigning AFDS, there is no dataset to dispose.
+			if (AFDS != null) AFDS.Dispose();
 			AFDS = null;
 
 			disposed = true;
