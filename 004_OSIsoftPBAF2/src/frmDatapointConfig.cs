@@ -309,7 +309,7 @@ namespace OSIsoft.PB.AF2
                 {
                     string path = pathSoFar + "|" + afAttribute.Name;
                     int i = dgvAttributes.Rows.Add();
-                    dgvAttributes[0, i].Value = afAttribute.Name;
+                    dgvAttributes[0, i].Value = path;
                     dgvAttributes[0, i].Tag = afAttribute;
                     InitializeUOM(afAttribute, i);
                     PopulateSubAttributes(afAttribute, path);
