@@ -488,10 +488,12 @@ namespace OSIsoft.PB.FoundationAFControls
          {
             // Marks the click as handled so the menu does not process the find command itself.
             e.Handled = true;
-            // Assumes the selected node is an AFTreeNode. A null or different node type throws
-            // here.
-            AFTreeNode searchNode = (AFTreeNode)aftElements.SelectedNode;
-            Connect.ShowElement(searchNode.AFObject, true);
+            // Does nothing when no AFTreeNode is selected.
+            AFTreeNode searchNode = aftElements.SelectedNode as AFTreeNode;
+            if (searchNode != null)
+            {
+               Connect.ShowElement(searchNode.AFObject, true);
+            }
          }
       }
 
@@ -661,8 +663,8 @@ namespace OSIsoft.PB.FoundationAFControls
       private void afDatabasePicker_SelectionCommitted(object sender, SelectionChangeEventArgs e)
       {
          LastSearchInput = string.Empty;
-         // Goes through DatabaseChange directly, so mDatabase and the Database property keep their
-         // previous value.
+         // Records the picked database in mDatabase, then goes through DatabaseChange directly.
+         mDatabase = afDatabasePicker.AFDatabase;
          DatabaseChange(afDatabasePicker.AFDatabase);
       }
       #endregion
