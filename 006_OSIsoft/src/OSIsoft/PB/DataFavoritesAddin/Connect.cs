@@ -295,7 +295,7 @@ namespace OSIsoft.PB.DataFavoritesAddin
 
             // m_bInit is set before the control is created, so m_compositeCtrl can still be null
             // here if creation failed.
-            if (m_bInit && (m_application != null))
+            if (m_bInit && (m_application != null) && (m_compositeCtrl != null))
             {
                 // Unpinned panels always count as wanted; a pinned panel's show or hide is stored
                 // only outside run mode, since run mode hides it by itself.
