@@ -252,6 +252,8 @@ namespace OSIsoft.PB.DataFavoritesAddin
             
             if (hitTest != null)
             {
+                // -1 when the press lands outside any row, such as on a header.
+                m_iLastClickedRow = hitTest.RowIndex;
                 if (hitTest.RowIndex >= 0)
                 {
                     // Any press on a row arms a drag, and MouseMove starts it once the pointer
@@ -273,8 +275,6 @@ namespace OSIsoft.PB.DataFavoritesAddin
                     catch(Exception)
                     { }
                 }
-                // -1 when the press lands outside any row, such as on a header.
-                m_iLastClickedRow = hitTest.RowIndex;
             }
             m_iHoveredRowIndex = -1;
         }
@@ -325,11 +325,11 @@ namespace OSIsoft.PB.DataFavoritesAddin
                     {
                         // The first row's height serves as the edge band. Each DragOver scrolls by
                         // at most one row.
-                        if (aPoint.Y > (this.Bottom - Rows[0].Height) && FirstDisplayedScrollingRowIndex < Rows.Count - 1)
+                        if (aPoint.Y > (this.ClientRectangle.Bottom - Rows[0].Height) && FirstDisplayedScrollingRowIndex < Rows.Count - 1)
                         {
                             FirstDisplayedScrollingRowIndex = FirstDisplayedScrollingRowIndex + 1;
                         }
-                        else if (aPoint.Y < (this.Top + Rows[0].Height) && FirstDisplayedScrollingRowIndex > 0)
+                        else if (aPoint.Y < (this.ClientRectangle.Top + Rows[0].Height) && FirstDisplayedScrollingRowIndex > 0)
                         {
                             FirstDisplayedScrollingRowIndex = FirstDisplayedScrollingRowIndex - 1;
                         }
