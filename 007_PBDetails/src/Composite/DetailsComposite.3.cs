@@ -469,12 +469,12 @@ namespace PB.Details.Composite
                 }
                 else
                 {
-                    // Outside the PI tag case, the collection is switched to backward order and
+                    // Outside the PI tag case, the collection is switched to forward order and
                     // assigned back to the editor, so the loop below walks it in that order.
                     PIValues tagData = piArchiveEditor1.PIValuesCollection;
-                    if (tagData.Direction == DirectionConstants.dForward)
+                    if (tagData.Direction == DirectionConstants.dBackward)
                     {
-                        tagData.Direction = DirectionConstants.dBackward;
+                        tagData.Direction = DirectionConstants.dForward;
                         piArchiveEditor1.PIValuesCollection = tagData;
                     }
 
