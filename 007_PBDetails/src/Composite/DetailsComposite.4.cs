@@ -918,7 +918,7 @@ namespace PB.Details.Composite
                         IClockSource csb = GetClockSource(trend, dataSource);
 
                         String sTime = GetTimeStringFromClocksource(dTime, clocksrc1);
-                        dTime = GetUTCTime(sTime, csb.TimeZoneInfo);
+                        dTime = GetUTCTime(sTime, csb != null ? csb.TimeZoneInfo : null);
                     }
                 }
 
