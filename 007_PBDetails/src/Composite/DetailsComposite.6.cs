@@ -598,8 +598,9 @@ namespace PB.Details.Composite
                 {
                     ProcessSymbol(m_symbol, false);
                     Symbol_DataUpdate();
+                    return;
                 }
-                if (m_zeroCollCount == 0)
+                if (values.Count == 0)
                 {
                     m_zeroCollCount = 100;
                     return;
@@ -655,8 +656,8 @@ namespace PB.Details.Composite
             buttonCopy.Enabled = true;
             buttonPrint.Enabled = true;
 
-            // This assumes the collection is not empty. The statistics path can arrive here with
-            // zero values once the retry budget has been reset.
+            // This assumes the collection is not empty. Empty statistics results return before
+            // reaching this point.
             AnnotationEditor_Init(values[1]);
         }
 
