@@ -421,7 +421,7 @@ namespace PB.Details
             // The panel is moved to match the mode only when the user wants it shown and it is
             // pinned. Pinned panels appear in run mode and hide in edit mode. The flag makes the
             // next Show() leave the user's PreferVisible choice unchanged.
-            if (PreferVisible(di) && di.dockWindow.Pinned && di.dockWindow.Visible != Application.RunMode)
+            if (di.dockWindow != null && PreferVisible(di) && di.dockWindow.Pinned && di.dockWindow.Visible != Application.RunMode)
             {
                 // This setting was invoked by me, so we don't have to setup the PreferVisible setting in Show()
                 m_nextShowEventWasInvokedByMe = true;
@@ -452,7 +452,7 @@ namespace PB.Details
                         m_contextMenuButton.Visible = false;
 
                     DockWindowInfo di = GetInfoForDisplay(aDisplay, false);
-                    if (di.dockWindow.Pinned && di.dockWindow.Visible)
+                    if (di.dockWindow != null && di.dockWindow.Pinned && di.dockWindow.Visible)
                     {
                         // This setting was invoked by me, so we don't have to setup the PreferVisible setting in Show()
                         m_nextShowEventWasInvokedByMe = true;
@@ -481,11 +481,11 @@ namespace PB.Details
                 {
                     DockWindowInfo di = GetInfoForDisplay(ActiveDisplay, false);
 
-                    // With no menu button this throws. The catch below then skips every later
-                    // update for this mode change.
+                    // Outside AC view, with no menu button this throws. The catch below then skips
+                    // every later update for this mode change.
                     if (m_detailsButtonDisplay != null)
                         m_detailsButtonDisplay.Visible = bRunMode;
-                    else
+                    else if (!IsACView)
                         throw new System.Exception(resources.GetString("STR_ERROR_NOMENU"));
 
                     // Outside AC view the context button must exist, and this stops the update if
