@@ -209,9 +209,11 @@ namespace OSIsoft.PB.ElementContext
 					if ( info.Str == NonTranslatableResources.CURRENTCONTEXT_USERVISIBLE )
 						element = NonTranslatableResources.CONTEXT_PREFIX + "." + NonTranslatableResources.CURRENTCONTEXT_INTERNAL;
 					// Only the two context labels map to internal markers. Any other string entry
-					// leaves element empty and is skipped below.
-					if ( info.Str == NonTranslatableResources.FULLCURRENTCONTEXT_USERVISIBLE )
+					// is an unresolved path and is written back as it was read.
+					else if ( info.Str == NonTranslatableResources.FULLCURRENTCONTEXT_USERVISIBLE )
 						element = NonTranslatableResources.CONTEXT_PREFIX + "." + NonTranslatableResources.FULLCURRENTCONTEXT_INTERNAL;
+					else
+						element = NonTranslatableResources.CONTEXT_PREFIX + "." + info.Str;
 				}
 		
 				if ( !String.IsNullOrEmpty( element ) )
@@ -586,7 +588,8 @@ namespace OSIsoft.PB.ElementContext
 
 					List< object > col = new List< object >();
 					foreach ( System.Windows.Forms.ListViewItem i in this.selectedListView.SelectedItems )
-						col.Add( i.Tag );
+						if ( ( i.Tag as SelectedListInfo ).IsObj() )
+							col.Add( ( i.Tag as SelectedListInfo ).Obj );
 
 					DoDragDrop_List( col, DragDropEffects.Copy );
 				}
@@ -602,7 +605,8 @@ namespace OSIsoft.PB.ElementContext
 
 				List< object > col = new List< object >();
 				foreach ( System.Windows.Forms.ListViewItem i in this.selectedListView.SelectedItems )
-					col.Add( i.Tag );
+					if ( ( i.Tag as SelectedListInfo ).IsObj() )
+						col.Add( ( i.Tag as SelectedListInfo ).Obj );
 
 				DoDragDrop_List( col, DragDropEffects.Copy );
 			}

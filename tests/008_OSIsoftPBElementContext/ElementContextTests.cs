@@ -189,6 +189,13 @@ namespace Tests.ElementContext
             Assert.Equal("E.|Temperature;degC", display.Symbols.Item("T").GetTagName(1));
             Assert.Equal(@"AF2.\\AFSRV1\Plant\Site\Reactor 1|Temperature;degC", display.Symbols.Item("T").GetResolvedTagName(1));
 
+            // A column that no longer resolves is shown as its text and kept on OK.
+            Host.Display unresolved = Open(Value("T", "E.|Nothing"), Contexts(Reactor1, Reactor1));
+            unresolved.SelectedSymbols.List.Add(unresolved.Symbols.Item("T"));
+            OnDialog<ConfigDialog>(dialog => Field<Button>(dialog, "OK").PerformClick());
+            host.ConfigureColumns(Handler);
+            Assert.Equal("E.|Nothing", unresolved.Symbols.Item("T").GetTagName(1));
+
             // A stored context that no longer resolves gives the server failure message.
             Host.Display gone = Open(Value("T", "E.|Temperature"), Contexts(@"\\AFSRV1\Plant\Site\Reactor 9", @"\\AFSRV1\Plant\Site\Reactor 9"));
             gone.SelectedSymbols.List.Add(gone.Symbols.Item("T"));
