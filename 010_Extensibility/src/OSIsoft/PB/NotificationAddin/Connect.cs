@@ -190,10 +190,10 @@ namespace OSIsoft.PB.NotificationAddin
                 }
                 // verify the analytics SDK is available and that this is a ProcBook host application first
                 try {
-                    // bAFVersion is set only when CheckForANSDK returns without throwing, so an
-                    // exception leaves both flags false and skips the notifications panel.
+                    // bAFVersion holds the minimum AF version check result; an exception leaves
+                    // it false and skips the notifications panel.
                     bANSDK = CheckForANSDK();
-                    bAFVersion = true;
+                    bAFVersion = CheckAFVersion();
                 } catch (Exception) {
                 }
 
