@@ -641,7 +641,7 @@ namespace OSIsoft.PB.ToolBars.Browser
                 bookmarksCtrl.SetAddressMessage(importErrorString, ExtendedErrorProvider.ErrorLevel.Error);
             }
 
-            if (null != xml)
+            if (null != xml && null != xml.Nodes)
             {
                 // Resetting to a per-item answer makes each import ask again, instead of reusing
                 // an "all" answer from an earlier import.
