@@ -74,9 +74,15 @@ namespace OSIsoft.PB.ToolBars.Browser
         [SuppressMessage("Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes", Justification = "Requirement for the Function")]
         public void InitializeHistoryDisplay()
         {
-            // GetCompleteHistory returns null when the manager has no list, which would make this
-            // loop throw.
-            foreach (BrowseItem bookmarkItem in this.historyMgr.GetCompleteHistory())
+            // GetCompleteHistory returns null when the manager has no list; there is nothing to
+            // show then.
+            IEnumerable completeHistory = this.historyMgr.GetCompleteHistory();
+            if (completeHistory == null)
+            {
+                return;
+            }
+
+            foreach (BrowseItem bookmarkItem in completeHistory)
             {
                 this.AddNode(bookmarkItem);
             }
