@@ -647,11 +647,10 @@ namespace OSIsoft.PB.ToolBars.Browser
                 this.addressTSI.Text = current;
             }
 
-            // Forward is only ever enabled here; it is disabled only when there is no current
-            // item.
-            if (this.nextTSI != null && currentBi != null && currentBi.Next != null)
+            // Forward is enabled only when the current item has a next item.
+            if (this.nextTSI != null && currentBi != null)
             {
-                this.nextTSI.Enabled = true;
+                this.nextTSI.Enabled = currentBi.Next != null;
             }
 
             if (this.previousTSI != null && currentBi != null)

@@ -119,6 +119,8 @@ namespace Tests.Browser
             Assert.Equal(a, Active);
             Item("toolStripSplitButtonNext").PerformClick();
             Assert.Equal(b, Active);
+            // At the newest item there is nothing to go forward to.
+            Assert.False(Item("toolStripSplitButtonNext").Enabled);
 
             ((ToolStripSplitButton)Item("toolStripSplitButtonHome")).DropDownItems["toolStripMenuItemCurrent"].PerformClick();
             TypeAddress(a);
