@@ -65,14 +65,14 @@ namespace OSIsoft.PB.Toolbars.Playback
             // and it is resolved again on the next open.
             if (szTemp.Contains("*"))
             {
-                PlayBackStartPiTime = szTemp;
                 piPT.InputString = szTemp;
                 piPT.LocaleIndependent = false;
                 if (TRCtrl.UsePIServerTimeZone)
                     piPT.TimeZoneInfo = TRCtrl.ServerTimeZoneInfo;
 
                 szPlayBackStartPITime = piPT.OutputString;
-                dateTimePBStart.Value = Convert.ToDateTime(szPlayBackStartPITime, CultureInfo.InvariantCulture);
+                dateTimePBStart.Value = Convert.ToDateTime(szPlayBackStartPITime, CultureInfo.CurrentCulture);
+                PlayBackStartPiTime = szTemp;
             }
             else
             {
@@ -87,14 +87,14 @@ namespace OSIsoft.PB.Toolbars.Playback
             szTemp = connect.AppSettings.GetSetting("PlayBackEnded", DateTime.Now.ToUniversalTime().ToString(CultureInfo.InvariantCulture));
             if (szTemp.Contains("*"))
             {
-                PlayBackEndPiTime = szTemp;
                 piPT.InputString = szTemp;
                 piPT.LocaleIndependent = false;
                 if (TRCtrl.UsePIServerTimeZone)
                     piPT.TimeZoneInfo = TRCtrl.ServerTimeZoneInfo;
 
                 szPlayBackEndPITime = piPT.OutputString;
-                dateTimePBEnded.Value = Convert.ToDateTime(szPlayBackEndPITime, CultureInfo.InvariantCulture);
+                dateTimePBEnded.Value = Convert.ToDateTime(szPlayBackEndPITime, CultureInfo.CurrentCulture);
+                PlayBackEndPiTime = szTemp;
             }
             else
             {
@@ -423,11 +423,13 @@ namespace OSIsoft.PB.Toolbars.Playback
 
         private void dateTimePBStart_ValueChanged(object sender, EventArgs e)
         {
+            PlayBackStartPiTime = String.Empty;
             ValidateOptionSetting(dateTimePBStart);
         }
 
         private void dateTimePBEnded_ValueChanged(object sender, EventArgs e)
         {
+            PlayBackEndPiTime = String.Empty;
             ValidateOptionSetting(dateTimePBEnded);
         }
 

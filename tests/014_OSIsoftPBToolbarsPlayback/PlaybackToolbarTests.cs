@@ -294,6 +294,16 @@ namespace Tests.Playback
             Assert.Equal(DateTime.Today.AddDays(-1), Field<OSIsoft.PB.TimeRangeCtrl.PIDateTimeCalPicker>(form, "dateTimePBStart").Value);
             Assert.Equal(3, Field<ComboBox>(form, "comboBoxUnits").SelectedIndex);
             form.Dispose();
+
+            // A relative start is kept only until the user picks another start.
+            connect.AppSettings.SetSettingValue("", "PlayBackStart", "*-2d");
+            form = new PlaybackOptionsForm(Range, connect, false);
+            Field<OSIsoft.PB.TimeRangeCtrl.PIDateTimeCalPicker>(form, "dateTimePBStart").Value = DateTime.Today.AddDays(-3);
+            typeof(PlaybackOptionsForm).GetMethod("butOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Field<Button>(form, "butOk"), EventArgs.Empty });
+            form.Dispose();
+            form = new PlaybackOptionsForm(Range, connect, false);
+            Assert.Equal(DateTime.Today.AddDays(-3), Field<OSIsoft.PB.TimeRangeCtrl.PIDateTimeCalPicker>(form, "dateTimePBStart").Value);
+            form.Dispose();
         }
 
         [Fact]
