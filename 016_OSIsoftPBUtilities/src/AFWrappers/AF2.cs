@@ -13,8 +13,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
     {
         private AFAttribute mAttribute;
         /// <summary>
-        /// Filled only when GetPIPointPath finds a ";" in the text; otherwise it keeps an earlier
-        /// value or stays null.
+        /// Filled only when GetPIPointPath finds a ";" in the text; otherwise it is set to null.
         /// </summary>
         private string _sUOMName;/*String to store the UOM stored in the AF2 string*/
         
@@ -67,6 +66,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
         {
             //Initialize the position of the start of the PI Point only from AF2, this is a 0 based string object in .net, the length will be 4.
             int nStartPos = sText.IndexOf("AF2.") + 4;
+            _sUOMName = null;
             int nEndPos = 0;
             int nPathLen;
             // These searches cover the whole string, including the text before "AF2.", so a prefix
@@ -80,6 +80,8 @@ namespace OSIsoft.PB.Utilities.AFWrappers
             if (nSemiColonPos > 0)
             {
                 nEndPos = nSemiColonPos;
+                nEqualPos = sText.IndexOf("=", nSemiColonPos);
+                nFunctionPos = sText.IndexOf("(", nSemiColonPos);
 
                 if (nEqualPos > 0)
                     _sUOMName = sText.Substring(nSemiColonPos + 1, nEqualPos - nSemiColonPos-1);
