@@ -76,7 +76,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
         #region Find Objects
         public static AFObjectWrapper FindObject(string path)
         {
-            return FindObject(path,true);
+            return FindObject(path,autoConnect);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
 
         public static AFObjectWrapper DefaultSystemDefaultDatabase()
         {
-            return DefaultSystemDefaultDatabase(true);
+            return DefaultSystemDefaultDatabase(autoConnect);
         }
 
         public static AFObjectWrapper DefaultSystemDefaultDatabase(bool connect)
