@@ -64,7 +64,7 @@ namespace OSIsoft.PB.Utilities.AFWrappers
         {
             // The menu context is refreshed from the grid just before each opening, so menu
             // actions use the current selection; afmenu must be set before the menu opens.
-            afmenu.AFObject = AFSelection;
+            afmenu.AFObject = base.AFSelection;
             afmenu.AFContext = this.AFContext;
             afmenu.AFFilter = this.AFFilter;
             afmenu.AFPath = this.AFPath;
