@@ -15,6 +15,8 @@ namespace OSIsoft.PB.Utilities
 
 		private bool outlookInitialized = false;
 
+		private bool outlookAccessible = false;
+
 		public Communications(CommunicatorAPI.Messenger communicator)
 		{
 			this.communicator = communicator;
@@ -26,11 +28,11 @@ namespace OSIsoft.PB.Utilities
 
 		/// <summary>
 		/// Only the first call on an instance tries to reach Outlook. Every later call returns
-		/// false without checking again, even when the first call succeeded.
+		/// the result of that first check without checking again.
 		/// </summary>
 		public bool IsOutlookAccessible()
 		{
-			bool isAccessible = false;
+			bool isAccessible = outlookAccessible;
 			if (!outlookInitialized)
 			{
 				try
@@ -38,6 +40,7 @@ namespace OSIsoft.PB.Utilities
 					outlookInitialized = true;
 					var Maps = new Microsoft.Office.Interop.Outlook.Application();
 					isAccessible = (Maps != null);
+					outlookAccessible = isAccessible;
 
 					if (Marshal.IsComObject(Maps))
 						Marshal.ReleaseComObject(Maps);
@@ -56,7 +59,7 @@ namespace OSIsoft.PB.Utilities
 		}
 
 		/// <summary>
-		/// Always returns false, even when the mail was sent or shown. Outlook failures are not
+		/// Returns true when the mail was sent or shown. Outlook failures are not
 		/// caught here and reach the caller.
 		/// </summary>
 		public bool SendEmail(string to, string cc, string from, string body, string subject, string attachments, bool showComposer)
@@ -74,6 +77,7 @@ namespace OSIsoft.PB.Utilities
 			{
 				mailItem.Send();
 			}
+			success = true;
 
 			Interop.ReleaseCOM(mailItem);
 			mailItem = null;
