@@ -166,8 +166,8 @@ namespace OSIsoft.PB.Utilities.Controls
                 {
                     TreeNode child = startNode.PrevNode;
 
-                    // Descends through each LastNode until a node has no children.
-                    while ((child = child.LastNode) != null)
+                    // Descends through each LastNode until a node has no children or is collapsed.
+                    while (child.IsExpanded && (child = child.LastNode) != null)
                         retNode = child;
 
                     if (retNode == null)
@@ -177,6 +177,15 @@ namespace OSIsoft.PB.Utilities.Controls
                     retNode = startNode.Parent;
             }
             return retNode;
+        }
+
+        // Returns true when second is reached from first when walking in display order.
+        private static bool ComesBefore(TreeNode first, TreeNode second)
+        {
+            for (TreeNode n = first; n != null; n = GetNextNode(n))
+                if (n == second)
+                    return true;
+            return false;
         }
 
         // this will processing selection when Ctrl is pressed
@@ -348,7 +357,7 @@ namespace OSIsoft.PB.Utilities.Controls
                 TreeNode end_node;
 
                 // Siblings: the lower Index comes first in display order.
-                if (cur.Parent != null && cur.Parent == node.Parent)
+                if (cur.Parent == node.Parent)
                 {
                     if (select_forward)
                     {
@@ -364,8 +373,8 @@ namespace OSIsoft.PB.Utilities.Controls
                 {
                     //else get the parent of these nodes whose parent is equal ie.either or both are child nodes of some depth of other 
                     end_node = cur;
-                    // Depth of each node is counted by walking up to the root; the deeper node is
-                    // taken as the end of the range.
+                    // Depth of each node is counted by walking up to the root; at different depths
+                    // the node shown later is taken as the end of the range.
                     int lastClickedLevel = 0;
                     int slectedNodeLevel = 0;
 
@@ -382,13 +391,16 @@ namespace OSIsoft.PB.Utilities.Controls
                         slectedNodeLevel++;
                     }
 
-                    if (slectedNodeLevel < lastClickedLevel)
+                    if (slectedNodeLevel != lastClickedLevel)
                     {
-                        end_node = cur;
-                        cur = node;
+                        if (ComesBefore(node, cur))
+                        {
+                            end_node = cur;
+                            cur = node;
+                        }
+                        else
+                            end_node = node;
                     }
-                    else if (slectedNodeLevel > lastClickedLevel)
-                        end_node = node;
                     else if (!(cur.Parent == null))
                     {
                         if (!(node.Parent == cur.Parent))
