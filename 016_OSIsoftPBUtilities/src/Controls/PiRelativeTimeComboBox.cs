@@ -129,9 +129,9 @@ namespace OSIsoft.PB.Utilities.Controls
         private void SaveSetting(AppSettings pAppSettings, string sKey)
         {
             int nCnt = 0;
-            // Text holding the current-time marker is saved first, so it is loaded as the selected
-            // entry next time.
-            if (this.Text.Contains(Resources.PiRelativeCurrent))
+            // Text holding the current-time marker, or matching a list entry, is saved first, so it
+            // is loaded as the selected entry next time.
+            if (this.Text.Contains(Resources.PiRelativeCurrent) || IndexOfSimilar(this.Text) != -1)
             {
                 pAppSettings.SetSettingValue("", sKey + nCnt, this.Text);
                 nCnt++;
