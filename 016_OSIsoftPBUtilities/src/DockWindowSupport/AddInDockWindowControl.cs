@@ -198,8 +198,8 @@ namespace OSIsoft.PB.Utilities.DockWindowSupport
                 SaveSettings();
                 appSettings = null;
             }
-            // base.Dispose is never called, so the base UserControl disposal does not run from
-            // here.
+            // The base UserControl disposal runs from here.
+            base.Dispose(disposing);
             GC.Collect();
         }
     }
