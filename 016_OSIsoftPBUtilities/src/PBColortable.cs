@@ -347,7 +347,7 @@ namespace OSIsoft.PB.Utilities
 
             // The brush spans the whole strip bounds, so a partial repaint of AffectedBounds still
             // lines up with the rest of the gradient.
-            LinearGradientBrush b = new LinearGradientBrush(e.ToolStrip.Bounds,
+            LinearGradientBrush b = new LinearGradientBrush(new Rectangle(Point.Empty, e.ToolStrip.Size),
                 ColorTable.ToolStripGradientBegin,
                 ColorTable.ToolStripGradientEnd,
                 LinearGradientMode.Vertical);
