@@ -159,8 +159,8 @@ namespace OSIsoft.PB.Utilities
             string str2, PITimeFormat timeFmt2, out double time2)
         {
             time1 = time2 = 0;
-            // A parse failure from either COM object ends the call quietly. Times not yet parsed
-            // stay 0, and the caller still sees success.
+            // A parse failure from either COM object sets both times back to 0 and is passed on
+            // to the caller.
             try
             {
                 timeFmt1.InputString = str1;
@@ -169,7 +169,10 @@ namespace OSIsoft.PB.Utilities
                 time2 = timeFmt2.UTCSeconds;
             }
             catch (System.Runtime.InteropServices.COMException)
-            { }
+            {
+                time1 = time2 = 0;
+                throw;
+            }
         }
         /// <summary>
         /// Evaluate start time and end time based on a display.
