@@ -818,9 +818,21 @@ namespace OSIsoft.ProcessBook.BatchView
 		}
 
 		/// <summary>
-		/// Only suppresses finalization; connections are released solely through the remove methods
-		/// when the last helper goes.
+		/// Unadvises every remaining helper and releases the connection point, then suppresses
+		/// finalization.
 		/// </summary>
-		public void      Dispose() { GC.SuppressFinalize(this); }
+		public void      Dispose() { Cleanup(); GC.SuppressFinalize(this); }
+
+		private void Cleanup()
+		{
+			lock(this) {
+				if (m_ConnectionPoint == null) return;
+				foreach (EBatchTrend_SinkHelper pSinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
 	}
 }
