@@ -60,13 +60,22 @@ namespace OSIsoft.ProcessBook.BatchView
      }//IDualTrace_v3_2
 
     /// <summary>
-    /// Newer trace interface under a new Guid. It redeclares methods 5 to 7 with "new" so that they
+    /// Newer trace interface under a new Guid. It redeclares members 1 to 7 with "new" so that they
     /// occupy their own vtable slots in this interface.
     /// </summary>
     [ComImport, Guid("7D78A9BD-41B2-440B-A792-8DF6388DBDE0"),
     TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IDualTrace : IDualTrace_v3_2
 	{
+        [DispId(1)]
+        new string Tag { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(2)]
+        new int ValuesCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(3)]
+        new object ScaleMax { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]get; }
+        [DispId(4)]
+        new object ScaleMin { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]get; }
+
         /// <summary>
         /// Same DispId as the base declaration, so late-bound calls reach the same method.
         /// </summary>
@@ -122,6 +131,12 @@ namespace OSIsoft.ProcessBook.BatchView
         [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
         public virtual extern bool SetTraceScale([In, MarshalAs(UnmanagedType.Struct)] object vrUpperLimit,
                            [In, MarshalAs(UnmanagedType.Struct)] object vrLowerLimit);
+
+        // IDualTrace
+        extern string IDualTrace.Tag { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern int IDualTrace.ValuesCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern object IDualTrace.ScaleMax { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
+        extern object IDualTrace.ScaleMin { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; }
 
         // IDualTrace_v3_2
         extern string IDualTrace_v3_2.Tag { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
