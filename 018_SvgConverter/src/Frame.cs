@@ -321,7 +321,7 @@ namespace SvgConverter {
 				oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("x");
 				if (oAttrib != null) {
 					// some kind of line or text symbol
-					sX2 = Conversions.ToString(oAttrib.nodeValue);
+					sX2 = Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("y");
 					if (oAttrib != null) {
 						// some kind of line or text symbol
