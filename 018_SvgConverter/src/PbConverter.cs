@@ -773,6 +773,7 @@ namespace SvgConverter
                 string unsupportedNodeName = oNode.nodeName;
                 if (string.Compare(unsupportedNodeName, "def", StringComparison.OrdinalIgnoreCase) == 0)
                 {
+                    bUnknownSymbol = true;
                 }
                 else if (string.Compare(unsupportedNodeName, "g", StringComparison.OrdinalIgnoreCase) == 0)
                 {
@@ -1231,6 +1232,7 @@ namespace SvgConverter
 
             short iIndex;
             string nameSpace;
+            bool bFound = false;
             for (iIndex = 0; iIndex <= Namespaces.length - 1; iIndex++)
             {
                 nameSpace = Namespaces[iIndex];
@@ -1244,13 +1246,13 @@ namespace SvgConverter
                         // Looked up again by the namespace string as the collection key, so the
                         // registration key has to equal the namespace text.
                         objData = (cTransformData)mcolTranforms[nameSpace];
+                        bFound = true;
                         break;
                     }
                 }
 
-                // Stops at the first namespace for which objData is set; that happens on the first
-                // pass whenever any transforms are registered.
-                if (objData != null) break;
+                // Stops at the first namespace that matches a registered transform.
+                if (bFound) break;
             }
 
             GetTransformDataObj = objData;
