@@ -514,8 +514,15 @@ namespace SvgConverter
 				{
 					i = (short)(Math.Max(Strings.InStrRev(sFileName, "\\", -1, Microsoft.VisualBasic.CompareMethod.Binary), Strings.InStrRev(sFileName, "/", -1, Microsoft.VisualBasic.CompareMethod.Binary)) + 1);
 					b = (short)Strings.InStrRev(sFileName, ".", -1, Microsoft.VisualBasic.CompareMethod.Binary);
-					// With no dot, b is 0 and the length is negative, so Mid throws.
-					tmpDName = Strings.Mid(sFileName, i, (short)(b - i));
+					// With no dot in the file name, everything after the last backslash is taken.
+					if (b >= i)
+					{
+						tmpDName = Strings.Mid(sFileName, i, (short)(b - i));
+					}
+					else
+					{
+						tmpDName = Strings.Mid(sFileName, i);
+					}
 				}
 
 				string tmpVar0 = "DisplayNames";
