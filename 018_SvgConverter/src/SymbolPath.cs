@@ -234,9 +234,8 @@ namespace SvgConverter
                     {
                         num = Math.Atan(((IDualArc)oPbSymbolArc).Width / 2.0 / oFrame.get_GetArcRY(ArcIndex));
                         var sub = (1.0 - Math.Cos(num)) * oFrame.get_GetArcRY(ArcIndex);
-                        // Unlike the sibling branch, this second atan does not add sub to the
-                        // radius.
-                        num = Math.Atan(((IDualArc)oPbSymbolArc).Width / 2.0 / oFrame.get_GetArcRY(ArcIndex));
+                        // As in the sibling branch, this second atan adds sub to the radius.
+                        num = Math.Atan(((IDualArc)oPbSymbolArc).Width / 2.0 / (oFrame.get_GetArcRY(ArcIndex) + sub));
                         ((IDualArc)oPbSymbolArc).StartAngle = checked((short)Math.Round(checked(270.0 - num * 57.295779578552292)));
                         ((IDualArc)oPbSymbolArc).EndAngle = checked((short)Math.Round(checked(270.0 + num * 57.295779578552292)));
                         ((IDualArc)oPbSymbolArc).Left = MoveX;
@@ -254,8 +253,8 @@ namespace SvgConverter
                 }
                 else if (MoveY > ArcY)
                 {
-                    // Height was never assigned on this path before this read, so the value used
-                    // here is whatever the arc already held.
+                    // Height is set from the vertical chord before it is read here.
+                    ((IDualArc)oPbSymbolArc).Height = Math.Abs(checked(ArcY - MoveY));
                     num = Math.Atan(((IDualArc)oPbSymbolArc).Height / 2.0 / oFrame.get_GetArcRX(ArcIndex));
                     var sub = (1.0 - Math.Cos(num)) * oFrame.get_GetArcRX(ArcIndex);
                     num = Math.Atan(((IDualArc)oPbSymbolArc).Height / 2.0 / (oFrame.get_GetArcRX(ArcIndex) + sub));
@@ -275,6 +274,7 @@ namespace SvgConverter
                 }
                 else
                 {
+                    ((IDualArc)oPbSymbolArc).Height = Math.Abs(checked(ArcY - MoveY));
                     num = Math.Atan(((IDualArc)oPbSymbolArc).Height / 2.0 / oFrame.get_GetArcRX(ArcIndex));
                     var sub = (1.0 - Math.Cos(num)) * oFrame.get_GetArcRX(ArcIndex);
                     num = Math.Atan(((IDualArc)oPbSymbolArc).Height / 2.0 / (oFrame.get_GetArcRX(ArcIndex) + sub));
