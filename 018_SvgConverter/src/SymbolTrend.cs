@@ -607,6 +607,7 @@ namespace SvgConverter
 							if (oPlotLineElem != null)
 							{
 								oPlotTitleGroup.appendChild(loPrevTraceValue.IconElement);
+								oPlotLineElem = null;
 							}
 							oPlotTitleGroup.appendChild(loTraceValue.IconElement);
 						}
