@@ -180,6 +180,7 @@ sealed class Win32Api
 		/// An upper bound of 7 gives 8 elements.
 		/// </summary>
 		[VBFixedArray(7)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
 		public byte[] Data4;
 		public void Initialize()
 		{
@@ -507,7 +508,7 @@ sealed class Win32Api
 	public const short WAIT_OBJECT_0 = 0;
 	public const int WAIT_ABANDONED = 128;
 	public const int WAIT_FAILED = -1;
-	public const int INFINITE = 0xFFFF;
+	public const int INFINITE = unchecked((int)0xFFFFFFFF);
 	public const int WAIT_TIMEOUT = 258;
 	public const int DONT_RESOLVE_DLL_REFERENCES = 0x1;
 	public const int LOAD_IGNORE_CODE_AUTHZ_LEVEL = 0x10;
@@ -778,6 +779,9 @@ sealed class Win32Api
 	[DllImport("ole32", EntryPoint = "IIDFromString", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int IIDFromString([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpsz, ref GUID lpiid);
 
+	[DllImport("ole32", EntryPoint = "IIDFromString", CharSet = CharSet.Unicode, SetLastError = true)]
+	private static extern int IIDFromString([MarshalAs(UnmanagedType.LPWStr)] string lpsz, ref GUID lpiid);
+
 	[DllImport("comctl32.dll", EntryPoint = "InitCommonControls", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int InitCommonControls();
 
@@ -849,6 +853,9 @@ sealed class Win32Api
 	[DllImport("advapi32.dll", EntryPoint = "RegQueryInfoKeyA", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int RegQueryInfoKeyNull(int hKey, ref int lpClass, ref int lpcbClass, int lpReserved, ref int lpcSubKeys, ref int lpcbMaxSubKeyLen, ref int lpcbMaxClassLen, ref int lpcValues, ref int lpcbMaxValueNameLen, ref int lpcbMaxValueLen, ref int lpcbSecurityDescriptor, ref int lpftLastWriteTime);
 
+	[DllImport("advapi32.dll", EntryPoint = "RegQueryInfoKeyA", CharSet = CharSet.Ansi, SetLastError = true)]
+	private static extern int RegQueryInfoKeyNull(int hKey, ref int lpClass, ref int lpcbClass, int lpReserved, ref int lpcSubKeys, ref int lpcbMaxSubKeyLen, ref int lpcbMaxClassLen, ref int lpcValues, ref int lpcbMaxValueNameLen, ref int lpcbMaxValueLen, ref int lpcbSecurityDescriptor, ref long lpftLastWriteTime);
+
 	[DllImport("user32", EntryPoint = "ReleaseCapture", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int ReleaseCapture();
 
@@ -905,6 +912,9 @@ sealed class Win32Api
 
 	[DllImport("ole32.dll", EntryPoint = "StringFromGUID2", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern long StringFromGUID2(ref GUID pguid, long lpsz, long cbMax);
+
+	[DllImport("ole32.dll", EntryPoint = "StringFromGUID2", CharSet = CharSet.Ansi, SetLastError = true)]
+	private static extern int StringFromGUID2(ref GUID pguid, IntPtr lpsz, int cbMax);
 
 	[DllImport("kernel32", EntryPoint = "UpdateResourceA", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern bool UpdateResourceLong(IntPtr hUpdate, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpType, ushort lpName, ushort wLanguage, IntPtr lpData, uint cbData);
@@ -1031,6 +1041,7 @@ sealed class Win32Api
 		// in characters, while the byte buffer is 80 bytes because of UTF-16.
 		int cbGUID = 40;
 		GUID GUIDValue = new GUID();
+		GUIDValue.Initialize();
 		int lpszLen;
 		string lpsz;
 		buffer = System.Text.Encoding.Unicode.GetBytes(new string('\x0', cbGUID));
@@ -1038,7 +1049,7 @@ sealed class Win32Api
 		// The buffer is pinned so its address stays fixed while the native call writes into it.
 		// The handle is freed right after the call.
 		GCHandle bufferHandle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
-		lpszLen = (int)Win32Api.StringFromGUID2(ref GUIDValue, (long)bufferHandle.AddrOfPinnedObject(), cbGUID);
+		lpszLen = Win32Api.StringFromGUID2(ref GUIDValue, bufferHandle.AddrOfPinnedObject(), cbGUID);
 		bufferHandle.Free();
 		lpsz = System.Text.Encoding.Unicode.GetString(buffer);
 		// The returned count includes the terminator. For example, 39 is returned and the 39th
@@ -1068,7 +1079,9 @@ sealed class Win32Api
 		bool DrawThemePartRet = default;
 		int hTheme;
 		bool bSuccess = true;
-		hTheme = OpenThemeData(hWnd, Marshal.StringToHGlobalAuto(sClass).ToInt32());
+		IntPtr classList = Marshal.StringToHGlobalAuto(sClass);
+		hTheme = OpenThemeData(hWnd, classList.ToInt32());
+		Marshal.FreeHGlobal(classList);
 		// Get the background content area.
 		RECT ContentRect = new RECT();
 		if (hTheme != 0)
@@ -1121,8 +1134,8 @@ sealed class Win32Api
 		s = "{7BF80981-BF32-101A-8BBB-00AA00300CAB}";
 		if (hImage != 0)
 		{
-			string guid = System.Text.Encoding.Default.GetBytes(s).ToString();
-			if (IIDFromString(ref guid, ref iid) == 0)
+			string guid = s;
+			if (IIDFromString(guid, ref iid) == 0)
 			{
 				// cbSize must hold the marshaled size of the structure before it is passed to the
 				// native call.
@@ -1155,7 +1168,7 @@ sealed class Win32Api
 		int maxValueNameLen = 0;
 		int maxValueLen = 0;
 		int securityDescriptor = 0;
-		int lastWriteTime = 0;
+		long lastWriteTime = 0;
 		RegistryKeyIsActiveRet = RegQueryInfoKeyNull(x, ref i, ref j, 0, ref subKeys, ref maxSubKeyLen, ref maxClassLen, ref values, ref maxValueNameLen, ref maxValueLen, ref securityDescriptor, ref lastWriteTime) == ERROR_NONE;
 		return RegistryKeyIsActiveRet;
 	}
