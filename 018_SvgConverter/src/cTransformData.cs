@@ -202,7 +202,7 @@ namespace SvgConverter
 			string sKey = SVGADINN_REGKEY;
 			// Opens the add-in key under HKEY_LOCAL_MACHINE; any nonzero result makes the folder
 			// an empty string, so a relative path then resolves against nothing.
-			nResult = checked((short) Win32Api.RegOpenKeyEx(HKEY_LOCAL_MACHINE, ref sKey, 0, 63, ref hKey));
+			nResult = checked((short) Win32Api.RegOpenKeyEx(HKEY_LOCAL_MACHINE, ref sKey, 0, 131097, ref hKey));
 
 			if (nResult == 0)
 			{
