@@ -178,6 +178,7 @@ namespace SvgConverter
 			lblDSN.Text = "Connection information needed for the ODBC Data Source named:";
 			TxtPassword.Location = new System.Drawing.Point(80, 96);
 			TxtPassword.Name = "TxtPassword";
+			TxtPassword.PasswordChar = '*';
 			TxtPassword.Size = new System.Drawing.Size(157, 20);
 			TxtPassword.TabIndex = 5;
 			TxtUserName.Location = new System.Drawing.Point(80, 64);
