@@ -42,6 +42,8 @@ namespace PBObjLib
 	[ComImport, Guid("C93BC006-BF09-4234-A6AF-965888DBA4AF"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IDataProvider4 : IDataProvider4_v3_7
 	{
+		new void GetData2(ref PIValues values, DataPoint DataPoint, int UTCStartTime, int UTCEndTime, int MaxValues, bool AllowReentrancy);
+		new bool ShowColumnConfiguration(ref Columns Columns, DataPoint DataPoint, bool MultiSelect);
 		void GetDataAsArrays(out object[] values, out double[] timestamps, out int[] flags, DataPoint DataPoint, int UTCStartTime, int UTCEndTime, int MaxValues, bool AllowReentrancy);
 	}
 

@@ -75,6 +75,23 @@ namespace PBObjLib {
 		[DispId(6)]
 		public virtual extern void RemoveAll();
 
+		extern Application IDualColumns.Application {
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int IDualColumns.Count {
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern object IDualColumns.Parent {
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
 		/// <summary>
 		/// Explicit implementation: reachable only through an IDualColumns_v2_3 reference, so
 		/// callers holding ColumnsClass or Columns do not see Application, Count or Parent

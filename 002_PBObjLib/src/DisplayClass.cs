@@ -163,6 +163,42 @@ namespace PBObjLib
         [DispId(0x3d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ScrollByTime([In] double dSeconds);
 
+        extern Application IDualDisplay.Application { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern int IDualDisplay.BackgroundColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string IDualDisplay.EndTime { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern string IDualDisplay.StartTime { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern Entry IDualDisplay.Entry { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern int IDualDisplay.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IDualDisplay.Left { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IDualDisplay.Top { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern int IDualDisplay.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern object IDualDisplay.Parent { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        extern int IDualDisplay.ViewTop { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int IDualDisplay.ViewLeft { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int IDualDisplay.ViewHeight { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern int IDualDisplay.ViewWidth { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern object IDualDisplay.this[[In, Optional, MarshalAs(UnmanagedType.Struct)] object vArg] { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        extern OLEObjects IDualDisplay.OLEObjects { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern object IDualDisplay.Zoom { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern string IDualDisplay.Path { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        extern bool IDualDisplay.ReadOnly { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IDualDisplay.Modified { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IDualDisplay.IsPDI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern Symbols IDualDisplay.Symbols { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern SelectedSymbols IDualDisplay.SelectedSymbols { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern IPictureDisp IDualDisplay.MouseIcon { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable)] [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FBindable)] [param: In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IPictureDisp")] set; }
+        extern pbMousePointer IDualDisplay.MousePointer { [TypeLibFunc(TypeLibFuncFlags.FBindable), MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern Datasets IDualDisplay.Datasets { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern PBNamedValues IDualDisplay.NamedValues { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern Layers IDualDisplay.Layers { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern ContextHandlers IDualDisplay.ContextHandlers { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        extern bool IDualDisplay.DisplayServerTimeZone { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern pbWindowState IDualDisplay.WindowState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool IDualDisplay.EnableConnectorAttachments { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern bool IDualDisplay.AutoEnableScripting { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double IDualDisplay.UTCStartTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern double IDualDisplay.UTCEndTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// Explicit implementations for IDualDisplay_v3_5 start here. Each one is a separate extern
         /// and is dispatched through that interface's own vtable, not through the public member

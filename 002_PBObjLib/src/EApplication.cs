@@ -148,6 +148,12 @@ namespace PBObjLib
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("5046A5D1-4DF6-11D4-BE0B-00C04F396A09"), System.Reflection.DefaultMember("Item")]
     public interface IDualSymbols : PBObjLib.IDualSymbols_v2_1
     {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(1610809357)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+        new object _xAdd([System.Runtime.InteropServices.In] PBObjLib.pbSYMBOLTYPE lType);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(2)]
+        new bool Remove([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object vArg);
+
         /// <summary>
         /// The DispId is a large value. It must match the type library exactly.
         /// </summary>
@@ -164,6 +170,9 @@ namespace PBObjLib
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(0)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         new PBObjLib.Symbol Item([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object vSelector);
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), System.Runtime.InteropServices.DispId(-4)][return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// ProgID is an optional VARIANT. Pass Type.Missing when it is not needed.

@@ -35,6 +35,21 @@ namespace PBObjLib
       [DispId(65537)]
       void set_ActiveView([In, MarshalAs(UnmanagedType.IDispatch)] object retval);
 
+      [DispId(0x10002)] new Application Application { get; }
+      [DispId(0x10003)] new bool Enabled { get; set; }
+      [DispId(0x10004)] new int Height { get; set; }
+      [DispId(0x10005)] new int Index { get; }
+      [DispId(0x10006)] new int Left { get; set; }
+      [DispId(0x10007)] new PBNamedValues NamedValues { get; }
+      [DispId(0x10008)] new object Parent { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+      [DispId(0x10009)] new pbDockPosition Position { get; set; }
+      [DispId(0x1000a)] new string Title { get; set; }
+      [DispId(0x1000b)] new int Top { get; set; }
+      [DispId(0x1000c)] new pbDockWindowType Type { get; }
+      [DispId(0x1000d)] new PBViews Views { get; }
+      [DispId(0x1000e)] new bool Visible { get; set; }
+      [DispId(0x1000f)] new int Width { get; set; }
+
       /// <summary>
       /// Whether the dock window stays pinned open or hides when the pointer leaves it.
       /// </summary>

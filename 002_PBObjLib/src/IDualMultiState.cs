@@ -16,6 +16,93 @@ namespace PBObjLib
     public interface IDualMultiState : IDualMultiState_v3_2
     {
         /// <summary>
+        /// Returns the PI.Application associated with the PI.Symbol object.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(1)]
+        new Application Application
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [System.Runtime.InteropServices.DispId(1)]
+            get;
+        }
+
+        /// <summary>
+        /// Returns the Symbols class containing the Symbol object.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(2)]
+        new Symbol Parent
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [System.Runtime.InteropServices.DispId(2)]
+            get;
+        }
+
+        /// <summary>
+        /// Sets/gets the number of MultiState states (minimum of 2, and a maximum of
+        /// 10). For example, states can be 'Open', 'Closed', and 'Unknown'. Notice that
+        /// for this property like all properties and methods, it is important to specify
+        /// getting or setting the StateCount with the DUAL interface only and not the
+        /// custom interface.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(3)]
+        new int StateCount
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(3)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(3)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Whether to flash/blink if PointSource value bad.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(4)]
+        new bool BlinkBadData
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(4)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(4)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Sets/gets the MultiState alter color if the PointSource value is bad. 
+        /// The clear constant (0x80000000) is an acceptable value.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(5)]
+        new int ColorBadData
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(5)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(5)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Returns the current state of the MultiStatePointSource based upon the current
+        ///  value and status set in the timestamp read-only property (a call to
+        ///  GetPIValue is currently required).
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(7)]
+        new int CurrentState
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispId(7)]
+            get;
+        }
+
+        /// <summary>
         /// Gets a MultiState state interface for the requested range of values.
         /// </summary>
         /// <param name="iState">
@@ -84,6 +171,18 @@ namespace PBObjLib
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)]
         [System.Runtime.InteropServices.DispId(12)]
         string GetPtServerName();
+
+        /// <summary>
+        /// Returns the datapoint associated with the DataContainer.
+        /// </summary>
+        [System.Runtime.InteropServices.DispId(13)]
+        new DataPoint DataPoint
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.Interface)]
+            [System.Runtime.InteropServices.DispId(13)]
+            get;
+        }
 
         /// <summary>
         /// Sets the time range for data retrieval.

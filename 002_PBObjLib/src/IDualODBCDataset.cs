@@ -14,6 +14,92 @@ namespace PBObjLib
     [ComImport]
     public interface IDualODBCDataset : IDualODBCDataset_v2_3
     {
+        [DispId(131073)]
+        new Application Application
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(131074)]
+        new Datasets Parent
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(131075)]
+        new string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(131076)]
+        new string Description
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(131077)]
+        new bool Stepped
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(131078)]
+        new int RefreshInterval
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(131079)]
+        new bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(1)]
+        new object DatasetProvider
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+
+        [DispId(2)]
+        new DataPoints DataPoints
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
         /// <summary>
         /// Refreshes the length of the query's result list as well as set the current index to zero.
         /// </summary>
@@ -36,6 +122,33 @@ namespace PBObjLib
             [In, MarshalAs(UnmanagedType.Interface)] ADODB.Recordset RecordData,
             [In, MarshalAs(UnmanagedType.Interface)] DataPoint DataPoint);
 
+        [DispId(131080)]
+        new int Type
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(131081)]
+        new Placeholders Placeholders
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(131082)]
+        new Columns Columns
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(131084)]
+        new bool get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
+
         /// <summary>
         /// Copy is redeclared with the same DispId as in IDualODBCDataset_v2_3. A BStr name goes in
         /// and an int comes back. The base summary describes the return as a variant, but this
@@ -44,6 +157,28 @@ namespace PBObjLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(131083)]
         new int Copy([In, MarshalAs(UnmanagedType.BStr)] string Name);
+
+        [DispId(5)]
+        new string DataSourceName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(6)]
+        new string Query
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
 
         /// <summary>
         /// Returns a collection of ODBCPI.Symbol objects that "use" the ODBCPI.Symbol object on which the method is called.

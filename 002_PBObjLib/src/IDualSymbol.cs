@@ -72,6 +72,30 @@ namespace PBObjLib
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
+        [System.Runtime.InteropServices.DispId(65541)]
+        new Application Application
+        {
+            [System.Runtime.InteropServices.DispId(65541)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65542)]
+        new object Container
+        {
+            [System.Runtime.InteropServices.DispId(65542)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65543)]
+        new string EndTime
+        {
+            [System.Runtime.InteropServices.DispId(65543)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
         /// <summary>
         /// Font has only a getter as well, so font changes go through the returned IDualFont.
         /// </summary>
@@ -112,6 +136,21 @@ namespace PBObjLib
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
             get;
         }
+        [System.Runtime.InteropServices.DispId(65547)]
+        new int PtCount
+        {
+            [System.Runtime.InteropServices.DispId(65547)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65548)]
+        new string StartTime
+        {
+            [System.Runtime.InteropServices.DispId(65548)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
         /// <summary>
         /// Type returns a plain int rather than pbSYMBOLTYPE, so it is compared against the enum
         /// values after a cast.
@@ -129,6 +168,50 @@ namespace PBObjLib
             [System.Runtime.InteropServices.DispId(65550)]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;
+        }
+        [System.Runtime.InteropServices.DispId(-2147397625)]
+        new short _xTop
+        {
+            [System.Runtime.InteropServices.DispId(-2147397625)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.InteropServices.DispId(-2147397625)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(-2147397624)]
+        new short _xLeft
+        {
+            [System.Runtime.InteropServices.DispId(-2147397624)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.InteropServices.DispId(-2147397624)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(-2147397623)]
+        new short _xHeight
+        {
+            [System.Runtime.InteropServices.DispId(-2147397623)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.InteropServices.DispId(-2147397623)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(-2147397616)]
+        new short _xWidth
+        {
+            [System.Runtime.InteropServices.DispId(-2147397616)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.InteropServices.DispId(-2147397616)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            set;
         }
         /// <summary>
         /// Selected, Visible, Top, Left, Height and Width use large negative DispIds instead of the
@@ -171,6 +254,17 @@ namespace PBObjLib
             [param: System.Runtime.InteropServices.In]
             set;
         }
+        [System.Runtime.InteropServices.DispId(-2147397627)]
+        new bool Enabled
+        {
+            [System.Runtime.InteropServices.DispId(-2147397627)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.InteropServices.DispId(-2147397627)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            set;
+        }
         [System.Runtime.InteropServices.DispId(65562)]
         bool EnableScript
         {
@@ -180,6 +274,19 @@ namespace PBObjLib
             [System.Runtime.InteropServices.DispId(65562)]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [param: System.Runtime.InteropServices.In]
+            set;
+        }
+        [System.Runtime.InteropServices.DispId(65565)]
+        new string TypeModifier
+        {
+            [System.Runtime.InteropServices.DispId(65565)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.InteropServices.DispId(65565)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.In]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
             set;
         }
         /// <summary>
@@ -210,10 +317,47 @@ namespace PBObjLib
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;
         }
+        [System.Runtime.InteropServices.DispId(65569)]
+        new bool IsAttachedToConnector
+        {
+            [System.Runtime.InteropServices.DispId(65569)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65570)]
+        new bool IsConnected
+        {
+            [System.Runtime.InteropServices.DispId(65570)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
         [System.Runtime.InteropServices.DispId(65572)]
         SymbolAttachments SymbolAttachments
         {
             [System.Runtime.InteropServices.DispId(65572)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65573)]
+        new bool IsAttachedToSymbol
+        {
+            [System.Runtime.InteropServices.DispId(65573)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65574)]
+        new Symbol AttachedToSymbol
+        {
+            [System.Runtime.InteropServices.DispId(65574)]
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
+        [System.Runtime.InteropServices.DispId(65575)]
+        new Symbol AttachedToConnector
+        {
+            [System.Runtime.InteropServices.DispId(65575)]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
             get;

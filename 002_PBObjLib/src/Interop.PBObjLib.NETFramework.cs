@@ -38,6 +38,10 @@ namespace PBObjLib
 		[DispId(65562)]
 		new void Reset();
 
+		[DispId(0x10002)] new string Caption { get; set; }
+		[DispId(0x10004)] new int Id { get; }
+		[DispId(0x10005)] new int Index { get; }
+
 		/// <summary>
 		/// Returns the hosted control as IDispatch, so callers reach its members only through late
 		/// binding or a cast to an interface it implements.
@@ -70,6 +74,10 @@ namespace PBObjLib
 
 		[DispId(65562)]
 		new void Reset();
+
+		[DispId(0x10002)] new string Caption { get; set; }
+		[DispId(0x10004)] new int Id { get; }
+		[DispId(0x10005)] new int Index { get; }
 
 		[DispId(5)]
 		void CopyFace();
@@ -114,6 +122,10 @@ namespace PBObjLib
 
 		[DispId(65562)]
 		new void Reset();
+
+		[DispId(0x10002)] new string Caption { get; set; }
+		[DispId(0x10004)] new int Id { get; }
+		[DispId(0x10005)] new int Index { get; }
 
 		/// <summary>
 		/// Index is an optional VARIANT. If it is left out, Type.Missing is passed and the server
@@ -209,6 +221,10 @@ namespace PBObjLib
 		[DispId(65562)]
 		new void Reset();
 
+		[DispId(0x10002)] new string Caption { get; set; }
+		[DispId(0x10004)] new int Id { get; }
+		[DispId(0x10005)] new int Index { get; }
+
 		[DispId(1)] PBCommandBarControls Controls { get; }
 	}
 	[Guid("EED18C30-1558-11D4-80FA-00C04F556C75")]
@@ -232,6 +248,10 @@ namespace PBObjLib
 
 		[DispId(65562)]
 		new void Reset();
+
+		[DispId(0x10002)] new string Caption { get; set; }
+		[DispId(0x10004)] new int Id { get; }
+		[DispId(0x10005)] new int Index { get; }
 	}
 	[Guid("AE4F4901-0AF5-11D4-80F6-00C04F556C75")]
 	[ComImport]
@@ -282,6 +302,21 @@ namespace PBObjLib
 	[ComImport]
 	public interface IDualComposite : IDualComposite_v3_015
 	{
+		[DispId(65537)] new int BackgroundColor { get; set; }
+		[DispId(65538)] new int FillColor { get; set; }
+		[DispId(65539)] new int LineColor { get; set; }
+		[DispId(65540)] new LineStyle LineStyle { get; }
+		[DispId(65541)] new Application Application { get; }
+		[DispId(65542)] new object Container { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(65543)] new string EndTime { get; }
+		[DispId(65544)] new IDualFont Font { get; }
+		[DispId(65545)] new string Name { get; set; }
+		[DispId(65546)] new object Parent { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(65547)] new int PtCount { get; }
+		[DispId(65548)] new string StartTime { get; }
+		[DispId(65549)] new int Type { get; }
+		[DispId(65550)] new bool IsMultiState { get; }
+
 		/// <summary>
 		/// The capability ID is passed as a raw int. Which IDs are meaningful is decided by the
 		/// server.
@@ -312,6 +347,13 @@ namespace PBObjLib
 		[DispId(65555)]
 		bool SetTimeRange([In][MarshalAs(UnmanagedType.BStr)] string lpszStartTime, [In][MarshalAs(UnmanagedType.BStr)] string lpszEndTime);
 
+		[DispId(-2147397625)] new short _xTop { get; set; }
+		[DispId(-2147397624)] new short _xLeft { get; set; }
+		[DispId(-2147397623)] new short _xHeight { get; set; }
+		[DispId(-2147397616)] new short _xWidth { get; set; }
+		[DispId(-2147397628)] new bool Selected { get; set; }
+		[DispId(1610809345)] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[DispId(65556)]
 		new MultiState GetMultiState();
@@ -338,6 +380,12 @@ namespace PBObjLib
 		[DispId(65560)]
 		new object GetValue([Out][MarshalAs(UnmanagedType.Struct)] out object vrDate, [Out][MarshalAs(UnmanagedType.Struct)] out object vrStatus);
 
+		[DispId(65580)] new GroupedSymbols GroupedSymbols { get; }
+		[DispId(65561)] new short Rotation { get; set; }
+		[DispId(-2147397626)] new bool Visible { get; set; }
+		[DispId(-2147397627)] new bool Enabled { get; set; }
+		[DispId(65562)] new bool EnableScript { get; set; }
+
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[DispId(65563)]
 		new MultiState CreateMultiState([In][MarshalAs(UnmanagedType.BStr)] string TagName);
@@ -345,9 +393,21 @@ namespace PBObjLib
 		[DispId(65564)]
 		new bool Flip([In] pbFlipType FlipType);
 
+		[DispId(65565)] new string TypeModifier { get; set; }
+		[DispId(65566)] new PBNamedValues NamedValues { get; }
+		[DispId(65567)] new Layers Layers { get; }
+		[DispId(65568)] new ConnectionPoints ConnectionPoints { get; }
+		[DispId(65569)] new bool IsAttachedToConnector { get; }
+		[DispId(65570)] new bool IsConnected { get; }
+
 		[DispId(65571)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		new Connectors GetConnectors();
+
+		[DispId(65572)] new SymbolAttachments SymbolAttachments { get; }
+		[DispId(65573)] new bool IsAttachedToSymbol { get; }
+		[DispId(65574)] new Symbol AttachedToSymbol { get; }
+		[DispId(65575)] new Symbol AttachedToConnector { get; }
 
 		/// <summary>
 		/// Returned as IUnknown, so callers must cast or query for the interface they need.

@@ -338,5 +338,61 @@ namespace PBObjLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(65537), SpecialName]
 		new void set_ActiveView([In, MarshalAs(UnmanagedType.IDispatch)] object retval);
+
+		// Summary for Application
+		[DispId(65538)]
+		new Application Application { [DispId(65538)][return : MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Enabled
+		[DispId(65539)]
+		new bool Enabled { [DispId(65539)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65539)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for Height
+		[DispId(65540)]
+		new int Height { [DispId(65540)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65540)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for Index
+		[DispId(65541)]
+		new int Index { [DispId(65541)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Left
+		[DispId(65542)]
+		new int Left { [DispId(65542)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65542)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for NamedValues
+		[DispId(65543)]
+		new PBNamedValues NamedValues { [DispId(65543)][return : MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Parent
+		[DispId(65544)]
+		new object Parent { [DispId(65544)][return : MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Position
+		[DispId(65545)]
+		new pbDockPosition Position { [DispId(65545)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65545)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for Title
+		[DispId(65546)]
+		new string Title { [DispId(65546)][return : MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65546)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)]  set; }
+
+		// Summary for Top
+		[DispId(65547)]
+		new int Top { [DispId(65547)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65547)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for Type
+		[DispId(65548)]
+		new pbDockWindowType Type { [DispId(65548)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Views
+		[DispId(65549)]
+		new PBViews Views { [DispId(65549)][return : MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)]  get; }
+
+		// Summary for Visible
+		[DispId(65550)]
+		new bool Visible { [DispId(65550)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65550)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
+
+		// Summary for Width
+		[DispId(65551)]
+		new int Width { [DispId(65551)] [MethodImpl(MethodImplOptions.InternalCall)]  get; [DispId(65551)] [MethodImpl(MethodImplOptions.InternalCall)] [param: In]  set; }
 	}
 }

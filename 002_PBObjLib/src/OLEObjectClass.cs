@@ -39,6 +39,77 @@ namespace PBObjLib
 		[DispId(9)]
 		public virtual extern void Close();
 
+		extern Application IDualOLEObject.Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern OLEObjects IDualOLEObject.Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern object IDualOLEObject.Object
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
+		extern bool IDualOLEObject.AutoUpdate
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern short IDualOLEObject._xTop
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In]
+			set;
+		}
+
+		extern short IDualOLEObject._xLeft
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In]
+			set;
+		}
+
+		extern short IDualOLEObject._xHeight
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In]
+			set;
+		}
+
+		extern short IDualOLEObject._xWidth
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In]
+			set;
+		}
+
 		/// <summary>
 		/// Application, Parent, Object and AutoUpdate are reachable only through an
 		/// IDualOLEObject_v3_015 reference, because they are implemented explicitly.

@@ -114,6 +114,120 @@ namespace PBObjLib {
         [DispId(65579)]
         public virtual extern bool SetUTCTimeRange([In] double dStartTime, [In] double dEndTime);
 
+        extern Application IDualSymbol.Application {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        extern object IDualSymbol.Container {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+
+        extern string IDualSymbol.EndTime {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern int IDualSymbol.PtCount {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IDualSymbol.StartTime {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern short IDualSymbol._xTop {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualSymbol._xLeft {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualSymbol._xHeight {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualSymbol._xWidth {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        extern bool IDualSymbol.Enabled {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern string IDualSymbol.TypeModifier {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        extern bool IDualSymbol.IsAttachedToConnector {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern bool IDualSymbol.IsConnected {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern bool IDualSymbol.IsAttachedToSymbol {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern Symbol IDualSymbol.AttachedToSymbol {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        extern Symbol IDualSymbol.AttachedToConnector {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
         /// <summary>
         /// Explicit implementations for IDualSymbol_v3_2. Each member's signature and marshalling
         /// must match that interface's declaration exactly. A mismatch in type or MarshalAs

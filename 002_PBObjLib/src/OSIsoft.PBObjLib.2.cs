@@ -41,6 +41,111 @@ namespace PBObjLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(131087)]
 		public virtual extern void RefreshDatapoint([In, MarshalAs(UnmanagedType.Interface)]DataPoint DataPoint, [In]ref object[] values, [In]ref double[] timestamps, [In]ref int[] flags);
+		extern Application PBObjLib.IDualDataset.Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern Datasets PBObjLib.IDualDataset.Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern string PBObjLib.IDualDataset.Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		extern string PBObjLib.IDualDataset.Description
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			set;
+		}
+
+		extern bool PBObjLib.IDualDataset.Stepped
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		extern int PBObjLib.IDualDataset.RefreshInterval
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		extern bool PBObjLib.IDualDataset.Visible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: In]
+			set;
+		}
+
+		extern object PBObjLib.IDualDataset.DatasetProvider
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
+		extern DataPoints PBObjLib.IDualDataset.DataPoints
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int PBObjLib.IDualDataset.Type
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+
+		extern Placeholders PBObjLib.IDualDataset.Placeholders
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern Columns PBObjLib.IDualDataset.Columns
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+		extern bool PBObjLib.IDualDataset.get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
+
+		extern object PBObjLib.IDualDataset.ClockSource
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.IUnknown)]
+			get;
+		}
+
 		/// <summary>
 		/// The members below implement the v3_6 interface explicitly and repeat the public members,
 		/// so calls through any interface version reach the same runtime implementation.

@@ -110,6 +110,46 @@ public class EntryClass : IDualEntry, Entry, IDualEntry_v2_3
 	/// </summary>
 	[DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 	public virtual extern bool DefineAction([In] int lType, [In, MarshalAs(UnmanagedType.BStr)] string lpszAction, [In, MarshalAs(UnmanagedType.BStr)] string lpszDirectory);
+    extern Application IDualEntry.Application {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        get;
+    }
+
+    extern ProcBook IDualEntry.Parent {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        get;
+    }
+
+    extern int IDualEntry.Type {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+    }
+
+    extern string IDualEntry.Label {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    extern short IDualEntry.Level {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+    }
+
+    extern string IDualEntry.Action {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    extern string IDualEntry.Directory {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
     /// <summary>
     /// Read-only from .NET: only a getter is declared, so no setter exists on this interface view.
     /// </summary>

@@ -217,6 +217,136 @@ namespace PBObjLib
 	[ComImport, Guid("D7C84FF9-3BDE-45C8-B775-F4C161DCAAE9"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface IDualApplication : IDualApplication_v3_6
 	{
+		[DispId(1)]
+		new ProcBook ActiveProcBook
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(1)]
+			get;
+		}
+
+		[DispId(2)]
+		new Display ActiveDisplay
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(2)]
+			get;
+		}
+
+		[DispId(3)]
+		new object Caption
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Struct)]
+			[DispId(3)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(3)]
+			[param: In]
+			[param: MarshalAs(UnmanagedType.Struct)]
+			set;
+		}
+
+		[DispId(4)]
+		new string Version
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(4)]
+			get;
+		}
+
+		[DispId(5)]
+		new bool Redraw
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			[param: In]
+			set;
+		}
+
+		[DispId(6)]
+		new Application Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(6)]
+			get;
+		}
+
+		[DispId(7)]
+		new Application Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(7)]
+			get;
+		}
+
+		[DispId(8)]
+		new short EnableLogging
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(8)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(8)]
+			[param: In]
+			set;
+		}
+
+		[DispId(9)]
+		new int LastErrorCode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(9)]
+			get;
+		}
+
+		[DispId(10)]
+		new string LastErrorMessage
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(10)]
+			get;
+		}
+
+		[DispId(11)]
+		new string FullName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(11)]
+			get;
+		}
+
+		[DispId(12)]
+		new string Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(12)]
+			get;
+		}
+
+		[DispId(13)]
+		new bool Visible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(13)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(13)]
+			[param: In]
+			set;
+		}
+
 		[DispId(14), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		new object Font([In] int wFont);
@@ -237,11 +367,110 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		new bool Refresh();
 
+		[DispId(1610809345)]
+		new object this[[Optional, In, MarshalAs(UnmanagedType.Struct)] object vArg]
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809345), TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
 		[TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName, DispId(1610809346)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		new object get__xDisplays([Optional, MarshalAs(UnmanagedType.Struct), In] object vArg);
+
+		[DispId(23)]
+		new object VBE
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(23)]
+			get;
+		}
+
+		[DispId(24)]
+		new bool FullScreen
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(24)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(24)]
+			[param: In]
+			set;
+		}
+
+		[DispId(25)]
+		new bool RunMode
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(25)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(25)]
+			[param: In]
+			set;
+		}
+
+		[DispId(26)]
+		new bool StatusBar
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(26)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(26)]
+			[param: In]
+			set;
+		}
+
+		[DispId(27)]
+		new object Addins
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(27)]
+			get;
+		}
+
+		[DispId(28)]
+		new Datasets Datasets
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(28)]
+			get;
+		}
+
+		[DispId(30)]
+		new ProcBooks ProcBooks
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(30)]
+			get;
+		}
+
+		[DispId(33)]
+		new Displays Displays
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(33)]
+			get;
+		}
+
 		[DispId(29), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		new void Publish([In] [MarshalAs(UnmanagedType.BStr)] string LocalPath, [In] [MarshalAs(UnmanagedType.BStr)] string URLLocation);
+
+		[DispId(34)]
+		new PBCommandBars CommandBars
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(34)]
+			get;
+		}
 		/// <summary>
 		/// Optional VARIANT parameters left out by a C# caller are passed as Type.Missing, which
 		/// COM receives as a missing argument. The result is also a VARIANT, so callers must check
@@ -257,12 +486,46 @@ namespace PBObjLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(32)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		new object GetOpenFilename([Optional, In, MarshalAs(UnmanagedType.Struct)] object FileFilter, [Optional, In, MarshalAs(UnmanagedType.Struct)] object FilterIndex, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Title);
+
+		[DispId(36)]
+		new PBDockWindows DockWindows
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(36)]
+			get;
+		}
+
+		[DispId(37)]
+		new ContextHandlers ContextHandlers
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[DispId(37)]
+			get;
+		}
 		/// <summary>
 		/// The translated text comes back through the out BSTR. The bool result reports whether the
 		/// translation took place, so read translatedString only when it is true.
 		/// </summary>
 		[DispId(35), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		new bool TranslateAPITimeString([In] [MarshalAs(UnmanagedType.BStr)] string inString, [MarshalAs(UnmanagedType.BStr)] out string translatedString);
+
+		[DispId(38)]
+		new pbTimeFormat TimeFormat
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(38)]
+			get;
+		}
+
+		[DispId(39)]
+		new int ReadyState
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(39)]
+			get;
+		}
 
 		[DispId(0x28)] bool KeepSnapshots { get; }
 	}

@@ -196,6 +196,101 @@ namespace PBObjLib {
     public interface IDualOLEObject : IDualOLEObject_v3_015 {
         
         /// <summary>
+        /// Returns the Application object.
+        /// </summary>
+        [DispId(1)]
+        new Application Application {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        /// Returns the OLEObjects collection.
+        /// </summary>
+        [DispId(2)]
+        new OLEObjects Parent {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        /// <summary>
+        /// Returns the underlying OLE object.
+        /// </summary>
+        [DispId(3)]
+        new object Object {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+        
+        /// <summary>
+        /// This property is read-only. There is no setter.
+        /// </summary>
+        [DispId(4)]
+        new bool AutoUpdate {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        /// <summary>
+        /// *** This member is supported for reverse compatibility reasons. Use the Top property. ***
+        /// </summary>
+        [DispId(-2147397625)]
+        new short _xTop {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            set;
+        }
+        
+        /// <summary>
+        /// *** This member is supported for reverse compatibility reasons. Use the Left property. ***
+        /// </summary>
+        [DispId(-2147397624)]
+        new short _xLeft {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            set;
+        }
+        
+        /// <summary>
+        /// *** This member is supported for reverse compatibility reasons. Use the Height property. ***
+        /// </summary>
+        [DispId(-2147397623)]
+        new short _xHeight {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            set;
+        }
+        
+        /// <summary>
+        /// *** This member is supported for reverse compatibility reasons. Use the Width property. ***
+        /// </summary>
+        [DispId(-2147397616)]
+        new short _xWidth {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            set;
+        }
+        
+        /// <summary>
         /// Activates the OLE object.
         /// </summary>
         [DispId(5)]
@@ -434,6 +529,85 @@ namespace PBObjLib {
     [GuidAttribute("9084B6A0-DCD2-4A5F-933B-8FE8874A8261")]
     public interface IDualPISummaryDataset : IDualPISummaryDataset_v2_3 {
         
+        [DispId(131073)]
+        new Application Application {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        [DispId(131074)]
+        new Datasets Parent {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        [DispId(131075)]
+        new string Name {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(131076)]
+        new string Description {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(131077)]
+        new bool Stepped {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(131078)]
+        new int RefreshInterval {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(131079)]
+        new bool Visible {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(1)]
+        new object DatasetProvider {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [TypeLibFuncAttribute(TypeLibFuncFlags.FHidden)]
+            get;
+        }
+        
+        [DispId(2)]
+        new DataPoints DataPoints {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
         [DispId(3)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         void Refresh();
@@ -443,9 +617,77 @@ namespace PBObjLib {
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         void UpdateData([In()] [MarshalAs(UnmanagedType.Interface)] ADODB.Recordset RecordData, [In()] [MarshalAs(UnmanagedType.Interface)] DataPoint DataPoint);
         
+        [DispId(131080)]
+        new int Type {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [DispId(131081)]
+        new Placeholders Placeholders {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        [DispId(131082)]
+        new Columns Columns {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        [DispId(131084)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        new bool get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
+        
         [DispId(131083)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         int Copy([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
+        
+        [DispId(5)]
+        new string ServerName {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(6)]
+        new string Interval {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(7)]
+        new string SyncTime {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [DispId(8)]
+        new string TagName {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [param: MarshalAs(UnmanagedType.BStr)]
+            [param: In()]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            set;
+        }
         
         /// <summary>
         /// UsedBy is passed in/out by reference. The caller supplies a Symbols object and may

@@ -75,6 +75,60 @@ namespace PBObjLib
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetResolvedTagName();
 
+		extern Application IDualMultiState.Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern Symbol IDualMultiState.Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int IDualMultiState.StateCount
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern bool IDualMultiState.BlinkBadData
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern int IDualMultiState.ColorBadData
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern int IDualMultiState.CurrentState
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern DataPoint IDualMultiState.DataPoint
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
 		/// <summary>
 		/// The explicit implementations below exist only so the versioned interfaces have their own
 		/// vtable slots; they declare no logic of their own, and their member order must follow the
@@ -359,6 +413,125 @@ namespace PBObjLib
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(131085)]
 		public virtual extern void UsedBy([MarshalAs(UnmanagedType.Interface), In, Out] ref Symbols UsedBy);
+
+		extern Application IDualODBCDataset.Application
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern Datasets IDualODBCDataset.Parent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern string IDualODBCDataset.Name
+		{
+			[TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
+		extern string IDualODBCDataset.Description
+		{
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
+		extern bool IDualODBCDataset.Stepped
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern int IDualODBCDataset.RefreshInterval
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern bool IDualODBCDataset.Visible
+		{
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern object IDualODBCDataset.DatasetProvider
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			get;
+		}
+
+		extern DataPoints IDualODBCDataset.DataPoints
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern int IDualODBCDataset.Type
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		extern Placeholders IDualODBCDataset.Placeholders
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		extern Columns IDualODBCDataset.Columns
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		extern bool IDualODBCDataset.get_Valid([MarshalAs(UnmanagedType.BStr)] out string bstrError);
+
+		extern string IDualODBCDataset.DataSourceName
+		{
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
+		extern string IDualODBCDataset.Query
+		{
+			[param: In, MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
 
 		extern Application IDualODBCDataset_v2_3.Application
 		{

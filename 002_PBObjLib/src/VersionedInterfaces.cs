@@ -10,9 +10,23 @@ namespace PBObjLib
 	[ComImport, Guid("BDFA58F9-8504-C53D-9B83-3950F28BA716"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualAddInDataset : IDualAddInDataset_v3_6
 	{
+		[DispId(0x20001)] new Application Application { get; }
+		[DispId(0x20002)] new Datasets Parent { get; }
+		[DispId(0x20003)] new string Name { get; set; }
+		[DispId(0x20004)] new string Description { get; set; }
+		[DispId(0x20005)] new bool Stepped { get; set; }
+		[DispId(0x20006)] new int RefreshInterval { get; set; }
+		[DispId(0x20007)] new bool Visible { get; set; }
+		[DispId(1)] new object DatasetProvider { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(2)] new DataPoints DataPoints { get; }
 		[DispId(3)] new void Refresh();
 		[DispId(4)] new void UpdateData(ADODB.Recordset RecordData, DataPoint DataPoint);
+		[DispId(0x20008)] new int Type { get; }
+		[DispId(0x20009)] new Placeholders Placeholders { get; }
+		[DispId(0x2000a)] new Columns Columns { get; }
 		[DispId(0x2000b)] new int Copy(string Name);
+		[DispId(5)] new int HasConfiguration { get; }
+		[DispId(6)] new int HasPlaceholderConfiguration { get; }
 		[DispId(7)] new void PISDKUpdateData([MarshalAs(UnmanagedType.IUnknown)] object values, DataPoint DataPoint);
 		[DispId(8)] void RefreshDatapoint(DataPoint DataPoint, ref object[] values, ref double[] timestamps, ref int[] flags);
 	}
@@ -62,6 +76,7 @@ namespace PBObjLib
 		[DispId(0x13)] new void Quit();
 		[DispId(0x14)] new bool Refresh();
 		[DispId(0x60030001)] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(0x60030002)] [return: MarshalAs(UnmanagedType.IDispatch)] new object get__xDisplays([Optional] object vArg);
 		[DispId(0x17)] new object VBE { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0x18)] bool FullScreen { get; set; }
 		[DispId(0x19)] bool RunMode { get; set; }
@@ -96,6 +111,7 @@ namespace PBObjLib
 		[DispId(0x13)] new void Quit();
 		[DispId(0x14)] new bool Refresh();
 		[DispId(0x60030001)] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(0x60030002)] [return: MarshalAs(UnmanagedType.IDispatch)] new object get__xDisplays([Optional] object vArg);
 		[DispId(0x17)] new object VBE { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0x18)] new bool FullScreen { get; set; }
 		[DispId(0x19)] new bool RunMode { get; set; }
@@ -134,6 +150,7 @@ namespace PBObjLib
 		[DispId(0x13)] new void Quit();
 		[DispId(0x14)] new bool Refresh();
 		[DispId(0x60030001)] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(0x60030002)] [return: MarshalAs(UnmanagedType.IDispatch)] new object get__xDisplays([Optional] object vArg);
 		[DispId(0x17)] new object VBE { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0x18)] new bool FullScreen { get; set; }
 		[DispId(0x19)] new bool RunMode { get; set; }
@@ -175,6 +192,7 @@ namespace PBObjLib
 		[DispId(0x13)] new void Quit();
 		[DispId(0x14)] new bool Refresh();
 		[DispId(0x60030001)] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(0x60030002)] [return: MarshalAs(UnmanagedType.IDispatch)] new object get__xDisplays([Optional] object vArg);
 		[DispId(0x17)] new object VBE { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0x18)] new bool FullScreen { get; set; }
 		[DispId(0x19)] new bool RunMode { get; set; }
@@ -206,6 +224,9 @@ namespace PBObjLib
 	[ComImport, Guid("7171C9D8-64E1-9D32-A135-6E69184CA693"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualColumns : IDualColumns_v2_3
 	{
+		[DispId(1)] new Application Application { get; }
+		[DispId(2)] new int Count { get; }
+		[DispId(3)] new object Parent { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0)] new string Item(object vSelector);
 		[DispId(-4)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")] new IEnumerator GetEnumerator();
 		[DispId(4)] void Add(string column);
@@ -365,11 +386,25 @@ namespace PBObjLib
 	[ComImport, Guid("09365A3B-4890-8F37-8E7F-CA7B78CDE2E9"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualDataset : IDualDataset_v3_6
 	{
+		[DispId(0x20001)] new Application Application { get; }
+		[DispId(0x20002)] new Datasets Parent { get; }
+		[DispId(0x20003)] new string Name { get; set; }
+		[DispId(0x20004)] new string Description { get; set; }
+		[DispId(0x20005)] new bool Stepped { get; set; }
+		[DispId(0x20006)] new int RefreshInterval { get; set; }
+		[DispId(0x20007)] new bool Visible { get; set; }
+		[DispId(1)] new object DatasetProvider { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(2)] new DataPoints DataPoints { get; }
 		[DispId(3)] new void Refresh();
 		[DispId(4)] new void UpdateData(ADODB.Recordset RecordData, DataPoint DataPoint);
+		[DispId(0x20008)] new int Type { get; }
+		[DispId(0x20009)] new Placeholders Placeholders { get; }
+		[DispId(0x2000a)] new Columns Columns { get; }
+		[DispId(0x2000c)] new bool get_Valid(out string bstrError);
 		[DispId(0x2000b)] new int Copy(string Name);
 		[DispId(0x2000d)] new void UsedBy(ref Symbols UsedBy);
 		[DispId(7)] new void PISDKUpdateData([MarshalAs(UnmanagedType.IUnknown)] object values, DataPoint DataPoint);
+		[DispId(0x2000e)] new object ClockSource { [return: MarshalAs(UnmanagedType.IUnknown)] get; }
 		[DispId(0x2000f)] void RefreshDatapoint(DataPoint DataPoint, ref object[] values, ref double[] timestamps, ref int[] flags);
 	}
 
@@ -391,6 +426,20 @@ namespace PBObjLib
 	[ComImport, Guid("6B8D4FA6-40DA-1935-8922-2B00850A62CF"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualDisplay : IDualDisplay_v3_5
 	{
+		[DispId(1)] new Application Application { get; }
+		[DispId(2)] new int BackgroundColor { get; set; }
+		[DispId(3)] new string EndTime { get; }
+		[DispId(4)] new string StartTime { get; }
+		[DispId(5)] new Entry Entry { get; }
+		[DispId(6)] new int Height { get; set; }
+		[DispId(7)] new int Left { get; set; }
+		[DispId(8)] new int Top { get; set; }
+		[DispId(9)] new int Width { get; set; }
+		[DispId(0xc)] new object Parent { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(0xd)] new int ViewTop { get; }
+		[DispId(0xe)] new int ViewLeft { get; }
+		[DispId(0xf)] new int ViewHeight { get; }
+		[DispId(0x10)] new int ViewWidth { get; }
 		[DispId(0x11)] new bool SetTimeRange(string bsStart, string bsEnd);
 		[DispId(0x6003000e)] new bool _xScroll(short nAmountToScroll, short fyAmountToScroll);
 		[DispId(0x13)] new bool Minimize();
@@ -406,16 +455,37 @@ namespace PBObjLib
 		[DispId(0x60030008)] new void _xPrintOut([Optional] object varArg);
 		[DispId(0x1e)] new void PrintPreview();
 		[DispId(0x1f)] new bool SetViewPort(int nTop, int nLeft, int nHeight, int nWidth);
+		[DispId(0x60030004)] [System.Runtime.CompilerServices.IndexerName("_xSymbols")] new object this[[Optional] object vArg] { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
 		[DispId(0x60030005)] [return: MarshalAs(UnmanagedType.IDispatch)] new object get__xSelectedSymbols([Optional] object vArg);
 		[DispId(0x22)] new bool Save();
 		[DispId(0x23)] new bool SaveAs(string szFileName, [Optional] pbpdFILEFORMAT vFileFormat);
+		[DispId(0x24)] new OLEObjects OLEObjects { get; }
 		[DispId(0x25)] new void Activate();
 		[DispId(0x26)] new void SetScrollBars(pbScrollBarStatus RunMode, pbScrollBarStatus BuildMode);
 		[DispId(0x27)] new void GetScrollBars(out int RunMode, out int BuildMode);
+		[DispId(0x28)] new object Zoom { get; set; }
+		[DispId(0x29)] new string Path { get; }
+		[DispId(0x2a)] new bool ReadOnly { get; set; }
+		[DispId(0x2b)] new bool Modified { get; set; }
+		[DispId(0x2c)] new bool IsPDI { get; }
+		[DispId(0x20)] new Symbols Symbols { get; }
+		[DispId(0x21)] new SelectedSymbols SelectedSymbols { get; }
 		[DispId(0x1d)] new void PrintOut();
 		[DispId(0x2d)] new void let_MouseIcon(IPictureDisp retval);
+		[DispId(0x2d)] new IPictureDisp MouseIcon { get; set; }
+		[DispId(0x2e)] new pbMousePointer MousePointer { get; set; }
+		[DispId(0x2f)] new Datasets Datasets { get; }
+		[DispId(0x30)] new PBNamedValues NamedValues { get; }
+		[DispId(0x31)] new Layers Layers { get; }
+		[DispId(0x32)] new ContextHandlers ContextHandlers { get; }
+		[DispId(0x33)] new bool DisplayServerTimeZone { get; set; }
 		[DispId(0x34)] new void RerouteSelectedConnectors();
+		[DispId(0x35)] new pbWindowState WindowState { get; }
+		[DispId(0x36)] new bool EnableConnectorAttachments { get; set; }
+		[DispId(0x37)] new bool AutoEnableScripting { get; set; }
 		[DispId(0x12)] new bool Scroll(int nAmountToScroll, int fyAmountToScroll);
+		[DispId(0x38)] new double UTCStartTime { get; }
+		[DispId(0x39)] new double UTCEndTime { get; }
 		[DispId(0x3a)] new bool SetUTCTimeRange(double dStartTime, double dEndTime);
 		[DispId(0x3b)] new void PrintTo(string szPrinterName);
 		[DispId(0x3c)] new bool DisplayTimeZoneInfo(out string ServerName, out double UTCStartTime, out double UTCEndTime, out string StartTime, out string EndTime);
@@ -695,8 +765,15 @@ namespace PBObjLib
 	[ComImport, Guid("94FAA971-B815-B63B-9C78-D5FD94C43E48"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualEntry : IDualEntry_v2_3
 	{
+		[DispId(1)] new Application Application { get; }
+		[DispId(2)] new ProcBook Parent { get; }
+		[DispId(3)] new int Type { get; }
+		[DispId(5)] new string Label { get; }
 		[DispId(4)] new bool Execute(object varIsNew);
 		[DispId(6)] new bool SetLabel(string lpszLabel);
+		[DispId(7)] new short Level { get; }
+		[DispId(8)] new string Action { get; }
+		[DispId(9)] new string Directory { get; }
 		[DispId(0xa)] new void SetLevel(short newLevel);
 		[DispId(0xb)] new bool DefineAction(int lType, string lpszAction, string lpszDirectory);
 	}
@@ -720,9 +797,27 @@ namespace PBObjLib
 	[ComImport, Guid("95196191-3F7B-C935-8384-CA611E5E1112"), TypeLibType(FHidden | FDual | FDispatchable)]
 	public interface IDualExpressionDataset : IDualExpressionDataset_v2_3
 	{
+		[DispId(0x20001)] new Application Application { get; }
+		[DispId(0x20002)] new Datasets Parent { get; }
+		[DispId(0x20003)] new string Name { get; set; }
+		[DispId(0x20004)] new string Description { get; set; }
+		[DispId(0x20005)] new bool Stepped { get; set; }
+		[DispId(0x20006)] new int RefreshInterval { get; set; }
+		[DispId(0x20007)] new bool Visible { get; set; }
+		[DispId(1)] new object DatasetProvider { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(2)] new DataPoints DataPoints { get; }
 		[DispId(3)] new void Refresh();
 		[DispId(4)] new void UpdateData(ADODB.Recordset RecordData, DataPoint DataPoint);
+		[DispId(0x20008)] new int Type { get; }
+		[DispId(0x20009)] new Placeholders Placeholders { get; }
+		[DispId(0x2000a)] new Columns Columns { get; }
+		[DispId(0x2000c)] new bool get_Valid(out string bstrError);
 		[DispId(0x2000b)] new int Copy(string Name);
+		[DispId(5)] new string ServerName { get; set; }
+		[DispId(6)] new string Expression { get; set; }
+		[DispId(7)] new string Interval { get; set; }
+		[DispId(8)] new string SyncTime { get; set; }
+		[DispId(9)] new string ColumnName { get; set; }
 		[DispId(0x2000d)] void UsedBy(ref Symbols UsedBy);
 	}
 
