@@ -28,6 +28,125 @@ namespace XYPlot
         /// even if the name is kept. The 655xx IDs are shared with the symbol members of the same
         /// name.
         /// </summary>
+        [DispId(65537)]
+        public virtual extern int BackgroundColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(65538)]
+        public virtual extern int FillColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(65539)]
+        public virtual extern int LineColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(65540)]
+        public virtual extern PBObjLib.LineStyle LineStyle
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65541)]
+        public virtual extern PBObjLib.Application Application
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65542)]
+        public virtual extern object Container
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65543)]
+        public virtual extern string EndTime
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65544)]
+        public virtual extern PBObjLib.IDualFont Font
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65545)]
+        public virtual extern string Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(65546)]
+        public virtual extern object Parent
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65547)]
+        public virtual extern int PtCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65548)]
+        public virtual extern string StartTime
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65549)]
+        public virtual extern int Type
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65550)]
+        public virtual extern bool IsMultiState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [DispId(65551)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool GetCapability([In] int lCapabilityID);
@@ -60,6 +179,64 @@ namespace XYPlot
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SetTimeRange([In, MarshalAs(UnmanagedType.BStr)] string lpszStartTime, [In, MarshalAs(UnmanagedType.BStr)] string lpszEndTime);
 
+        [DispId(-2147397625)]
+        public virtual extern short _xTop
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397624)]
+        public virtual extern short _xLeft
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397623)]
+        public virtual extern short _xHeight
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397616)]
+        public virtual extern short _xWidth
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397628)]
+        public virtual extern bool Selected
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
         [DispId(65556)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -87,6 +264,46 @@ namespace XYPlot
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern object GetValue([MarshalAs(UnmanagedType.Struct)] out object vrDate, [MarshalAs(UnmanagedType.Struct)] out object vrStatus);
 
+        [DispId(65561)]
+        public virtual extern short Rotation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397626)]
+        public virtual extern bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397627)]
+        public virtual extern bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(65562)]
+        public virtual extern bool EnableScript
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
         [DispId(65563)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -96,15 +313,119 @@ namespace XYPlot
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Flip([In] PBObjLib.pbFlipType FlipType);
 
+        [DispId(65565)]
+        public virtual extern string TypeModifier
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        [DispId(65566)]
+        public virtual extern PBObjLib.PBNamedValues NamedValues
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65567)]
+        public virtual extern PBObjLib.Layers Layers
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65568)]
+        public virtual extern PBObjLib.ConnectionPoints ConnectionPoints
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65569)]
+        public virtual extern bool IsAttachedToConnector
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65570)]
+        public virtual extern bool IsConnected
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [DispId(65571)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern PBObjLib.Connectors GetConnectors();
 
+        [DispId(65572)]
+        public virtual extern PBObjLib.SymbolAttachments SymbolAttachments
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65573)]
+        public virtual extern bool IsAttachedToSymbol
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65574)]
+        public virtual extern PBObjLib.Symbol AttachedToSymbol
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(65575)]
+        public virtual extern PBObjLib.Symbol AttachedToConnector
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [DispId(65576)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern object GetPIValue();
+
+        [DispId(1)]
+        public virtual extern XYCursors Cursors
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(2)]
+        public virtual extern XYPairs Pairs
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(3)]
+        public virtual extern bool IsMaximized
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
 
         /// <summary>
         /// Definition and format are exchanged as whole interface objects through a getter/setter
@@ -135,6 +456,54 @@ namespace XYPlot
         [DispId(8)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Maximize([In, Optional, DefaultParameterValue(true)] bool bDoMaximize);
+
+        [DispId(9)]
+        public virtual extern XYStats Stats
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(-2147397632)]
+        public virtual extern int Top
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397631)]
+        public virtual extern int Left
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397630)]
+        public virtual extern int Height
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        [DispId(-2147397629)]
+        public virtual extern int Width
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
 
         /// <summary>
         /// Takes the range as two doubles rather than strings. No conversion happens on the managed
