@@ -146,6 +146,14 @@ namespace SQCSymbol
             get;
         }
 
+        extern int IDualCursors.Count
+        {
+            [return: MarshalAs(UnmanagedType.I4)]
+            [DispId(1)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
         /// <summary>
         /// This explicit implementation and the public virtual Item share DispId 0, which is the
         /// COM default member. Late-bound callers and indexer-style access both resolve to dispatch
@@ -680,6 +688,12 @@ namespace SQCSymbol
     [DefaultMember("Item")]
     public interface IDualCursors : IDualCursors_v2_3, IEnumerable
     {
+        /// <summary>
+        /// Count
+        /// </summary>
+        [DispId(1)]
+        new int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)][DispId(1)][return: MarshalAs(UnmanagedType.I4)]get; }
+
         /// <summary>
         /// Virtual Member Function Cursors.Item
         /// </summary>

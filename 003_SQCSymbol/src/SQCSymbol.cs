@@ -20,6 +20,34 @@ namespace SQCSymbol
         /// members use small DispIds starting at 1; both sets live in one dispatch table, so a new
         /// DispId must not collide with either range.
         /// </summary>
+        [DispId(0x10001)]
+        int BackgroundColor { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10001)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10001)] [param: In] set; }
+        [DispId(0x10002)]
+        int FillColor { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10002)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10002)] [param: In] set; }
+        [DispId(0x10003)]
+        int LineColor { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10003)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10003)] [param: In] set; }
+        [DispId(0x10004)]
+        LineStyle LineStyle { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10004)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10005)]
+        Application Application { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10005)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10006)]
+        object Container { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10006)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        [DispId(0x10007)]
+        string EndTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10007)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x10008)]
+        IDualFont Font { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10008)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10009)]
+        string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10009)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10009)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x1000a)]
+        object Parent { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000a)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
+        [DispId(0x1000b)]
+        int PtCount { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000b)] get; }
+        [DispId(0x1000c)]
+        string StartTime { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1000d)]
+        int Type { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000d)] get; }
+        [DispId(0x1000e)]
+        bool IsMultiState { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000e)] get; }
         [DispId(0x1000f), MethodImpl(MethodImplOptions.InternalCall)]
         bool GetCapability([In] int lCapabilityID);
         [DispId(0x10010), MethodImpl(MethodImplOptions.InternalCall)]
@@ -36,6 +64,16 @@ namespace SQCSymbol
         bool SetName([In, MarshalAs(UnmanagedType.BStr)] string lpszName);
         [DispId(0x10013), MethodImpl(MethodImplOptions.InternalCall)]
         bool SetTimeRange([In, MarshalAs(UnmanagedType.BStr)] string lpszStartTime, [In, MarshalAs(UnmanagedType.BStr)] string lpszEndTime);
+        [DispId(-2147397625)]
+        short _xTop { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397625)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397625)] [param: In] set; }
+        [DispId(-2147397624)]
+        short _xLeft { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397624)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397624)] [param: In] set; }
+        [DispId(-2147397623)]
+        short _xHeight { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397623)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397623)] [param: In] set; }
+        [DispId(-2147397616)]
+        short _xWidth { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397616)] get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(-2147397616)] [param: In] set; }
+        [DispId(-2147397628)]
+        bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397628)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397628)] [param: In] set; }
         [DispId(0x10014), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         MultiState GetMultiState();
@@ -78,17 +116,87 @@ namespace SQCSymbol
         /// </summary>
         [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
         void GetControlLimits([In, MarshalAs(UnmanagedType.Interface)] PITime PlotTime, [Out, MarshalAs(UnmanagedType.Interface)] out PIValue UCL, [Out, MarshalAs(UnmanagedType.Interface)] out PIValue LCL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue CL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue USL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValue LSL, [Optional, Out, MarshalAs(UnmanagedType.Interface)] out PIValues RawDataPts);
+        [DispId(9)]
+        double Mean { [MethodImpl(MethodImplOptions.InternalCall), DispId(9)] get; }
+        [DispId(10)]
+        double Median { [MethodImpl(MethodImplOptions.InternalCall), DispId(10)] get; }
+        [DispId(11)]
+        double Mode { [MethodImpl(MethodImplOptions.InternalCall), DispId(11)] get; }
+        [DispId(12)]
+        double STDEV { [MethodImpl(MethodImplOptions.InternalCall), DispId(12)] get; }
+        [DispId(13)]
+        double Max { [MethodImpl(MethodImplOptions.InternalCall), DispId(13)] get; }
+        [DispId(14)]
+        double Min { [MethodImpl(MethodImplOptions.InternalCall), DispId(14)] get; }
+        [DispId(15)]
+        double Cpk { [MethodImpl(MethodImplOptions.InternalCall), DispId(15)] get; }
+        [DispId(0x10)]
+        PIValues RawDataPts { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x11)]
+        PIValues PlotDataPts { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x12)]
+        Cursors Cursors { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x13)]
+        PIValues USLs { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x13)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x14)]
+        PIValues UCLs { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x14)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x15)]
+        PIValues CLs { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x15)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x16)]
+        PIValues LCLs { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x16)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x17)]
+        PIValues LSLs { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x17)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x18)]
+        PIValues Alarms { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x18)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10019)]
+        short Rotation { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10019)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10019)] [param: In] set; }
+        [DispId(-2147397626)]
+        bool Visible { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397626)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397626)] [param: In] set; }
+        [DispId(-2147397627)]
+        bool Enabled { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397627)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397627)] [param: In] set; }
+        [DispId(0x1001a)]
+        bool EnableScript { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001a)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001a)] [param: In] set; }
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001b)]
         [return: MarshalAs(UnmanagedType.Interface)]
         MultiState CreateMultiState([In, MarshalAs(UnmanagedType.BStr)] string TagName);
         [DispId(0x1001c), MethodImpl(MethodImplOptions.InternalCall)]
         bool Flip([In] pbFlipType FlipType);
+        [DispId(0x1001d)]
+        string TypeModifier { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001d)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001d)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(0x1001e)]
+        PBNamedValues NamedValues { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001e)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x1001f)]
+        Layers Layers { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1001f)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10020)]
+        ConnectionPoints ConnectionPoints { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10020)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10021)]
+        bool IsAttachedToConnector { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10021)] get; }
+        [DispId(0x10022)]
+        bool IsConnected { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10022)] get; }
         [DispId(0x10023), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Connectors GetConnectors();
+        [DispId(0x10024)]
+        SymbolAttachments SymbolAttachments { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10024)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10025)]
+        bool IsAttachedToSymbol { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10025)] get; }
+        [DispId(0x10026)]
+        Symbol AttachedToSymbol { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10026)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(0x10027)]
+        Symbol AttachedToConnector { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10027)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x10028), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         object GetPIValue();
+        [DispId(-2147397632)]
+        int Top { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397632)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397632)] [param: In] set; }
+        [DispId(-2147397631)]
+        int Left { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397631)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397631)] [param: In] set; }
+        [DispId(-2147397630)]
+        int Height { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397630)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397630)] [param: In] set; }
+        [DispId(-2147397629)]
+        int Width { [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397629)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(-2147397629)] [param: In] set; }
+        [DispId(0x19)]
+        double Sigma { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x19)] get; }
         /// <summary>
         /// Takes the start and end times as doubles, unlike SetTimeRange, which takes strings.
         /// </summary>
@@ -109,6 +217,11 @@ namespace SQCSymbol
         /// </summary>
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         void let_Format([In, MarshalAs(UnmanagedType.Interface)] SQCSymbolFormat retval);
+        SQCSymbolFormat Format { [TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(1), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; [TypeLibFunc(TypeLibFuncFlags.FBindable), DispId(1), MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.Interface), In] set; }
+        [DispId(2)]
+        string ChartTag { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(3)]
+        ChartTypeEnum ChartType { [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In] set; }
         /// <summary>
         /// StartType is passed by reference and typed as int, while SetPlotTime takes
         /// StartTypeEnum; convert between the two explicitly.
@@ -160,6 +273,16 @@ namespace SQCSymbol
         void SetTransitionFilter([In] TransitionFilterEnum CalcType, [In] int iPoints, [In] bool bConsec, [In] int dSigmaMultiplier, [In] SampleRelativePositionEnum SampleRelPos);
         [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
         void AlarmResetTag([In, MarshalAs(UnmanagedType.Struct)] object vResetTag);
+        [DispId(0x13)]
+        string FilterEquation { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x13)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(20)]
+        bool KeepBadValues { [DispId(20), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(20), MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(0x15)]
+        string SourceTag { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x15)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x16)]
+        string ResetTag { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x16)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x16)] [param: MarshalAs(UnmanagedType.BStr), In] set; }
+        [DispId(0x17)]
+        SigmaCalcEnum SigmaCalcMethod { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x17)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x17)] [param: In] set; }
         /// <summary>
         /// The WithTagInfoType setters pair a tag or value with a pbTagInfoType, which tells the
         /// symbol how to interpret the string.

@@ -16,6 +16,167 @@ namespace SQCSymbol
     public class SQCSymbolClass : IDualPISQCSymbol, SQCSymbol, EPISQCSymbol_Event, IDualPISQCSymbol_v3_2, IDualPISQCSymbol_v3_1, IDualPISQCSymbol_v3_015, IDualPISQCSymbol_v1_0
     {
         /// <summary>
+        /// Native object proxy property for SQCSymbol.BackgroundColor
+        /// </summary>
+        [DispId(65537)]
+        public extern virtual int BackgroundColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.FillColor
+        /// </summary>
+        [DispId(65538)]
+        public extern virtual int FillColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.LineColor
+        /// </summary>
+        [DispId(65539)]
+        public extern virtual int LineColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.LineStyle
+        /// </summary>
+        [DispId(65540)]
+        public extern virtual PBObjLib.LineStyle LineStyle
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Application
+        /// </summary>
+        [DispId(65541)]
+        public extern virtual PBObjLib.Application Application
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Container
+        /// </summary>
+        [DispId(65542)]
+        public extern virtual object Container
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.EndTime
+        /// </summary>
+        [DispId(65543)]
+        public extern virtual string EndTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Font
+        /// </summary>
+        [DispId(65544)]
+        public extern virtual PBObjLib.IDualFont Font
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Name
+        /// </summary>
+        [DispId(65545)]
+        public extern virtual string Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Parent
+        /// </summary>
+        [DispId(65546)]
+        public extern virtual object Parent
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.PtCount
+        /// </summary>
+        [DispId(65547)]
+        public extern virtual int PtCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.StartTime
+        /// </summary>
+        [DispId(65548)]
+        public extern virtual string StartTime
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Type
+        /// </summary>
+        [DispId(65549)]
+        public extern virtual int Type
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.IsMultiState
+        /// </summary>
+        [DispId(65550)]
+        public extern virtual bool IsMultiState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
         /// Native object proxy method for SQCSymbol.GetCapability
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -52,6 +213,79 @@ namespace SQCSymbol
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(65555)]
         public extern virtual bool SetTimeRange([In] [MarshalAs(UnmanagedType.BStr)] string lpszStartTime, [In] [MarshalAs(UnmanagedType.BStr)] string lpszEndTime);
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol._xTop
+        /// </summary>
+        [DispId(-2147397625)]
+        public extern virtual short _xTop
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol._xLeft
+        /// </summary>
+        [DispId(-2147397624)]
+        public extern virtual short _xLeft
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol._xHeight
+        /// </summary>
+        [DispId(-2147397623)]
+        public extern virtual short _xHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol._xWidth
+        /// </summary>
+        [DispId(-2147397616)]
+        public extern virtual short _xWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Selected
+        /// </summary>
+        [DispId(-2147397628)]
+        public extern virtual bool Selected
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
 
         /// <summary>
         /// Native object proxy method for SQCSymbol.GetMultiState
@@ -161,6 +395,227 @@ namespace SQCSymbol
                                                     [Optional] [MarshalAs(UnmanagedType.Interface)] out PISDK.PIValues RawDataPts);
 
         /// <summary>
+        /// Native object proxy property for SQCSymbol.Mean
+        /// </summary>
+        [DispId(9)]
+        public extern virtual double Mean
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Median
+        /// </summary>
+        [DispId(10)]
+        public extern virtual double Median
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Mode
+        /// </summary>
+        [DispId(11)]
+        public extern virtual double Mode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.STDEV
+        /// </summary>
+        [DispId(12)]
+        public extern virtual double STDEV
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Max
+        /// </summary>
+        [DispId(13)]
+        public extern virtual double Max
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Min
+        /// </summary>
+        [DispId(14)]
+        public extern virtual double Min
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Cpk
+        /// </summary>
+        [DispId(15)]
+        public extern virtual double Cpk
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.RawDataPts
+        /// </summary>
+        [DispId(16)]
+        public extern virtual PISDK.PIValues RawDataPts
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.PlotDataPts
+        /// </summary>
+        [DispId(17)]
+        public extern virtual PISDK.PIValues PlotDataPts
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Cursors
+        /// </summary>
+        [DispId(18)]
+        public extern virtual Cursors Cursors
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.USLs
+        /// </summary>
+        [DispId(19)]
+        public extern virtual PISDK.PIValues USLs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.UCLs
+        /// </summary>
+        [DispId(20)]
+        public extern virtual PISDK.PIValues UCLs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.CLs
+        /// </summary>
+        [DispId(21)]
+        public extern virtual PISDK.PIValues CLs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.LCLs
+        /// </summary>
+        [DispId(22)]
+        public extern virtual PISDK.PIValues LCLs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.LSLs
+        /// </summary>
+        [DispId(23)]
+        public extern virtual PISDK.PIValues LSLs
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Alarms
+        /// </summary>
+        [DispId(24)]
+        public extern virtual PISDK.PIValues Alarms
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Rotation
+        /// </summary>
+        [DispId(65561)]
+        public extern virtual short Rotation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Visible
+        /// </summary>
+        [DispId(-2147397626)]
+        public extern virtual bool Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Enabled
+        /// </summary>
+        [DispId(-2147397627)]
+        public extern virtual bool Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.EnableScript
+        /// </summary>
+        [DispId(65562)]
+        public extern virtual bool EnableScript
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
         /// Native object proxy method for SQCSymbol.CreateMultiState
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -176,6 +631,74 @@ namespace SQCSymbol
         public extern virtual bool Flip([In] PBObjLib.pbFlipType FlipType);
 
         /// <summary>
+        /// Native object proxy property for SQCSymbol.TypeModifier
+        /// </summary>
+        [DispId(65565)]
+        public extern virtual string TypeModifier
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.NamedValues
+        /// </summary>
+        [DispId(65566)]
+        public extern virtual PBObjLib.PBNamedValues NamedValues
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Layers
+        /// </summary>
+        [DispId(65567)]
+        public extern virtual PBObjLib.Layers Layers
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.ConnectionPoints
+        /// </summary>
+        [DispId(65568)]
+        public extern virtual PBObjLib.ConnectionPoints ConnectionPoints
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.IsAttachedToConnector
+        /// </summary>
+        [DispId(65569)]
+        public extern virtual bool IsAttachedToConnector
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.IsConnected
+        /// </summary>
+        [DispId(65570)]
+        public extern virtual bool IsConnected
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
         /// Native object proxy method for SQCSymbol.GetConnectors
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -184,12 +707,117 @@ namespace SQCSymbol
         public extern virtual PBObjLib.Connectors GetConnectors();
 
         /// <summary>
+        /// Native object proxy property for SQCSymbol.SymbolAttachments
+        /// </summary>
+        [DispId(65572)]
+        public extern virtual PBObjLib.SymbolAttachments SymbolAttachments
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.IsAttachedToSymbol
+        /// </summary>
+        [DispId(65573)]
+        public extern virtual bool IsAttachedToSymbol
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.AttachedToSymbol
+        /// </summary>
+        [DispId(65574)]
+        public extern virtual PBObjLib.Symbol AttachedToSymbol
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.AttachedToConnector
+        /// </summary>
+        [DispId(65575)]
+        public extern virtual PBObjLib.Symbol AttachedToConnector
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        /// <summary>
         /// Native object proxy method for SQCSymbol.GetPIValue
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(65576)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         public extern virtual Object GetPIValue();
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Top
+        /// </summary>
+        [DispId(-2147397632)]
+        public extern virtual int Top
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Left
+        /// </summary>
+        [DispId(-2147397631)]
+        public extern virtual int Left
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Height
+        /// </summary>
+        [DispId(-2147397630)]
+        public extern virtual int Height
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Width
+        /// </summary>
+        [DispId(-2147397629)]
+        public extern virtual int Width
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        /// <summary>
+        /// Native object proxy property for SQCSymbol.Sigma
+        /// </summary>
+        [DispId(25)]
+        public extern virtual double Sigma
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
 
         /// <summary>
         /// Native object proxy method for SQCSymbol.SetUTCTimeRange

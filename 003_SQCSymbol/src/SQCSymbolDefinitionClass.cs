@@ -27,6 +27,15 @@ namespace SQCSymbol
     [DispId(1)]
     public virtual extern void let_Format([In, MarshalAs(UnmanagedType.Interface)] SQCSymbolFormat retval);
 
+    [DispId(1)]
+    public virtual extern SQCSymbolFormat Format { [TypeLibFunc(TypeLibFuncFlags.FBindable)] [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [TypeLibFunc(TypeLibFuncFlags.FBindable)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] [param: MarshalAs(UnmanagedType.Interface)] set; }
+
+    [DispId(2)]
+    public virtual extern string ChartTag { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+    [DispId(3)]
+    public virtual extern ChartTypeEnum ChartType { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
+
     /// <summary>
     /// The start type is read back as a plain int through a by-reference parameter, while
     /// SetPlotTime takes StartTypeEnum. Callers cast the result to the enum themselves. Both times
@@ -150,6 +159,21 @@ namespace SQCSymbol
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     [DispId(18)]
     public virtual extern void AlarmResetTag([In, MarshalAs(UnmanagedType.Struct)] object vResetTag);
+
+    [DispId(19)]
+    public virtual extern string FilterEquation { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+    [DispId(20)]
+    public virtual extern bool KeepBadValues { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
+
+    [DispId(21)]
+    public virtual extern string SourceTag { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+
+    [DispId(22)]
+    public virtual extern string ResetTag { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+    [DispId(23)]
+    public virtual extern SigmaCalcEnum SigmaCalcMethod { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
 
     /// <summary>
     /// Sets the chart tag together with a PBObjLib.pbTagInfoType, which the plain ChartTag setter
