@@ -482,6 +482,254 @@ namespace OSIsoft.ProcessBook.BatchView
             [In] [MarshalAs(UnmanagedType.Interface)] PIBatchSearch.SearchCriteria pSearchCriteria,
             [In] bool bExecuteSearch = true);
 
+        extern int IDualBatchSymGroup.BackgroundColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern int IDualBatchSymGroup.FillColor
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern int IDualBatchSymGroup.LineColor
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern PBObjLib.LineStyle IDualBatchSymGroup.LineStyle
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern PBObjLib.Application IDualBatchSymGroup.Application
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern object IDualBatchSymGroup.Container
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IDualBatchSymGroup.EndTime
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern PBObjLib.IDualFont IDualBatchSymGroup.Font
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IDualBatchSymGroup.Name
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        extern object IDualBatchSymGroup.Parent
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern int IDualBatchSymGroup.PtCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IDualBatchSymGroup.StartTime
+        {
+            [return: MarshalAs(UnmanagedType.BStr)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern int IDualBatchSymGroup.Type
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern bool IDualBatchSymGroup.IsMultiState
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern short IDualBatchSymGroup._xTop
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualBatchSymGroup._xLeft
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualBatchSymGroup._xHeight
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern short IDualBatchSymGroup._xWidth
+        {
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern bool IDualBatchSymGroup.Selected
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern object IDualBatchSymGroup.LiveBatches
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern object IDualBatchSymGroup.Cursors
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern short IDualBatchSymGroup.Rotation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern bool IDualBatchSymGroup.Visible
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern bool IDualBatchSymGroup.Enabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern bool IDualBatchSymGroup.EnableScript
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In]
+            set;
+        }
+
+        extern BatchSearchSymbol IDualBatchSymGroup.SearchSymbol
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern BatchResultsSymbol IDualBatchSymGroup.ResultsTable
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern BatchGantt IDualBatchSymGroup.Gantt
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern BatchTrends IDualBatchSymGroup.Trends
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern PIBatchSearch.SearchCriteria IDualBatchSymGroup.SearchCriteria
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         public virtual extern event EBatchSymGroup_ClickEventHandler Click;
         public virtual extern event EBatchSymGroup_BeforeRightClickEventHandler BeforeRightClick;
         public virtual extern event EBatchSymGroup_BeforeDoubleClickEventHandler BeforeDoubleClick;

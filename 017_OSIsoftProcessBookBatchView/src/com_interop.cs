@@ -144,6 +144,34 @@ namespace OSIsoft.ProcessBook.BatchView
 	[ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("F65097C7-5B8C-4F9E-89C3-E9E37C2D4141")]
 	public interface IDualBatchGantt : IDualBatchGantt_v3_015
 	{
+		[DispId(65537)]
+		int BackgroundColor { get; [param:In] set; }
+		[DispId(65538)]
+		int FillColor { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(65539)]
+		int LineColor { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(65540)]
+		PBObjLib.LineStyle LineStyle { [TypeLibFunc(TypeLibFuncFlags.FHidden)] [return:MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(65541)]
+		PBObjLib.Application Application { [return:MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(65542)]
+		object Container { [return:MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(65543)]
+		string EndTime { [return:MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(65544)]
+		PBObjLib.IDualFont Font { [return:MarshalAs(UnmanagedType.Interface)] get; }
+		[DispId(65545)]
+		string Name { [return:MarshalAs(UnmanagedType.BStr)] get; [param:In, MarshalAs(UnmanagedType.BStr)] set; }
+		[DispId(65546)]
+		object Parent { [return:MarshalAs(UnmanagedType.IDispatch)] get; }
+		[DispId(65547)]
+		int PtCount { get; }
+		[DispId(65548)]
+		string StartTime { [return:MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(65549)]
+		int Type { get; }
+		[DispId(65550)]
+		bool IsMultiState { get; }
 		/// <summary>
 		/// DispIds from 65551 upward come from the object's dual interface, and the gaps (65553,
 		/// 65560 to 65562) must stay as they are, since callers bind by these numbers.
@@ -157,6 +185,16 @@ namespace OSIsoft.ProcessBook.BatchView
 		bool SetName([MarshalAs(UnmanagedType.BStr), In] string lpszName);
 		[DispId(65555)]
 		bool SetTimeRange([MarshalAs(UnmanagedType.BStr), In] string lpszStartTime, [MarshalAs(UnmanagedType.BStr), In] string lpszEndTime);
+		[DispId(-2147397625)]
+		short _xTop { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(-2147397624)]
+		short _xLeft { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(-2147397623)]
+		short _xHeight { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(-2147397616)]
+		short _xWidth { [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param:In] set; }
+		[DispId(-2147397628)]
+		bool Selected { get; [param:In] set; }
 		[DispId(65556)]
 		[return:MarshalAs(UnmanagedType.Interface)]
 		PBObjLib.MultiState GetMultiState();
@@ -171,6 +209,14 @@ namespace OSIsoft.ProcessBook.BatchView
 		bool MakeStatic();
 		[DispId(65559)]
 		bool DefineMSProperties();
+		[DispId(65561)]
+		short Rotation { get; [param:In] set; }
+		[DispId(-2147397626)]
+		bool Visible { get; [param:In] set; }
+		[DispId(-2147397627)]
+		bool Enabled { get; [param:In] set; }
+		[DispId(65562)]
+		bool EnableScript { get; [param:In] set; }
 		/// <summary>
 		/// The tag name given here is the tag whose values the new multistate will follow.
 		/// </summary>
