@@ -250,11 +250,11 @@ namespace SvgConverter {
 				lTop = value;
 			}
 		}
-		internal int Left_Renamed {
+		internal int Left {
 			get {
-				int Left_RenamedRet = default;
-				Left_RenamedRet = lLeft;
-				return Left_RenamedRet;
+				int LeftRet = default;
+				LeftRet = lLeft;
+				return LeftRet;
 			}
 			set {
 				lLeft = value;

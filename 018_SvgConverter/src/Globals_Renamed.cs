@@ -128,13 +128,13 @@ namespace SvgConverter
 		/// Builds an SVG image element for the value's flag attributes, or returns null when there
 		/// is no value, no attributes or no flag set to true.
 		/// </summary>
-		public static MSXML2.IXMLDOMElement GetIconForValueAttributeXMLElem(MSXML2.DOMDocument30 oDoc, PISDK.PIValue PV_Renamed)
+		public static MSXML2.IXMLDOMElement GetIconForValueAttributeXMLElem(MSXML2.DOMDocument30 oDoc, PISDK.PIValue PV)
 		{
 			MSXML2.IXMLDOMElement oIconElem = null;
 			PISDKCommon.NamedValues oValueAttributes = null;
-			if (PV_Renamed != null)
+			if (PV != null)
 			{
-				oValueAttributes = PV_Renamed.ValueAttributes;
+				oValueAttributes = PV.ValueAttributes;
 			}
 			string sName, sKey = null, sIconFile, sIconPath;
 			// The keys cover one, two or three set flags in every order, because the key is built
@@ -537,7 +537,7 @@ namespace SvgConverter
 		/// True when the current VB error number is one of the server-missing, invalid-server or
 		/// login errors.
 		/// </summary>
-		public static bool WasServerConnectionError(ref ErrObject err_Renamed)
+		public static bool WasServerConnectionError(ref ErrObject err)
 		{
 			bool bResult = false;
 			switch (Information.Err().Number)
@@ -713,7 +713,7 @@ namespace SvgConverter
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
             [VBFixedString(256)]
             public char[] tagname;
-			public int POINT_Renamed;
+			public int POINT;
 			public int reserved;
 		}
 

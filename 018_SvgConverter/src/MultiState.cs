@@ -11,12 +11,12 @@ namespace SvgConverter
 		/// <summary>
 		/// This is called from the constructor and does nothing at present.
 		/// </summary>
-		void Class_Initialize_Renamed()
+		void Class_Initialize()
 		{
 		}
 		public MultiState() : base()
 		{
-			Class_Initialize_Renamed();
+			Class_Initialize();
 		}
     }
 }

@@ -1241,7 +1241,7 @@ namespace SvgConverter
                 foreach (cTransformData tempLoopVar_objData in mcolTranforms)
                 {
                     objData = tempLoopVar_objData;
-                    if (string.Compare(objData.NameSpace_Renamed, nameSpace, true) == 0)
+                    if (string.Compare(objData.NameSpace, nameSpace, true) == 0)
                     {
                         // Looked up again by the namespace string as the collection key, so the
                         // registration key has to equal the namespace text.

@@ -224,7 +224,7 @@ namespace SvgConverter
                 fShare = Math.Max(0, Math.Min(1, (Conversions.ToDouble(vValue) - oAttrs.Zero) / oAttrs.Span));
             int iHeight = (int)Math.Round(oFrame.Height * fShare);
             IXMLDOMElement oFill = oDoc.createElement("rect");
-            oFill.setAttribute("x", oFrame.Left_Renamed);
+            oFill.setAttribute("x", oFrame.Left);
             oFill.setAttribute("y", oFrame.Top + oFrame.Height - iHeight);
             oFill.setAttribute("width", oFrame.Width);
             oFill.setAttribute("height", iHeight);

@@ -173,7 +173,7 @@ namespace SvgConverter
         internal static void AddFrame(DOMDocument30 oDoc, IXMLDOMElement oElem, Frame oFrame, Symbol oPbSymbol, bool bFilled)
         {
             IXMLDOMElement oFrameElem = oDoc.createElement("rect");
-            oFrameElem.setAttribute("x", oFrame.Left_Renamed);
+            oFrameElem.setAttribute("x", oFrame.Left);
             oFrameElem.setAttribute("y", oFrame.Top);
             oFrameElem.setAttribute("width", oFrame.Width);
             oFrameElem.setAttribute("height", oFrame.Height);

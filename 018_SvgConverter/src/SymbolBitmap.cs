@@ -131,7 +131,7 @@ namespace SvgConverter
             // The image is saved beside the .svg (or in the converter's folder) and linked by name.
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("image");
-            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("x", oFrame.Left);
             oElem.setAttribute("y", oFrame.Top);
             oElem.setAttribute("width", oFrame.Width);
             oElem.setAttribute("height", oFrame.Height);

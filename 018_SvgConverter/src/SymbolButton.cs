@@ -121,7 +121,7 @@ namespace SvgConverter
             SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
             ButtonDefinition oButtonDef = ((PBSymLib.Button)oPbSymbol).ButtonDefinition;
             IXMLDOMElement oText = oDoc.createElement("text");
-            oText.setAttribute("x", oFrame.Left_Renamed + 4);
+            oText.setAttribute("x", oFrame.Left + 4);
             oText.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oText, oPbSymbol);
             oText.text = ((PBSymLib.Button)oPbSymbol).Contents;

@@ -31,7 +31,7 @@ namespace SvgConverter
             if (oPbSymbol.Type == (int)pbSYMBOLTYPE.pbSymbolRectangle)
             {
                 oElem = oDoc.createElement("rect");
-                oElem.setAttribute("x", oFrame.Left_Renamed);
+                oElem.setAttribute("x", oFrame.Left);
                 oElem.setAttribute("y", oFrame.Top);
                 oElem.setAttribute("width", oFrame.Width);
                 oElem.setAttribute("height", oFrame.Height);

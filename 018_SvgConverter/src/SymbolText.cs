@@ -36,7 +36,7 @@ namespace SvgConverter
             // The baseline sits one font height below the top, inside the symbol.
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("text");
-            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("x", oFrame.Left);
             oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oElem, oPbSymbol);
             oElem.text = ((PBSymLib.Text)oPbSymbol).Contents;

@@ -339,7 +339,7 @@ namespace SvgConverter
 			result = retDblVal;
 			return result;
 		}
-		private void Class_Initialize_Renamed()
+		private void Class_Initialize()
 		{
 			 mcolPiPtAttrs = new Microsoft.VisualBasic.Collection();
 			 mcolTraces = new Microsoft.VisualBasic.Collection();
@@ -348,7 +348,7 @@ namespace SvgConverter
 		{
 			oSymbolBase = new SymbolBase();
 			oFrame = new Frame();
-			Class_Initialize_Renamed();
+			Class_Initialize();
 		}
 		private void Class_Terminate()
 		{

@@ -98,7 +98,7 @@ namespace SvgConverter
             // The value as text, with its tag (PBD:PtTagName) and persist string.
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("text");
-            oElem.setAttribute("x", oFrame.Left_Renamed);
+            oElem.setAttribute("x", oFrame.Left);
             oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oElem, oPbSymbol);
             string sTag = oPbSymbol.GetTagName(1);

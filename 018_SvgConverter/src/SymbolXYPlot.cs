@@ -254,7 +254,7 @@ namespace SvgConverter
             return RmExSvr;
         }
 
-        private new void Class_Initialize_Renamed()
+        private new void Class_Initialize()
         {
         }
         #endregion Methods
@@ -262,7 +262,7 @@ namespace SvgConverter
         #region Construction
 
         /// <summary>
-        /// The helper objects are created before Class_Initialize_Renamed runs, so the initializer
+        /// The helper objects are created before Class_Initialize runs, so the initializer
         /// can use them.
         /// </summary>
         public SymbolXYPlot()
@@ -270,7 +270,7 @@ namespace SvgConverter
 
             oSymbolBase = new SymbolBase();
             oFrame = new Frame();
-            Class_Initialize_Renamed();
+            Class_Initialize();
         }
 
         #endregion Construction

@@ -305,9 +305,9 @@ sealed class Win32Api
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
 	public struct RECT
 	{
-		public int Left_Renamed;
+		public int Left;
 		public int Top;
-		public int Right_Renamed;
+		public int Right;
 		public int Bottom;
 	}
 	[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
@@ -792,10 +792,10 @@ sealed class Win32Api
 	public static extern bool IsAppThemed();
 
 	[DllImport("user32", EntryPoint = "IsCharLowerA", CharSet = CharSet.Ansi, SetLastError = true)]
-	public static extern int IsCharLower(byte cChar_Renamed);
+	public static extern int IsCharLower(byte cChar);
 
 	[DllImport("user32", EntryPoint = "IsCharUpperA", CharSet = CharSet.Ansi, SetLastError = true)]
-	public static extern int IsCharUpper(byte cChar_Renamed);
+	public static extern int IsCharUpper(byte cChar);
 
 	[DllImport("user32", EntryPoint = "IsIconic", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int IsIconic(int hWnd);
@@ -1251,7 +1251,7 @@ sealed class Win32Api
 	public static extern int DeleteFileW(int lpFileName);
 
 	[DllImport("kernel32", EntryPoint = "WritePrivateProfileStringW", CharSet = CharSet.Ansi, SetLastError = true)]
-	public static extern int WritePrivateProfileStringW(int app, int key, int str_Renamed, int fil);
+	public static extern int WritePrivateProfileStringW(int app, int key, int str, int fil);
 
 	[DllImport("kernel32", EntryPoint = "CopyFileW", CharSet = CharSet.Ansi, SetLastError = true)]
 	public static extern int CopyFileW(int lpExistingFileName, int lpNewFileName, int bfailifexists);

@@ -204,14 +204,14 @@ namespace SvgConverter
 			}
 		}
 
-		private void Class_Initialize_Renamed()
+		private void Class_Initialize()
 		{
 			mcolTraceValues = new Microsoft.VisualBasic.Collection();
 		}
 
 		public cTrace()
 		{
-			Class_Initialize_Renamed();
+			Class_Initialize();
 		}
 
 		private void Class_Terminate()

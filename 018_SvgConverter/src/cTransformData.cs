@@ -30,13 +30,13 @@ namespace SvgConverter
 		}
 
 
-		public string NameSpace_Renamed
+		public string NameSpace
 		{
 			get
 			{
-				string NameSpace_RenamedRet = default;
-				NameSpace_RenamedRet = msNameSpace;
-				return NameSpace_RenamedRet;
+				string NameSpaceRet = default;
+				NameSpaceRet = msNameSpace;
+				return NameSpaceRet;
 			}
 			set
 			{
