@@ -28,7 +28,7 @@ namespace SvgConverter
 			}
 			else
 			{
-				oAttr.nodeValue = Globals_Renamed.BoolString_EN(sAttributeValue);
+				oAttr.nodeValue = Globals.BoolString_EN(sAttributeValue);
 			}
 			
 			oElem.attributes.setNamedItem(oAttr);
@@ -48,7 +48,7 @@ namespace SvgConverter
 					var forEndTemp = callNamedValues.Count;
 					// PBNamedValues is indexed from 1 to Count inclusive.
 					for (int i = 1; i <= forEndTemp; i++)
-						asValue = Conversions.ToString((asValue + Globals_Renamed.CleanString(callNamedValues.Item(i).Name) + "," + Globals_Renamed.CleanString(Conversions.ToString(callNamedValues.Item(i).Value)) + " "));
+						asValue = Conversions.ToString((asValue + Globals.CleanString(callNamedValues.Item(i).Name) + "," + Globals.CleanString(Conversions.ToString(callNamedValues.Item(i).Value)) + " "));
 				}
 				// RTrim drops the trailing space left by the last pair.
 				AddPbAttributeToElement(oElem, "PB:NamedValues", Strings.RTrim(asValue), "urn:osisoft-com-pb");
@@ -77,7 +77,7 @@ namespace SvgConverter
                     oLayer = currentOLayer;
                     oElem2 = (MSXML2.IXMLDOMElement)oSymElem.ownerDocument.createNode(MSXML2.tagDOMNodeType.NODE_ELEMENT, "PB:Layer", "urn:osisoft-com-pb");
                     oElem2.setAttribute("id", oLayer.Name);
-                    Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem2, "PB:Name", oLayer.Name, "urn:osisoft-com-pb");
+                    Globals.goDomServices.AddPbAttributeToElement(oElem2, "PB:Name", oLayer.Name, "urn:osisoft-com-pb");
                     if (oLayer.Visible)
                     {
                         bReturn = true;
@@ -111,7 +111,7 @@ namespace SvgConverter
 			{
 				int iComma = Strings.InStr(sPair, ",");
 				if (iComma > 0)
-					callNamedValues.Add(Globals_Renamed.UnCleanString(Strings.Left(sPair, iComma - 1)), Globals_Renamed.UnCleanString(Strings.Mid(sPair, iComma + 1)));
+					callNamedValues.Add(Globals.UnCleanString(Strings.Left(sPair, iComma - 1)), Globals.UnCleanString(Strings.Mid(sPair, iComma + 1)));
 			}
 		}
 

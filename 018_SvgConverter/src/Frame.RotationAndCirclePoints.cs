@@ -45,8 +45,8 @@ namespace SvgConverter
 			vrgPoints[1, COLUMN_Y] = Value(oNode, "cy") ?? "0";
 			vrgPoints[1, COLUMN_RX] = sRX;
 			vrgPoints[1, COLUMN_RY] = sRY;
-			lWidth = (int)Math.Round(2 * Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(sRX)) * Globals_Renamed.gSCALE_POINTS);
-			lHeight = (int)Math.Round(2 * Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(sRY)) * Globals_Renamed.gSCALE_POINTS);
+			lWidth = (int)Math.Round(2 * Conversions.ToDouble(Globals.LocalizedDecimalNumber(sRX)) * Globals.gSCALE_POINTS);
+			lHeight = (int)Math.Round(2 * Conversions.ToDouble(Globals.LocalizedDecimalNumber(sRY)) * Globals.gSCALE_POINTS);
 			return vrgPoints;
 		}
 

@@ -67,7 +67,7 @@ namespace SvgConverter {
 				var eLocal = oPbSymbol.Type;
 				// For arcs the rotation comes from the endpoints, and only that amount is taken
 				// off the current Rotation, so any remainder stays on the symbol.
-				if (eLocal == (int)PBObjLib.PBSYMBOL_TYPES.pbsArcSymbol && Globals_Renamed.gbSupportsSVGEndpoints) {
+				if (eLocal == (int)PBObjLib.PBSYMBOL_TYPES.pbsArcSymbol && Globals.gbSupportsSVGEndpoints) {
 					// This symbol is an arc - we've already checked if it supports PBSvgEndpoints
 					// Ignoring the TransformRotation, compute the rotation from the arc PbSvgEndpoints
 					short wRotationArc = ComputeArcRotation(((PBSymLib.IDualArc)oPbSymbol).svgEndpoints2);
@@ -199,13 +199,13 @@ namespace SvgConverter {
 			return Conversions.ToInteger(Conversions.ToString(Operators.MultiplyObject(NewLateBinding.LateIndexGet(vrgEndPoints, new object[] {
 				wRow,
 				COLUMN_ARC_RY
-			}, null), Globals_Renamed.gSCALE_POINTS)));
+			}, null), Globals.gSCALE_POINTS)));
 		}
 		internal int get_GetArcRX(short wRow) {
 			return Conversions.ToInteger(Conversions.ToString(Operators.MultiplyObject(NewLateBinding.LateIndexGet(vrgEndPoints, new object[] {
 				wRow,
 				COLUMN_ARC_RX
-			}, null), Globals_Renamed.gSCALE_POINTS)));
+			}, null), Globals.gSCALE_POINTS)));
 		}
 		internal int CenterPointY {
 			get {
@@ -286,14 +286,14 @@ namespace SvgConverter {
 		/// scaled and subtracted; with gSCALE_POINTS = 1, "100" gives 15000 - 100 = 14900.
 		/// </summary>
 		internal int GetPbY(string sSvgY) {
-			return PB_MAX_Y - Conversions.ToInteger(sSvgY) * Globals_Renamed.gSCALE_POINTS;
+			return PB_MAX_Y - Conversions.ToInteger(sSvgY) * Globals.gSCALE_POINTS;
 		}
 		/// <summary>
 		/// Display X starts at PB_OFFSET_X; with gSCALE_POINTS = 1, "100" gives -15000 + 100 =
 		/// -14900.
 		/// </summary>
 		internal int GetPbX(string sSvgX) {
-			return PB_OFFSET_X + Conversions.ToInteger(sSvgX) * Globals_Renamed.gSCALE_POINTS;
+			return PB_OFFSET_X + Conversions.ToInteger(sSvgX) * Globals.gSCALE_POINTS;
 		}
 		/// <summary>
 		/// No scale factor is applied here; display Y 14000 gives "1000".
@@ -321,11 +321,11 @@ namespace SvgConverter {
 				oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("x");
 				if (oAttrib != null) {
 					// some kind of line or text symbol
-					sX2 = Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
+					sX2 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("y");
 					if (oAttrib != null) {
 						// some kind of line or text symbol
-						sY2 = Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
+						sY2 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					}
 					// Text or matrix symbol
 					vrgEndPoints = new object[1 + 1, 3 + 1];
@@ -406,11 +406,11 @@ namespace SvgConverter {
 				oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("height");
 				if (oAttrib != null) {
 					// non-circle generic symbol
-					lHeight = Conversions.ToInteger(Operators.MultiplyObject(oAttrib.nodeValue, Globals_Renamed.gSCALE_POINTS));
+					lHeight = Conversions.ToInteger(Operators.MultiplyObject(oAttrib.nodeValue, Globals.gSCALE_POINTS));
 				}
 				oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("width");
 				if (oAttrib != null) {
-					lWidth = Conversions.ToInteger(Operators.MultiplyObject(oAttrib.nodeValue, Globals_Renamed.gSCALE_POINTS));
+					lWidth = Conversions.ToInteger(Operators.MultiplyObject(oAttrib.nodeValue, Globals.gSCALE_POINTS));
 				}
 			}
 		}

@@ -5,9 +5,9 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace SvgConverter
 {
-	internal sealed partial class Globals_Renamed
+	internal sealed partial class Globals
 	{
-		private static readonly ResourceManager oResources = new ResourceManager("SvgConverter.Resources", typeof(Globals_Renamed).Assembly);
+		private static readonly ResourceManager oResources = new ResourceManager("SvgConverter.Resources", typeof(Globals).Assembly);
 
 		/// <summary>
 		/// The text of a resource string by its id, with {0}, {1}, ... filled from the arguments.

@@ -8,7 +8,7 @@ using SvgConverter.My;
 
 namespace SvgConverter
 {
-	internal sealed partial class Globals_Renamed
+	internal sealed partial class Globals
 	{
         public static string gIniPath;
         public static string gIniFile;

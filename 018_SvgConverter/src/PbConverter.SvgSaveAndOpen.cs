@@ -19,11 +19,11 @@ namespace SvgConverter
             mcolTranforms = new Collection();
             collDiplaysWithSomeErrors = new Collection();
             collDiplaysWithFatalErrors = new Collection();
-            Globals_Renamed.goLogAndIniServices = new Services();
-            Globals_Renamed.goLineStyle = new LineAndFill();
-            Globals_Renamed.gIniPath = Globals_Renamed.goLogAndIniServices.GetAlternateIniLocation();
-            Globals_Renamed.gSCALE_POINTS = 1;
-            Globals_Renamed.gSCALE_FONTS = 1;
+            Globals.goLogAndIniServices = new Services();
+            Globals.goLineStyle = new LineAndFill();
+            Globals.gIniPath = Globals.goLogAndIniServices.GetAlternateIniLocation();
+            Globals.gSCALE_POINTS = 1;
+            Globals.gSCALE_FONTS = 1;
         }
 
         /// <summary>Where the document was written: the machine's name.</summary>
@@ -56,10 +56,10 @@ namespace SvgConverter
         /// </summary>
         public bool SaveAsSvg(Display oDisplay, string sFileName)
         {
-            Globals_Renamed.App = oDisplay.Application;
+            Globals.App = oDisplay.Application;
             if (!TestAndSetupApplicationEnvironment())
                 return false;
-            Services oServices = Globals_Renamed.goLogAndIniServices;
+            Services oServices = Globals.goLogAndIniServices;
             oServices.WorkBookName = sFileName;
             oServices.SvgFolderPath = sFileName;
             bool bJustReference = false;
@@ -72,7 +72,7 @@ namespace SvgConverter
             sHeader = Strings.Replace(sHeader, "DisplayWidth", Conversions.ToString(oDisplay.ViewWidth));
             sHeader = Strings.Replace(sHeader, "DisplayHeight", Conversions.ToString(oDisplay.ViewHeight));
             sHeader = Strings.Replace(sHeader, "xxyyzz", oFrame.GetSvgX(oDisplay.ViewLeft) + " " + oFrame.GetSvgY(oDisplay.ViewTop) + " " + Conversions.ToString(oDisplay.ViewWidth) + " " + Conversions.ToString(oDisplay.ViewHeight));
-            sHeader = Strings.Replace(sHeader, "rrggbb", Globals_Renamed.goLineStyle.GetSvgColor(ref lBackground));
+            sHeader = Strings.Replace(sHeader, "rrggbb", Globals.goLineStyle.GetSvgColor(ref lBackground));
             DOMDocument30 oDoc = new DOMDocument30();
             oDoc.loadXML(sHeader);
 
@@ -99,10 +99,10 @@ namespace SvgConverter
         /// </summary>
         public bool OpenSvg(string sFileName, Display oDisplay, short displayMode)
         {
-            Globals_Renamed.App = oDisplay.Application;
+            Globals.App = oDisplay.Application;
             if (!TestAndSetupApplicationEnvironment())
                 return false;
-            Services oServices = Globals_Renamed.goLogAndIniServices;
+            Services oServices = Globals.goLogAndIniServices;
             oServices.DisplayMode = displayMode;
             oServices.WorkBookName = sFileName;
             oServices.SvgFolderPath = sFileName;
@@ -118,12 +118,12 @@ namespace SvgConverter
 
             IXMLDOMNode oRootNode = oDOM.documentElement;
             // The export writes the display's background as the root element's fill.
-            Globals_Renamed.goLineStyle.AddFillColor(SymbolBase.Attribute(oRootNode, Globals_Renamed.ATTRIB_FILL_COLOR));
+            Globals.goLineStyle.AddFillColor(SymbolBase.Attribute(oRootNode, Globals.ATTRIB_FILL_COLOR));
             foreach (IXMLDOMNode tempLoopVar_oNode in oRootNode.childNodes)
             {
                 IXMLDOMNode oNode = tempLoopVar_oNode;
                 string sPbType = Conversions.ToString(oNode.attributes?.getNamedItem("PB:Type")?.nodeValue) ?? "";
-                if (sPbType == Conversions.ToString(Globals_Renamed.SYMBOL_TYPE_HAS_DEFAULTS))
+                if (sPbType == Conversions.ToString(Globals.SYMBOL_TYPE_HAS_DEFAULTS))
                     GetSvgDisplaySpace(ref oNode, ref oDisplay);
                 else if (oNode.nodeName == "PB:Layer")
                     new svgLayer().RecreatePbLayer(ref oDisplay, ref oNode);
@@ -136,7 +136,7 @@ namespace SvgConverter
             }
 
             ActivateLayers(ref oDisplay, ref oRootNode);
-            Globals_Renamed.goLineStyle.SetPBDisplayStyle(ref oDisplay);
+            Globals.goLineStyle.SetPBDisplayStyle(ref oDisplay);
             bool bOK = IsDocOK2Use();
             string sPrefix = "";
             DisplayErrorSummary(ref sPrefix);

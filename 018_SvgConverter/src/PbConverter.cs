@@ -86,7 +86,7 @@ namespace SvgConverter
                 DocMajorVersion = Conversions.ToShort(svgAttr);
                 // The parsed major version is also published globally each time this indexer is
                 // read, so any read has this side effect.
-                Globals_Renamed.giMajorSVGDocVersion = Conversions.ToShort(svgAttr);
+                Globals.giMajorSVGDocVersion = Conversions.ToShort(svgAttr);
                 return DocMajorVersion;
             }
         }
@@ -104,7 +104,7 @@ namespace SvgConverter
             svgAttr = GetVersionAttributeValue(ref oSvgDoc, ref attName);
             if (Strings.Len(svgAttr) == 0) svgAttr = "0";
             DocMinorVersion = Conversions.ToShort(svgAttr);
-            Globals_Renamed.giMinorSVGDocVersion = Conversions.ToShort(svgAttr);
+            Globals.giMinorSVGDocVersion = Conversions.ToShort(svgAttr);
             return DocMinorVersion;
         }
 
@@ -216,7 +216,7 @@ namespace SvgConverter
                 // maximized when the saved window state is "2" or the active display is already
                 // maximized.
                 if (Convert.ToString(2) == this.GetVersionAttributeValue(ref oSvgDoc, ref attName) |
-                    Globals_Renamed.App.ActiveDisplay.WindowState == pbWindowState.pbWindowStateMaximized)
+                    Globals.App.ActiveDisplay.WindowState == pbWindowState.pbWindowStateMaximized)
                 {
                     string Zoom;
                     attName = "PB:Zoom";
@@ -279,41 +279,41 @@ namespace SvgConverter
             svgSpaceElement.setAttribute("y", "0");
             svgSpaceElement.setAttribute("width", Convert.ToString(lWidth));
             svgSpaceElement.setAttribute("height", Convert.ToString(lHeight));
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:Type",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:Type",
                 Convert.ToString(55),
                 "urn:osisoft-com-pb");
             // These version numbers are what readers compare against; major 3 enables the viewport
             // restore in SetViewPort.
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocMajorVersionNum", "3",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocMajorVersionNum", "3",
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocMinorVersionNum", "26",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocMinorVersionNum", "26",
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocGroup", "1",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DocGroup", "1",
                 "urn:osisoft-com-pb");
 
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DisplayServerTimeZone",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:DisplayServerTimeZone",
                 Convert.ToString(oDisplay.DisplayServerTimeZone),
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnHeight",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnHeight",
                 Convert.ToString(oDisplay.Height),
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnWidth",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnWidth",
                 Convert.ToString(oDisplay.Width),
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:Zoom",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:Zoom",
                 Convert.ToString(oDisplay.Zoom),
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnState",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:wnState",
                 Convert.ToString((int)oDisplay.WindowState),
                 "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:LocalID",
+            Globals.goDomServices.AddPbAttributeToElement(svgSpaceElement, "PB:LocalID",
                 GetLocalID(),
                 "urn:osisoft-com-pb");
 
             // Non-short-circuit AND; named values are written only for a full (non-simple) export
             // on hosts of version 3.0 or later.
-            if (!bSimple & Globals_Renamed.gbSupportsPB3p0)
-                Globals_Renamed.goDomServices.setNamedValues(svgSpaceElement,
+            if (!bSimple & Globals.gbSupportsPB3p0)
+                Globals.goDomServices.setNamedValues(svgSpaceElement,
                     oDisplay.NamedValues);
             oDoc.documentElement.appendChild(svgSpaceElement);
         }
@@ -325,18 +325,18 @@ namespace SvgConverter
         private void GetSvgDisplaySpace(ref IXMLDOMNode oNode, ref PBObjLib.Display oDisplay)
         {
             IXMLDOMAttribute namedValues;
-            if (Globals_Renamed.gbSupportsPB3p0)
+            if (Globals.gbSupportsPB3p0)
             {
                 namedValues = (IXMLDOMAttribute)oNode.attributes.getNamedItem("PB:NamedValues");
                 if (namedValues != null)
                 {
-                    Globals_Renamed.goDomServices.restoreNamedValues(oDisplay.NamedValues,
+                    Globals.goDomServices.restoreNamedValues(oDisplay.NamedValues,
                         Convert.ToString(namedValues.nodeValue));
                 }
 
                 // Window size is applied only when the active display is not maximized, so a
                 // maximized window is not resized by saved dimensions.
-                if (Globals_Renamed.App.ActiveDisplay.WindowState != pbWindowState.pbWindowStateMaximized)
+                if (Globals.App.ActiveDisplay.WindowState != pbWindowState.pbWindowStateMaximized)
                 {
                     // Explicit width and height could mean you go Full Screen Mode
                     namedValues = (IXMLDOMAttribute)oNode.attributes.getNamedItem("PB:wnHeight");
@@ -359,23 +359,23 @@ namespace SvgConverter
         {
             bool IsDocOK2Use = true;
 
-            if (Globals_Renamed.goLogAndIniServices.HaveError)
+            if (Globals.goLogAndIniServices.HaveError)
             {
                 string PbDisplayName;
                 bool unused;
-                if (Globals_Renamed.goLogAndIniServices.OK2Use)
+                if (Globals.goLogAndIniServices.OK2Use)
                 {
                     PbDisplayName = "";
                     unused = false;
                     collDiplaysWithSomeErrors.Add(
-                        Globals_Renamed.goLogAndIniServices.GetPbDisplayName(ref PbDisplayName, ref unused));
+                        Globals.goLogAndIniServices.GetPbDisplayName(ref PbDisplayName, ref unused));
                 }
                 else
                 {
                     PbDisplayName = "";
                     unused = false;
                     collDiplaysWithFatalErrors.Add(
-                        Globals_Renamed.goLogAndIniServices.GetPbDisplayName(ref PbDisplayName, ref unused));
+                        Globals.goLogAndIniServices.GetPbDisplayName(ref PbDisplayName, ref unused));
                     IsDocOK2Use = false;
                 }
             }
@@ -395,9 +395,9 @@ namespace SvgConverter
             {
                 iFileExists = true;
             }
-            else if (!Globals_Renamed.FileExist(sFileName))
+            else if (!Globals.FileExist(sFileName))
             {
-                Interaction.MsgBox(Globals_Renamed.GetResourceString(5008, sFileName), MsgBoxStyle.Exclamation);
+                Interaction.MsgBox(Globals.GetResourceString(5008, sFileName), MsgBoxStyle.Exclamation);
             }
             else
             {
@@ -423,7 +423,7 @@ namespace SvgConverter
                     sFileName = Strings.Replace(sFileName, "%", "%25", 1, -1, CompareMethod.Text);
                     if (!oDOM.load(sFileName))
                     {
-                        FileErrMsg = Globals_Renamed.GetResourceString(5017, sFileName);
+                        FileErrMsg = Globals.GetResourceString(5017, sFileName);
                         FileErrMsg += "\rError: " + oDOM.parseError.reason;
                         Interaction.MsgBox(FileErrMsg, MsgBoxStyle.Exclamation);
 
@@ -438,19 +438,19 @@ namespace SvgConverter
                 {
                     if (oDOM.validate().errorCode == 0)
                     {
-                        FileErrMsg = Globals_Renamed.GetResourceString(5018);
+                        FileErrMsg = Globals.GetResourceString(5018);
                     }
                     else
                     {
-                        FileErrMsg = Globals_Renamed.GetResourceString(5019);
+                        FileErrMsg = Globals.GetResourceString(5019);
                     }
 
-                    FileErrMsg += Globals_Renamed.GetResourceString(3016, sFileName);
-                    FileErrMsg += Globals_Renamed.GetResourceString(3017, oDOM.parseError.reason,
+                    FileErrMsg += Globals.GetResourceString(3016, sFileName);
+                    FileErrMsg += Globals.GetResourceString(3017, oDOM.parseError.reason,
                         Conversion.Hex(oDOM.parseError.errorCode));
 
                     Interaction.MsgBox(FileErrMsg, MsgBoxStyle.OkCancel | MsgBoxStyle.Critical,
-                        Globals_Renamed.GetResourceString(1010));
+                        Globals.GetResourceString(1010));
                 }
                 else
                 {
@@ -492,7 +492,7 @@ namespace SvgConverter
 
             PB_SYMBOLS = oDisplay.Symbols;
 
-            if (!Globals_Renamed.gbSupportsPB3p0)
+            if (!Globals.gbSupportsPB3p0)
             {
                 // Go thru symbols
                 foreach (PBObjLib.Symbol tempLoopVar_PBSymbol in PB_SYMBOLS)
@@ -634,7 +634,7 @@ namespace SvgConverter
                     string sExtra = "";
                     bool bSupress = true;
                     string sSer = "";
-                    Globals_Renamed.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sName, ref sExtra,
+                    Globals.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sName, ref sExtra,
                         ref bSupress, ref sSer);
                     return;
             }
@@ -740,7 +740,7 @@ namespace SvgConverter
             {
                 // Toolbox symbols are created only on hosts with version 2.3 or later, and logged
                 // as unhandled on older hosts.
-                if (Globals_Renamed.gbSupportsToolBoxSymbols)
+                if (Globals.gbSupportsToolBoxSymbols)
                 {
                     oSymbol = new SymbolToolBox();
                 }
@@ -761,7 +761,7 @@ namespace SvgConverter
                     string sId = " ID:" + nodeID;
                     bool bSupress = true;
                     string sSer = "";
-                    Globals_Renamed.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sNode, ref sId, ref bSupress, ref sSer);
+                    Globals.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sNode, ref sId, ref bSupress, ref sSer);
                 }
             }
             else if (string.Compare(sPbType, Convert.ToString(27), StringComparison.OrdinalIgnoreCase) == 0)
@@ -832,7 +832,7 @@ namespace SvgConverter
                     string sId = " ID:" + nodeID;
                     bool bSupress = true;
                     string sSer = "";
-                    Globals_Renamed.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sNode, ref sId, ref bSupress, ref sSer);
+                    Globals.goLogAndIniServices.LogIssue(ref sProc, ref sIssue, ref sNode, ref sId, ref bSupress, ref sSer);
                 }
             }
 
@@ -850,7 +850,7 @@ namespace SvgConverter
                     // in Globals and let's add the symbol to the PB Layer object..  When
                     // the PB Layers are added in Activate Layers, the PB symbols we be all
                     // setup!!!
-                    Globals_Renamed.goDomServices.AddSymbol2Layers(oDisplay,
+                    Globals.goDomServices.AddSymbol2Layers(oDisplay,
                         (IXMLDOMElement)oNode);
 
                     IXMLDOMAttribute scriptingAtt =
@@ -896,12 +896,12 @@ namespace SvgConverter
                 sTemp = Strings.Left(sTemp, Strings.Len(sTemp) - Strings.Len(", "));
                 // Assigned rather than appended, so the prefix is dropped whenever displays with
                 // some errors exist.
-                sMessage = Globals_Renamed.GetResourceString(3002, sTemp) + "\r\n\r\n";
+                sMessage = Globals.GetResourceString(3002, sTemp) + "\r\n\r\n";
             }
 
             if (collDiplaysWithFatalErrors.Count != 0)
             {
-                sMessage += Globals_Renamed.GetResourceString(3005);
+                sMessage += Globals.GetResourceString(3005);
 
                 // Put to the errors thus far!
                 for (iCount = 1; iCount <= collDiplaysWithFatalErrors.Count; iCount++)
@@ -926,16 +926,16 @@ namespace SvgConverter
 
             if (Strings.Len(sMessage) != 0)
             {
-                if (Globals_Renamed.goLogAndIniServices.HaveSymbolErr)
+                if (Globals.goLogAndIniServices.HaveSymbolErr)
                 {
-                    sMessage += Globals_Renamed.GetResourceString(3022, sProcBookPath) + "\r\n\r\n";
+                    sMessage += Globals.GetResourceString(3022, sProcBookPath) + "\r\n\r\n";
                 }
 
-                if (Globals_Renamed.goLogAndIniServices.HaveAppErr)
+                if (Globals.goLogAndIniServices.HaveAppErr)
                 {
-                    sProcBookPath = Globals_Renamed.gIniPath + "\\" + Globals_Renamed.goLogAndIniServices.WorkBookName +
+                    sProcBookPath = Globals.gIniPath + "\\" + Globals.goLogAndIniServices.WorkBookName +
                                     ".ini";
-                    sMessage += Globals_Renamed.GetResourceString(3021, "\"" + sProcBookPath + "\"");
+                    sMessage += Globals.GetResourceString(3021, "\"" + sProcBookPath + "\"");
                 }
 
                 fSummary.sMsg = sMessage;
@@ -954,28 +954,28 @@ namespace SvgConverter
             ProjectData.ClearProjectError();
             try
             {
-                if (string.Compare(Globals_Renamed.App.Name, "Procbook", StringComparison.OrdinalIgnoreCase) != 0)
+                if (string.Compare(Globals.App.Name, "Procbook", StringComparison.OrdinalIgnoreCase) != 0)
                 {
-                    Interaction.MsgBox(Globals_Renamed.GetResourceString(5011, Globals_Renamed.App.Name), MsgBoxStyle.Critical,
+                    Interaction.MsgBox(Globals.GetResourceString(5011, Globals.App.Name), MsgBoxStyle.Critical,
                         "SVG AddIn");
                 }
                 else
                 {
                     // The version string is localized before Val so a comma decimal separator does
                     // not cut the number at its integer part.
-                    double lAppVersion = Conversion.Val(Globals_Renamed.LocalizedDecimalNumber(Globals_Renamed.App.Version));
+                    double lAppVersion = Conversion.Val(Globals.LocalizedDecimalNumber(Globals.App.Version));
 
                     // Ok, so these are not tested in an elegant way since they are PB 3.x specific features.
                     if (lAppVersion >= 3.00D)
                     {
-                        Globals_Renamed.gbSupportsToolBoxSymbols = true;
-                        Globals_Renamed.gbSupportsSVGEndpoints = true;
-                        Globals_Renamed.gbSupportsPB3p0 = true;
+                        Globals.gbSupportsToolBoxSymbols = true;
+                        Globals.gbSupportsSVGEndpoints = true;
+                        Globals.gbSupportsPB3p0 = true;
                     }
                     else if (lAppVersion >= 2.3D)
                     {
-                        Globals_Renamed.gbSupportsToolBoxSymbols = true;
-                        Globals_Renamed.gbSupportsSVGEndpoints = true;
+                        Globals.gbSupportsToolBoxSymbols = true;
+                        Globals.gbSupportsSVGEndpoints = true;
                     }
 
                     TestAndSetupApplicationEnvironment = true;
@@ -984,7 +984,7 @@ namespace SvgConverter
             catch (Exception exc)
             {
                 ProjectData.SetProjectError(exc);
-                Interaction.MsgBox(Globals_Renamed.GetResourceString(5012), MsgBoxStyle.Critical, "SVG AddIn");
+                Interaction.MsgBox(Globals.GetResourceString(5012), MsgBoxStyle.Critical, "SVG AddIn");
 
                 ProjectData.ClearProjectError();
             }
@@ -1095,7 +1095,7 @@ namespace SvgConverter
             nodeVBASection =
                 (IXMLDOMElement)
                 oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, PB_ELEMENT_VBACODE, "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(nodeVBASection, "PB:Type",
+            Globals.goDomServices.AddPbAttributeToElement(nodeVBASection, "PB:Type",
                 Convert.ToString(101),
                 "urn:osisoft-com-pb");
 
@@ -1122,7 +1122,7 @@ namespace SvgConverter
                         nodeSection =
                             (IXMLDOMElement)
                             oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, PB_ELEMENT_STDMODULE, "urn:osisoft-com-pb");
-                        Globals_Renamed.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
+                        Globals.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
                             "urn:osisoft-com-pb");
                         nodeStdModules.appendChild(nodeSection);
                         break;
@@ -1140,7 +1140,7 @@ namespace SvgConverter
                         nodeSection =
                             (IXMLDOMElement)
                             oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, PB_ELEMENT_CLASS, "urn:osisoft-com-pb");
-                        Globals_Renamed.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
+                        Globals.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
                             "urn:osisoft-com-pb");
                         nodeClasses.appendChild(nodeSection);
                         break;
@@ -1158,7 +1158,7 @@ namespace SvgConverter
                         nodeSection =
                             (IXMLDOMElement)
                             oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, PB_ELEMENT_FORM, "urn:osisoft-com-pb");
-                        Globals_Renamed.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
+                        Globals.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
                             "urn:osisoft-com-pb");
                         nodeForms.appendChild(nodeSection);
                         break;
@@ -1177,7 +1177,7 @@ namespace SvgConverter
                             (IXMLDOMElement)
                             oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, PB_ELEMENT_DISPLAYOBJ,
                                 "urn:osisoft-com-pb");
-                        Globals_Renamed.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
+                        Globals.goDomServices.AddPbAttributeToElement(nodeSection, "PB:Name", component.Name,
                             "urn:osisoft-com-pb");
                         nodeDisplayObjs.appendChild(nodeSection);
                         break;
@@ -1186,7 +1186,7 @@ namespace SvgConverter
                     // section (or is null on the first component), so that component's code is
                     // attached there.
                     default:
-                        Interaction.MsgBox(Globals_Renamed.GetResourceString(5013), MsgBoxStyle.OkOnly);
+                        Interaction.MsgBox(Globals.GetResourceString(5013), MsgBoxStyle.OkOnly);
                         break;
                 }
 

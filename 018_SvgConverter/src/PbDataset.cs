@@ -315,8 +315,8 @@ namespace SvgConverter
         {
             var oNode = (IXMLDOMElement)oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, "PB:DSPlaceHolder", "urn:osisoft-com-pb");
             oNode.setAttribute("id", oPlaceHolder.Name + "_PH");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oNode, "PB:PHType", Conversions.ToString(oPlaceHolder.Type), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oNode, "PB:PHValue", oPlaceHolder.Value, "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oNode, "PB:PHType", Conversions.ToString(oPlaceHolder.Type), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oNode, "PB:PHValue", oPlaceHolder.Value, "urn:osisoft-com-pb");
             // The metadata object may be null, in which case no ADO type is written.
             if (oMetaData is object)
             {
@@ -347,9 +347,9 @@ namespace SvgConverter
                 var oNode = (IXMLDOMElement)oElem.ownerDocument.createNode(tagDOMNodeType.NODE_ELEMENT, "PB:ExpTag", "urn:osisoft-com-pb");
                 var argparam = "PB:ExpTagName";
                 var argattributevalue = "urn:osisoft-com-pb";
-                Globals_Renamed.goDomServices.AddPbAttributeToElement(oNode, argparam, tmpTagName, argattributevalue);
+                Globals.goDomServices.AddPbAttributeToElement(oNode, argparam, tmpTagName, argattributevalue);
                 // The tag element is appended only when AddPersistStr accepts it.
-                if (Globals_Renamed.AddPersistStr(tmpTagName, oNode))
+                if (Globals.AddPersistStr(tmpTagName, oNode))
                 {
                     oElem.appendChild(oNode);
                 }
@@ -371,7 +371,7 @@ namespace SvgConverter
             foreach (IXMLDOMElement oNode in colNodes)
             {
                 string sParseTag = Conversions.ToString(((IXMLDOMAttribute)oNode.attributes.getNamedItem("PB:ExpTagName")).nodeValue);
-                string sPersistTag = Globals_Renamed.GetPersistStrTag(sParseTag, oNode, false);
+                string sPersistTag = Globals.GetPersistStrTag(sParseTag, oNode, false);
                 short i = checked((short)Strings.InStrRev(sPersistTag, @"\", -1, CompareMethod.Binary));
                 // Tags whose persisted form has no backslash are left unchanged in the expression.
                 if (i != 0)
@@ -406,7 +406,7 @@ namespace SvgConverter
         /// </summary>
         internal void CreateDatasetNodes(ref Display oDisplay, ref DOMDocument30 oSvgDoc)
         {
-            DomServices oDom = Globals_Renamed.goDomServices;
+            DomServices oDom = Globals.goDomServices;
             foreach (Dataset tempLoopVar_oDataset in oDisplay.Datasets)
             {
                 Dataset oDataset = tempLoopVar_oDataset;
@@ -444,7 +444,7 @@ namespace SvgConverter
                             oDom.AddPbAttributeToElement(oElem, "PB:TagName", oSummary.TagName, "urn:osisoft-com-pb");
                             oDom.AddPbAttributeToElement(oElem, "PB:SyncTime", oSummary.SyncTime, "urn:osisoft-com-pb");
                             oDom.AddPbAttributeToElement(oElem, "PB:CalcInterval", oSummary.Interval, "urn:osisoft-com-pb");
-                            Globals_Renamed.AddPersistStr("\\\\" + sServerName + "\\" + oSummary.TagName, oElem);
+                            Globals.AddPersistStr("\\\\" + sServerName + "\\" + oSummary.TagName, oElem);
                             break;
                         }
                     case 4:
@@ -509,9 +509,9 @@ namespace SvgConverter
                 case 2:
                     {
                         var oSummary = (PISummaryDataset)oDataset;
-                        string sTag = Globals_Renamed.GetPersistStrTag("\\\\" + attribute("PB:ServerName") + "\\" + attribute("PB:TagName"), oElem, false);
+                        string sTag = Globals.GetPersistStrTag("\\\\" + attribute("PB:ServerName") + "\\" + attribute("PB:TagName"), oElem, false);
                         string sServer = "", sPoint = "", sExtra = "";
-                        Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+                        Globals.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
                         oSummary.Description = attribute("PB:Description");
                         oSummary.ServerName = sServer;
                         oSummary.TagName = sPoint;

@@ -14,16 +14,16 @@ namespace SvgConverter
 			ProjectData.ClearProjectError();
 			try
 			{
-				string sFile = string.Concat(Globals_Renamed.gIniPath, "\\", msWorkBookName, ".ini");
+				string sFile = string.Concat(Globals.gIniPath, "\\", msWorkBookName, ".ini");
 				string sText = sValue ?? "";
-				Globals_Renamed.WritePrivateProfileString(ref sContext, ref sKey, ref sText, ref sFile);
+				Globals.WritePrivateProfileString(ref sContext, ref sKey, ref sText, ref sFile);
 			}
 			catch (System.Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
 				if (!mbDlgErr)
 				{
-					Interaction.MsgBox(Globals_Renamed.GetResourceString(5016, Information.Err().Description, Globals_Renamed.gIniPath, msWorkBookName), MsgBoxStyle.Critical, Globals_Renamed.GetResourceString(1010));
+					Interaction.MsgBox(Globals.GetResourceString(5016, Information.Err().Description, Globals.gIniPath, msWorkBookName), MsgBoxStyle.Critical, Globals.GetResourceString(1010));
 					mbDlgErr = true;
 				}
 				ProjectData.ClearProjectError();

@@ -108,7 +108,7 @@ namespace SvgConverter
 						switch (mDisplayMode)
 						{
 							case 0:
-								sMsg = Globals_Renamed.GetResourceString(3006);
+								sMsg = Globals.GetResourceString(3006);
 								sMsg = sMsg + "  Error= " + sTxt + "\r";
 								sMsg = sMsg + "  Module/Routine= " + sModuleFunctionName + "\r";
 								if ((Strings.StrComp(sItemName, "")) != 0)
@@ -116,7 +116,7 @@ namespace SvgConverter
 									sMsg = sMsg + "  Symbol ID= " + sItemName + "\r";
 								}
 								sMsg += sText;
-								result = (short)Interaction.MsgBox(sMsg, MsgBoxStyle.OkCancel | MsgBoxStyle.YesNo | MsgBoxStyle.Critical | MsgBoxStyle.Question, Globals_Renamed.GetResourceString(1010));
+								result = (short)Interaction.MsgBox(sMsg, MsgBoxStyle.OkCancel | MsgBoxStyle.YesNo | MsgBoxStyle.Critical | MsgBoxStyle.Question, Globals.GetResourceString(1010));
 								break;
 							case 1:
 								result = 2;
@@ -302,7 +302,7 @@ namespace SvgConverter
 			{
 				// Builds up to three sections: unsupported symbols, then application errors, then
 				// missing files. Empty lists add nothing.
-				string result = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Interaction.IIf(Strings.Len(msUnsupportedSymbolList) != 0, Globals_Renamed.GetResourceString(3023) + "\r\n" + msUnsupportedSymbolList, ""), Interaction.IIf(Strings.Len(msErrorSymbolList) != 0, Globals_Renamed.GetResourceString(3024) + "\r\n" + msErrorSymbolList, "")), Interaction.IIf(Strings.Len(msMissingFileList) != 0, Globals_Renamed.GetResourceString(3028) + "\r\n" + msMissingFileList, "")));
+				string result = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Interaction.IIf(Strings.Len(msUnsupportedSymbolList) != 0, Globals.GetResourceString(3023) + "\r\n" + msUnsupportedSymbolList, ""), Interaction.IIf(Strings.Len(msErrorSymbolList) != 0, Globals.GetResourceString(3024) + "\r\n" + msErrorSymbolList, "")), Interaction.IIf(Strings.Len(msMissingFileList) != 0, Globals.GetResourceString(3028) + "\r\n" + msMissingFileList, "")));
 				// Reading the text clears all three lists, so a second read returns "" and
 				// HaveAppErr, HaveMissingFile and HaveSymbolErr all turn false.
 				msUnsupportedSymbolList = "";
@@ -561,7 +561,7 @@ namespace SvgConverter
 			ProjectData.ClearProjectError();
 			try
 			{
-				string writeString = string.Concat(Globals_Renamed.gIniPath, "\\", msWorkBookName, ".ini");
+				string writeString = string.Concat(Globals.gIniPath, "\\", msWorkBookName, ".ini");
 				string sText = string.Empty;
 				Win32Api.GetPrivateProfileString(ref sContext, ref sKey, ref sText, ref strHolder, 50, ref writeString);
 				string sTStr = strHolder;
@@ -579,7 +579,7 @@ namespace SvgConverter
 				// return null without a message.
 				if (!mbDlgErr)
 				{
-					Interaction.MsgBox(Globals_Renamed.GetResourceString(5016, Information.Err().Description, Globals_Renamed.gIniPath, msWorkBookName), MsgBoxStyle.Critical, Globals_Renamed.GetResourceString(1010));
+					Interaction.MsgBox(Globals.GetResourceString(5016, Information.Err().Description, Globals.gIniPath, msWorkBookName), MsgBoxStyle.Critical, Globals.GetResourceString(1010));
 					mbDlgErr = true;
 				}
 				ProjectData.ClearProjectError();

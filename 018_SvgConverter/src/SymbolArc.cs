@@ -64,12 +64,12 @@ namespace SvgConverter
         {
             // Save Symbol Coordinates
 
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:StartAngle", Conversions.ToString(NewLateBinding.LateGet(oPbSymbolArc, null, "StartAngle", new object[] { }, null, null, null)), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:EndAngle", Conversions.ToString(NewLateBinding.LateGet(oPbSymbolArc, null, "EndAngle", new object[] { }, null, null, null)), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcHeight", Conversions.ToString(oPbSymbolArc.Height), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcWidth", Conversions.ToString(oPbSymbolArc.Width), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcTop", Conversions.ToString(oPbSymbolArc.Top), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcLeft", Conversions.ToString(oPbSymbolArc.Left), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:StartAngle", Conversions.ToString(NewLateBinding.LateGet(oPbSymbolArc, null, "StartAngle", new object[] { }, null, null, null)), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:EndAngle", Conversions.ToString(NewLateBinding.LateGet(oPbSymbolArc, null, "EndAngle", new object[] { }, null, null, null)), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcHeight", Conversions.ToString(oPbSymbolArc.Height), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcWidth", Conversions.ToString(oPbSymbolArc.Width), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcTop", Conversions.ToString(oPbSymbolArc.Top), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:ArcLeft", Conversions.ToString(oPbSymbolArc.Left), "urn:osisoft-com-pb");
             string sEndPoints = null;
             {
                 var withBlock = ((PBSymLib.Arc)oPbSymbolArc).svgEndpoints2;
@@ -78,7 +78,7 @@ namespace SvgConverter
                 for (i = 1; i <= loopTo; i++)
                     sEndPoints += Conversions.ToString(withBlock.Item(i).x) + "," + Conversions.ToString(withBlock.Item(i).y) + ",";
             }
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:EndPoints", sEndPoints, "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:EndPoints", sEndPoints, "urn:osisoft-com-pb");
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace SvgConverter
             wSecondY = (int)Math.Round(wCY - fRY * Math.Sin(fEnd));
             int iSweep = ((oArc.EndAngle - oArc.StartAngle) % 360 + 360) % 360;
             IXMLDOMElement oElem = oDoc.createElement("path");
-            oElem.setAttribute("d", "M " + wCX + " " + wCY + " L " + wFirstX + " " + wFirstY + " A " + Globals_Renamed.svgDecimalNumber(Conversions.ToString(fRX)) + " " + Globals_Renamed.svgDecimalNumber(Conversions.ToString(fRY)) + " 0 " + (iSweep > 180 ? "1" : "0") + " 0 " + wSecondX + " " + wSecondY + " z");
+            oElem.setAttribute("d", "M " + wCX + " " + wCY + " L " + wFirstX + " " + wFirstY + " A " + Globals.svgDecimalNumber(Conversions.ToString(fRX)) + " " + Globals.svgDecimalNumber(Conversions.ToString(fRY)) + " 0 " + (iSweep > 180 ? "1" : "0") + " 0 " + wSecondX + " " + wSecondY + " z");
             SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, true);
             IDualSymbol oDual = oPbSymbol;
             SaveRountrip(ref oDual, ref oElem);
@@ -254,12 +254,12 @@ namespace SvgConverter
             // The host's own place, size and angles, kept by SaveRountrip.
             Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolArc, oNode);
             var oArc = (PBSymLib.Arc)oSymbol;
-            oSymbol.Left = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_LEFT));
-            oSymbol.Top = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_TOP));
-            oSymbol.Width = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_WIDTH));
-            oSymbol.Height = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_HEIGHT));
-            oArc.StartAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_START_ANGLE));
-            oArc.EndAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_ARC_END_ANGLE));
+            oSymbol.Left = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_LEFT));
+            oSymbol.Top = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_TOP));
+            oSymbol.Width = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_WIDTH));
+            oSymbol.Height = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_HEIGHT));
+            oArc.StartAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_START_ANGLE));
+            oArc.EndAngle = Conversions.ToInteger(SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_ARC_END_ANGLE));
             return oSymbol;
         }
     }

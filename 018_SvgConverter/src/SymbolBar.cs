@@ -51,13 +51,13 @@ namespace SvgConverter
 
                 // The positions of sDataSource and sDataPoint are swapped compared with the XY
                 // plot's call, and GetTagAttributes then receives them in that same swapped order.
-                switch (Globals_Renamed.ParseTagName(ref sServerTag, ref sDataSource, ref sDataPoint, ref sCalcTagName))
+                switch (Globals.ParseTagName(ref sServerTag, ref sDataSource, ref sDataPoint, ref sCalcTagName))
                 {
                     case PBSymLib.pbTagInfoType.pbTagInfoStandard:
-                        oPointAttrs = Globals_Renamed.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType);
+                        oPointAttrs = Globals.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType);
                         break;
                     case PBSymLib.pbTagInfoType.pbTagInfoContext:
-                        oPointAttrs = Globals_Renamed.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType, (PBObjLib.Symbol)oPbSymbol);
+                        oPointAttrs = Globals.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType, (PBObjLib.Symbol)oPbSymbol);
 
                         MSXML2.IXMLDOMElement addNode;
 
@@ -74,7 +74,7 @@ namespace SvgConverter
                             else
                             {
                                 // specified tag is not a "dataset" so resolve the pi point name
-                                addNode = (MSXML2.IXMLDOMElement)oDoc.selectSingleNode("*/PB:Dataset[" + Globals_Renamed.TranslateCase("@id", sDataSource) + "]");
+                                addNode = (MSXML2.IXMLDOMElement)oDoc.selectSingleNode("*/PB:Dataset[" + Globals.TranslateCase("@id", sDataSource) + "]");
                                 addNode = (MSXML2.IXMLDOMElement)addNode.selectSingleNode("PB:ExpTag");
 
                                 oAttrib = (MSXML2.IXMLDOMAttribute)addNode.attributes.getNamedItem("PB:ExpTagName");
@@ -91,7 +91,7 @@ namespace SvgConverter
                                 }
 
 
-                                oPointAttrs = Globals_Renamed.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType, (PBObjLib.Symbol)oPbSymbol);
+                                oPointAttrs = Globals.GetTagAttributes(sDataSource, sDataPoint, mTagInfoType, (PBObjLib.Symbol)oPbSymbol);
                             }
                         }
                         break;
@@ -212,11 +212,11 @@ namespace SvgConverter
             IXMLDOMElement oElem = oDoc.createElement("g");
             SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, false);
             string sTag = oPbSymbol.GetTagName(1);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
-            Globals_Renamed.AddPersistStr(sTag, oElem);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_PT_TAG_NAME, sTag, Globals.URI_PROCESS_BOOK_DATA);
+            Globals.AddPersistStr(sTag, oElem);
             string sServer = "", sPoint = "", sExtra = "";
-            PBSymLib.pbTagInfoType eInfo = Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
-            cPointAttributes oAttrs = Globals_Renamed.GetTagAttributes(sServer, sPoint, (short)eInfo);
+            PBSymLib.pbTagInfoType eInfo = Globals.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+            cPointAttributes oAttrs = Globals.GetTagAttributes(sServer, sPoint, (short)eInfo);
             object vDate, vStatus;
             object vValue = oPbSymbol.GetValue(out vDate, out vStatus);
             double fShare = 0;
@@ -229,10 +229,10 @@ namespace SvgConverter
             oFill.setAttribute("width", oFrame.Width);
             oFill.setAttribute("height", iHeight);
             SymbolBase.SetStrokeAndFill(oFill, oPbSymbol, true);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oFill, Globals_Renamed.ATTRIB_PBD_PROPERTY, Globals_Renamed.PBD_PROPERTY_IS_TAG_VALUE, Globals_Renamed.URI_PROCESS_BOOK_DATA);
+            Globals.goDomServices.AddPbAttributeToElement(oFill, Globals.ATTRIB_PBD_PROPERTY, Globals.PBD_PROPERTY_IS_TAG_VALUE, Globals.URI_PROCESS_BOOK_DATA);
             oElem.appendChild(oFill);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_LOWER, Conversions.ToString(oAttrs.Zero), Globals_Renamed.URI_PROCESS_BOOK);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_UPPER, Conversions.ToString(oAttrs.Zero + oAttrs.Span), Globals_Renamed.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_LOWER, Conversions.ToString(oAttrs.Zero), Globals.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_UPPER, Conversions.ToString(oAttrs.Zero + oAttrs.Span), Globals.URI_PROCESS_BOOK);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);
             oPElem.appendChild(oElem);

@@ -27,15 +27,15 @@ namespace SvgConverter
         /// </summary>
         void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
         {
-            DomServices oDom = Globals_Renamed.goDomServices;
-            oPElem.setAttribute(Globals_Renamed.ATTRIB_ID, oPbSymbol.Name);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_TYPE, Conversions.ToString(oPbSymbol.Type), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_LINE_COLOR, Conversions.ToString(oPbSymbol.LineColor), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_FILL_COLOR, Conversions.ToString(oPbSymbol.FillColor), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_LINE_WIDTH, Conversions.ToString(oPbSymbol.LineStyle.Weight), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_LINE_STYLE_ARROWS, Conversions.ToString(oPbSymbol.LineStyle.End), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_VISIBLE, Conversions.ToString(oPbSymbol.Visible), Globals_Renamed.URI_PROCESS_BOOK);
-            oDom.AddPbAttributeToElement(oPElem, Globals_Renamed.ATTRIB_PB_ENABLE_SCRIPTING, Conversions.ToString(oPbSymbol.EnableScript), Globals_Renamed.URI_PROCESS_BOOK);
+            DomServices oDom = Globals.goDomServices;
+            oPElem.setAttribute(Globals.ATTRIB_ID, oPbSymbol.Name);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_TYPE, Conversions.ToString(oPbSymbol.Type), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_LINE_COLOR, Conversions.ToString(oPbSymbol.LineColor), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_FILL_COLOR, Conversions.ToString(oPbSymbol.FillColor), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_LINE_WIDTH, Conversions.ToString(oPbSymbol.LineStyle.Weight), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_LINE_STYLE_ARROWS, Conversions.ToString(oPbSymbol.LineStyle.End), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_VISIBLE, Conversions.ToString(oPbSymbol.Visible), Globals.URI_PROCESS_BOOK);
+            oDom.AddPbAttributeToElement(oPElem, Globals.ATTRIB_PB_ENABLE_SCRIPTING, Conversions.ToString(oPbSymbol.EnableScript), Globals.URI_PROCESS_BOOK);
             oDom.SymbolLayers(oPbSymbol, oPElem);
         }
 
@@ -47,15 +47,15 @@ namespace SvgConverter
             ProjectData.ClearProjectError();
             try
             {
-                Information.Err().Raise(5005, Description: Globals_Renamed.GetResourceString(5005));
+                Information.Err().Raise(5005, Description: Globals.GetResourceString(5005));
             }
             catch (System.Exception e)
             {
                 ProjectData.SetProjectError(e);
                 string sLocation = "SymbolBase:CreatePBSymbol", sIssueType = "AppError", sDetails = "", sExtra = "";
-                string sSymbolName = Conversions.ToString(oNode.attributes.getNamedItem(Globals_Renamed.ATTRIB_ID)?.nodeValue);
+                string sSymbolName = Conversions.ToString(oNode.attributes.getNamedItem(Globals.ATTRIB_ID)?.nodeValue);
                 bool bShow = true;
-                Globals_Renamed.goLogAndIniServices.LogIssue(ref sLocation, ref sIssueType, ref sSymbolName, ref sDetails, ref bShow, ref sExtra);
+                Globals.goLogAndIniServices.LogIssue(ref sLocation, ref sIssueType, ref sSymbolName, ref sDetails, ref bShow, ref sExtra);
                 ProjectData.ClearProjectError();
             }
             return null;
@@ -70,25 +70,25 @@ namespace SvgConverter
         {
             Symbol oSymbol = collSymbols.Add(eType, System.Reflection.Missing.Value);
             string sValue;
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_ID)) != null)
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_ID)) != null)
                 oSymbol.SetName(sValue);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_COLOR)) != null)
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_LINE_COLOR)) != null)
                 oSymbol.LineColor = Conversions.ToInteger(sValue);
-            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_LINE_COLOR)) != null)
-                oSymbol.LineColor = Globals_Renamed.goLineStyle.GetPbColor(ref sValue);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FILL_COLOR)) != null)
+            else if ((sValue = Attribute(oNode, Globals.ATTRIB_LINE_COLOR)) != null)
+                oSymbol.LineColor = Globals.goLineStyle.GetPbColor(ref sValue);
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_FILL_COLOR)) != null)
                 oSymbol.FillColor = Conversions.ToInteger(sValue);
-            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_FILL_COLOR)) != null)
-                oSymbol.FillColor = Globals_Renamed.goLineStyle.GetPbColor(ref sValue);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_WIDTH)) != null)
+            else if ((sValue = Attribute(oNode, Globals.ATTRIB_FILL_COLOR)) != null)
+                oSymbol.FillColor = Globals.goLineStyle.GetPbColor(ref sValue);
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_LINE_WIDTH)) != null)
                 NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { Conversions.ToInteger(sValue) }, null, null);
-            else if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_LINE_WIDTH)) != null)
-                NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { (int)System.Math.Ceiling(Conversion.Val(sValue) / Globals_Renamed.PB_LINE_WIDTH_FACTOR) }, null, null);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_LINE_STYLE_ARROWS)) != null)
+            else if ((sValue = Attribute(oNode, Globals.ATTRIB_LINE_WIDTH)) != null)
+                NewLateBinding.LateSet(oSymbol.LineStyle, null, "Weight", new object[] { (int)System.Math.Ceiling(Conversion.Val(sValue) / Globals.PB_LINE_WIDTH_FACTOR) }, null, null);
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_LINE_STYLE_ARROWS)) != null)
                 NewLateBinding.LateSet(oSymbol.LineStyle, null, "End", new object[] { Conversions.ToInteger(sValue) }, null, null);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_ROTATION)) != null)
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_ROTATION)) != null)
                 oSymbol.Rotation = Conversions.ToShort(sValue);
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_VISIBLE)) != null)
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_VISIBLE)) != null)
                 oSymbol.Visible = Conversions.ToBoolean(sValue);
             return oSymbol;
         }
@@ -130,12 +130,12 @@ namespace SvgConverter
         /// </summary>
         internal static string TagOf(IXMLDOMNode oNode)
         {
-            string sTag = Attribute(oNode, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME);
+            string sTag = Attribute(oNode, Globals.ATTRIB_PB_PT_TAG_NAME);
             if (sTag == null)
                 return "";
-            sTag = Globals_Renamed.GetPersistStrTag(sTag, (IXMLDOMElement)oNode, false);
+            sTag = Globals.GetPersistStrTag(sTag, (IXMLDOMElement)oNode, false);
             string sServer = "", sPoint = "", sExtra = "";
-            return Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra) == PBSymLib.pbTagInfoType.pbTagInfoContext ? sTag : sPoint;
+            return Globals.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra) == PBSymLib.pbTagInfoType.pbTagInfoContext ? sTag : sPoint;
         }
 
         /// <summary>The font of a text element (PB:FontName, PB:FontSize, weight and style) onto the symbol.</summary>
@@ -143,12 +143,12 @@ namespace SvgConverter
         {
             IDualFont oFont = oSymbol.Font;
             string sValue;
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FONT_NAME) ?? Attribute(oNode, Globals_Renamed.ATTRIB_FONT_FAMILY)) != null)
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_FONT_NAME) ?? Attribute(oNode, Globals.ATTRIB_FONT_FAMILY)) != null)
                 oFont.Name = sValue;
-            if ((sValue = Attribute(oNode, Globals_Renamed.ATTRIB_PB_FONT_SIZE) ?? Attribute(oNode, Globals_Renamed.ATTRIB_FONT_SIZE)) != null)
-                oFont.Size = (int)System.Math.Round(Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(sValue)) / Globals_Renamed.gSCALE_FONTS);
-            oFont.Bold = Attribute(oNode, Globals_Renamed.ATTRIB_FONT_WEIGHT) == "bold";
-            oFont.Italic = Attribute(oNode, Globals_Renamed.ATTRIB_FONT_STYLE) == "italic";
+            if ((sValue = Attribute(oNode, Globals.ATTRIB_PB_FONT_SIZE) ?? Attribute(oNode, Globals.ATTRIB_FONT_SIZE)) != null)
+                oFont.Size = (int)System.Math.Round(Conversions.ToDouble(Globals.LocalizedDecimalNumber(sValue)) / Globals.gSCALE_FONTS);
+            oFont.Bold = Attribute(oNode, Globals.ATTRIB_FONT_WEIGHT) == "bold";
+            oFont.Italic = Attribute(oNode, Globals.ATTRIB_FONT_STYLE) == "italic";
         }
 
         /// <summary>A text element's symbol sits one font height above its baseline.</summary>
@@ -163,10 +163,10 @@ namespace SvgConverter
         internal static void SetStrokeAndFill(IXMLDOMElement oElem, Symbol oPbSymbol, bool bFilled)
         {
             int lColor = oPbSymbol.LineColor;
-            oElem.setAttribute("stroke", Globals_Renamed.goLineStyle.GetSvgColor(ref lColor));
+            oElem.setAttribute("stroke", Globals.goLineStyle.GetSvgColor(ref lColor));
             lColor = bFilled ? oPbSymbol.FillColor : -1;
-            oElem.setAttribute("fill", Globals_Renamed.goLineStyle.GetSvgColor(ref lColor));
-            oElem.setAttribute("stroke-width", Strings.Trim(Conversion.Str(oPbSymbol.LineStyle.Weight * Globals_Renamed.PB_LINE_WIDTH_FACTOR)) + "px");
+            oElem.setAttribute("fill", Globals.goLineStyle.GetSvgColor(ref lColor));
+            oElem.setAttribute("stroke-width", Strings.Trim(Conversion.Str(oPbSymbol.LineStyle.Weight * Globals.PB_LINE_WIDTH_FACTOR)) + "px");
         }
 
         /// <summary>A rect over the whole symbol, stroked (and filled when asked), under the element.</summary>
@@ -194,7 +194,7 @@ namespace SvgConverter
         internal static void FinishRotation(Frame oFrame, IXMLDOMElement oElem)
         {
             if (oFrame.Rotation != 0)
-                Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_ROTATION, Conversions.ToString(oFrame.Rotation), Globals_Renamed.URI_PROCESS_BOOK);
+                Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_ROTATION, Conversions.ToString(oFrame.Rotation), Globals.URI_PROCESS_BOOK);
             if (oFrame.AppliedRotation != 0)
                 oElem.setAttribute("transform", "rotate(" + Conversions.ToString(-oFrame.AppliedRotation) + "," + Conversions.ToString(oFrame.CenterPointX) + "," + Conversions.ToString(oFrame.CenterPointY) + ")");
             oFrame.FinalRotate();
@@ -204,12 +204,12 @@ namespace SvgConverter
         internal static void SetFont(IXMLDOMElement oElem, Symbol oPbSymbol)
         {
             IDualFont oFont = oPbSymbol.Font;
-            oElem.setAttribute(Globals_Renamed.ATTRIB_FONT_FAMILY, oFont.Name);
-            oElem.setAttribute(Globals_Renamed.ATTRIB_FONT_SIZE, Globals_Renamed.svgDecimalNumber(Conversions.ToString(oFont.Size * Globals_Renamed.gSCALE_FONTS)));
-            oElem.setAttribute(Globals_Renamed.ATTRIB_FONT_WEIGHT, oFont.Bold ? "bold" : "normal");
-            oElem.setAttribute(Globals_Renamed.ATTRIB_FONT_STYLE, oFont.Italic ? "italic" : "normal");
+            oElem.setAttribute(Globals.ATTRIB_FONT_FAMILY, oFont.Name);
+            oElem.setAttribute(Globals.ATTRIB_FONT_SIZE, Globals.svgDecimalNumber(Conversions.ToString(oFont.Size * Globals.gSCALE_FONTS)));
+            oElem.setAttribute(Globals.ATTRIB_FONT_WEIGHT, oFont.Bold ? "bold" : "normal");
+            oElem.setAttribute(Globals.ATTRIB_FONT_STYLE, oFont.Italic ? "italic" : "normal");
             int lColor = oPbSymbol.LineColor;
-            oElem.setAttribute("fill", Globals_Renamed.goLineStyle.GetSvgColor(ref lColor));
+            oElem.setAttribute("fill", Globals.goLineStyle.GetSvgColor(ref lColor));
         }
     }
 }

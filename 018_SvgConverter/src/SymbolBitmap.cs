@@ -61,7 +61,7 @@ namespace SvgConverter
             // same as no path.
             if (Strings.StrComp(sImagePathAndName, null, CompareMethod.Text) == 0)
             {
-                sImagePathAndName = Strings.Trim(Globals_Renamed.goLogAndIniServices.WorkBookName);
+                sImagePathAndName = Strings.Trim(Globals.goLogAndIniServices.WorkBookName);
                 if (sImagePathAndName == "")
                     sImagePathAndName = DateAndTime.Now.ToString("HHmmss");
                 bTemp = true;
@@ -102,9 +102,9 @@ namespace SvgConverter
                 sImagePathAndName += "_" + sSymbolName + "_" + Conversions.ToString(iImageCounter) + sExtension; // add counter and extension
                 object[] oSaveArgs;
                 bool[] oArgsAreByRef;
-                if (!string.IsNullOrEmpty(Globals_Renamed.goLogAndIniServices.SvgFolderPath))
+                if (!string.IsNullOrEmpty(Globals.goLogAndIniServices.SvgFolderPath))
                 {
-                    oSaveArgs = new object[] { Globals_Renamed.goLogAndIniServices.SvgFolderPath + sImagePathAndName, lFormat, true };
+                    oSaveArgs = new object[] { Globals.goLogAndIniServices.SvgFolderPath + sImagePathAndName, lFormat, true };
                     // Format is marked by-ref so that SaveAs can report back the format it
                     // actually used, and lFormat is then updated from it.
                     oArgsAreByRef = new bool[] { false, true, false };
@@ -140,7 +140,7 @@ namespace SvgConverter
             string sImagePathAndName = null;
             short iImageCounter = 1;
             ProcessImage(ref oImage, oPbSymbol.Name, ref lFormat, ref sImagePathAndName, ref iImageCounter);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "xlink:href", sImagePathAndName, Globals_Renamed.URI_XLINK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "xlink:href", sImagePathAndName, Globals.URI_XLINK);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);
             oPElem.appendChild(oElem);
@@ -157,12 +157,12 @@ namespace SvgConverter
             if (sImage != null)
             {
                 if (!System.IO.Path.IsPathRooted(sImage))
-                    sImage = Globals_Renamed.goLogAndIniServices.SvgFolderPath + sImage;
-                if (!Globals_Renamed.FileExist(sImage))
+                    sImage = Globals.goLogAndIniServices.SvgFolderPath + sImage;
+                if (!Globals.FileExist(sImage))
                 {
-                    string sLocation = "SymbolBitmap:CreatePBSymbol", sIssueType = Globals_Renamed.LOG_SECTION_MISSING_FILE, sDetails = "", sExtra = "";
+                    string sLocation = "SymbolBitmap:CreatePBSymbol", sIssueType = Globals.LOG_SECTION_MISSING_FILE, sDetails = "", sExtra = "";
                     bool bShow = true;
-                    Globals_Renamed.goLogAndIniServices.LogIssue(ref sLocation, ref sIssueType, ref sImage, ref sDetails, ref bShow, ref sExtra);
+                    Globals.goLogAndIniServices.LogIssue(ref sLocation, ref sIssueType, ref sImage, ref sDetails, ref bShow, ref sExtra);
                 }
                 else
                     NewLateBinding.LateCall(oSymbol, null, "Load", new object[] { sImage }, null, null, null, true);

@@ -102,7 +102,7 @@ namespace SvgConverter
                 }
                 // Keeps the folder of RelativePath, including its trailing backslash, and appends
                 // the action's file name with the .PIW! part removed plus ".pdi".
-                buttonDefRelativePath = Strings.Left(((IDualButtonDefinition)oButtonDef).RelativePath, Strings.InStrRev(((IDualButtonDefinition)oButtonDef).RelativePath, "\\", -1, CompareMethod.Binary)) + Strings.Replace(Globals_Renamed.GetFileNameFromPath(buttonDefAction), buttonDefExt, "", 1, -1, CompareMethod.Binary) + ".pdi";
+                buttonDefRelativePath = Strings.Left(((IDualButtonDefinition)oButtonDef).RelativePath, Strings.InStrRev(((IDualButtonDefinition)oButtonDef).RelativePath, "\\", -1, CompareMethod.Binary)) + Strings.Replace(Globals.GetFileNameFromPath(buttonDefAction), buttonDefExt, "", 1, -1, CompareMethod.Binary) + ".pdi";
             }
             // The whole path is lowercased before .pdi is replaced, so the stored attribute is
             // always lowercase whenever a .pdi was present.
@@ -110,7 +110,7 @@ namespace SvgConverter
             {
                 buttonDefRelativePath = Strings.Replace(Strings.LCase(buttonDefRelativePath), ".pdi", ".svg", 1, -1, CompareMethod.Binary);
             }
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PB:ButtonRelativePath", buttonDefRelativePath, "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oElem, "PB:ButtonRelativePath", buttonDefRelativePath, "urn:osisoft-com-pb");
         }
 
         void _SymbolBase.CreateSvgNode(ref DOMDocument30 oDoc, ref IXMLDOMElement oPElem, ref Symbol oPbSymbol)
@@ -122,14 +122,14 @@ namespace SvgConverter
             ButtonDefinition oButtonDef = ((PBSymLib.Button)oPbSymbol).ButtonDefinition;
             IXMLDOMElement oText = oDoc.createElement("text");
             oText.setAttribute("x", oFrame.Left + 4);
-            oText.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            oText.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oText, oPbSymbol);
             oText.text = ((PBSymLib.Button)oPbSymbol).Contents;
             oElem.appendChild(oText);
             string sAction = ((IDualButtonDefinition)oButtonDef).Action;
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_BUTTON_ACTION, sAction, Globals_Renamed.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_BUTTON_ACTION, sAction, Globals.URI_PROCESS_BOOK);
             if (isURI_URN(ref sAction))
-                Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_BUTTON_LINK, sAction, Globals_Renamed.URI_PROCESS_BOOK);
+                Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_BUTTON_LINK, sAction, Globals.URI_PROCESS_BOOK);
             else
                 AddRelativePathAttribute(ref oButtonDef, ref oElem);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
@@ -149,7 +149,7 @@ namespace SvgConverter
                 SymbolBase.GetFont(oText, oSymbol);
                 ((PBSymLib.Button)oSymbol).Contents = oText.text;
             }
-            string sAction = SymbolBase.Attribute(oNode, Globals_Renamed.ATTRIB_PB_BUTTON_ACTION);
+            string sAction = SymbolBase.Attribute(oNode, Globals.ATTRIB_PB_BUTTON_ACTION);
             if (sAction != null)
                 ((IDualButtonDefinition)((PBSymLib.Button)oSymbol).ButtonDefinition).Action = sAction;
             return oSymbol;

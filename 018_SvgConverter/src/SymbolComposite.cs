@@ -43,14 +43,14 @@ namespace SvgConverter
         {
             // The members are read by their own handlers into the display, then grouped.
             Symbol oSymbol = SymbolBase.NewSymbol(collSymbols, pbSYMBOLTYPE.pbSymbolComposite, oNode);
-            Display oDisplay = Globals_Renamed.App.ActiveDisplay;
+            Display oDisplay = Globals.App.ActiveDisplay;
             int lLeft = int.MaxValue, lTop = int.MinValue, lRight = int.MinValue, lBottom = int.MaxValue;
             foreach (IXMLDOMNode tempLoopVar_oChild in oNode.childNodes)
             {
                 IXMLDOMNode oChild = tempLoopVar_oChild;
-                if (oChild.nodeName == Globals_Renamed.ELEM_PB_LAYERS)
+                if (oChild.nodeName == Globals.ELEM_PB_LAYERS)
                     continue;
-                string sPbType = SymbolBase.Attribute(oChild, Globals_Renamed.ATTRIB_PB_TYPE) ?? "";
+                string sPbType = SymbolBase.Attribute(oChild, Globals.ATTRIB_PB_TYPE) ?? "";
                 Symbol oMember = PbConverter.ConvertSvgSymbol2PB(ref sPbType, ref oChild, ref oDisplay);
                 if (oMember == null)
                     continue;

@@ -29,8 +29,8 @@ namespace SvgConverter
             IXMLDOMElement oElem = oDoc.createElement("ellipse");
             oElem.setAttribute("cx", oFrame.CenterPointX);
             oElem.setAttribute("cy", oFrame.CenterPointY);
-            oElem.setAttribute("rx", Globals_Renamed.svgDecimalNumber(Conversions.ToString(oFrame.Width / 2.0)));
-            oElem.setAttribute("ry", Globals_Renamed.svgDecimalNumber(Conversions.ToString(oFrame.Height / 2.0)));
+            oElem.setAttribute("rx", Globals.svgDecimalNumber(Conversions.ToString(oFrame.Width / 2.0)));
+            oElem.setAttribute("ry", Globals.svgDecimalNumber(Conversions.ToString(oFrame.Height / 2.0)));
             SymbolBase.SetStrokeAndFill(oElem, oPbSymbol, true);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);

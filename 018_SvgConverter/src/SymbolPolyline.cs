@@ -60,7 +60,7 @@ namespace SvgConverter
             oLine.setAttribute("points", SymbolBase.SvgPoints(oFrame, oEndpoints));
             SymbolBase.SetStrokeAndFill(oLine, oPbSymbol, false);
             oElem.appendChild(oLine);
-            Globals_Renamed.goLineStyle.CreateSvgArrow(oDoc, oElem, oPbSymbol);
+            Globals.goLineStyle.CreateSvgArrow(oDoc, oElem, oPbSymbol);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);
             oPElem.appendChild(oElem);

@@ -38,12 +38,12 @@ namespace SvgConverter
             {
                 // Conversion of this symbol is unsupported here: it always raises error 5005,
                 // which is logged and not propagated, and no SVG node is created.
-                Information.Err().Raise(5005, Description: Globals_Renamed.GetResourceString(5005));
+                Information.Err().Raise(5005, Description: Globals.GetResourceString(5005));
             }
             catch (global::System.Exception e)
             {
                 ProjectData.SetProjectError(e);
-                Services oServices = Globals_Renamed.goLogAndIniServices;
+                Services oServices = Globals.goLogAndIniServices;
                 sLocation = "SymbolRectangle:CreateSvgNode";
                 sIssueType = "AppError";
                 sSymbolName = oPbSymbol.Name;

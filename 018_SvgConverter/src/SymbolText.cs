@@ -37,11 +37,11 @@ namespace SvgConverter
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("text");
             oElem.setAttribute("x", oFrame.Left);
-            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oElem, oPbSymbol);
             oElem.text = ((PBSymLib.Text)oPbSymbol).Contents;
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_FONT_NAME, oPbSymbol.Font.Name, Globals_Renamed.URI_PROCESS_BOOK);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_FONT_SIZE, Conversions.ToString(oPbSymbol.Font.Size), Globals_Renamed.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_FONT_NAME, oPbSymbol.Font.Name, Globals.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_FONT_SIZE, Conversions.ToString(oPbSymbol.Font.Size), Globals.URI_PROCESS_BOOK);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);
             oPElem.appendChild(oElem);

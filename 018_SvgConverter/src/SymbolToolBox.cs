@@ -41,7 +41,7 @@ namespace SvgConverter
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("g");
             SymbolBase.AddFrame(oDoc, oElem, oFrame, oPbSymbol, true);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_TOOLBOX_HANDLE, Conversions.ToString(pbSymbolTBSymbol), Globals_Renamed.URI_PROCESS_BOOK);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_TOOLBOX_HANDLE, Conversions.ToString(pbSymbolTBSymbol), Globals.URI_PROCESS_BOOK);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);
             SymbolBase.FinishRotation(oFrame, oElem);
             oPElem.appendChild(oElem);

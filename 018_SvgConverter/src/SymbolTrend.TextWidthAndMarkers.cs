@@ -13,13 +13,13 @@ namespace SvgConverter
 			PBObjLib.IDualFont oFont = ((PBObjLib.Symbol)oTrend).Font;
 			using (var oDrawFont = new Font(oFont.Name, Math.Max(1, oFont.Size), GraphicsUnit.Pixel))
 			using (var oGraphics = Graphics.FromImage(new Bitmap(1, 1)))
-				return (int)Math.Round(oGraphics.MeasureString(sText, oDrawFont).Width * Globals_Renamed.gSCALE_FONTS);
+				return (int)Math.Round(oGraphics.MeasureString(sText, oDrawFont).Width * Globals.gSCALE_FONTS);
 		}
 
 		private void SetXYAtts(ref IXMLDOMElement oElem, string sX, string sY)
 		{
-			oElem.setAttribute("x", Globals_Renamed.svgDecimalNumber(sX));
-			oElem.setAttribute("y", Globals_Renamed.svgDecimalNumber(sY));
+			oElem.setAttribute("x", Globals.svgDecimalNumber(sX));
+			oElem.setAttribute("y", Globals.svgDecimalNumber(sY));
 		}
 
 		/// <summary>

@@ -615,8 +615,8 @@ namespace SvgConverter
 						{
 							//The next traceValue icon name is the same that the last one.
 							//So we just replace it with the extended stroked line
-							dblPrevX = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(loPrevTraceValue.IconElement.getAttribute("x"))));
-							dblX = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(loTraceValue.IconElement.getAttribute("x"))));
+							dblPrevX = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(loPrevTraceValue.IconElement.getAttribute("x"))));
+							dblX = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(loTraceValue.IconElement.getAttribute("x"))));
 							if (oPlotLineElem == null)
 							{
 								oPlotLineElem = moDoc.createElement("line");
@@ -677,7 +677,7 @@ namespace SvgConverter
 			//the value and title zones, and keep the last icon inside the right border.
 			if (oFirstTraceValue != null && oFirstTraceValue.IconElement != null)
 			{
-				dblX = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oFirstTraceValue.IconElement.getAttribute("x"))));
+				dblX = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(oFirstTraceValue.IconElement.getAttribute("x"))));
 				// An icon within 34 of the left edge is pushed right by one icon width so it does
 				// not sit on the zone divider.
 				if (dblX <= 34)
@@ -689,7 +689,7 @@ namespace SvgConverter
 			cTraceValue oLastTraceValue = oTrace.LastValidTraceValue;
 			if (oLastTraceValue != null && oLastTraceValue.IconElement != null)
 			{
-				dblX = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oLastTraceValue.IconElement.getAttribute("x"))));
+				dblX = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(oLastTraceValue.IconElement.getAttribute("x"))));
 				// The last icon is clamped so that its 34-wide box ends at the right border.
 				if (dblX + 34 >= RightBorderX)
 				{
@@ -704,11 +704,11 @@ namespace SvgConverter
 			get
 			{
 				double RightBorderXRet = default(double);
-				Globals_Renamed.POINT[] aLinePoints = default(Globals_Renamed.POINT[]);
+				Globals.POINT[] aLinePoints = default(Globals.POINT[]);
 				
 				//the grid matte with is stored in the first point of the line
 				//search rightmost vert axis line with marker as "last"
-				Globals_Renamed.GetPointsFromXMLElem(Microsoft.VisualBasic.Strings.Trim(Conversions.ToString(moVertAxis_Last.getAttribute("points"))), ref aLinePoints);
+				Globals.GetPointsFromXMLElem(Microsoft.VisualBasic.Strings.Trim(Conversions.ToString(moVertAxis_Last.getAttribute("points"))), ref aLinePoints);
 				RightBorderXRet = aLinePoints[0].X;
 				return RightBorderXRet;
 			}
@@ -719,13 +719,13 @@ namespace SvgConverter
 			if (oTraceValue != null && oTraceValue.IconElement != null)
 			{
 				IXMLDOMElement oIconElem = default(IXMLDOMElement);
-				double dblX = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oTextWValueinLegend.getAttribute("x"))));
+				double dblX = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(oTextWValueinLegend.getAttribute("x"))));
 				double dblY, dblTextWValX = default(double);
 				
 				// The icon keeps the text's old x. The text then moves past the 34-wide icon plus
 				// a 30 gap, so an x of 100 becomes 164.
 				dblTextWValX = dblX + 34 + 30; //30 points to the right of the icon that has 34 width
-				dblY = Conversions.ToDouble(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oTextWValueinLegend.getAttribute("y")))) - iLnHght;
+				dblY = Conversions.ToDouble(Globals.LocalizedDecimalNumber(Conversions.ToString(oTextWValueinLegend.getAttribute("y")))) - iLnHght;
 				// A clone is used so that the icon already placed on the trace stays in its own
 				// parent.
 				oIconElem = (IXMLDOMElement) oTraceValue.IconElement.cloneNode(true);
@@ -818,21 +818,21 @@ namespace SvgConverter
             {
                 string sTag = moTrndSym.GetTagName(iTrace + 1);
                 string sServer = "", sPoint = "", sExtra = "";
-                PBSymLib.pbTagInfoType eInfo = Globals_Renamed.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
-                cPointAttributes oAttrs = Globals_Renamed.GetTagAttributes(sServer, sPoint, (short)eInfo);
+                PBSymLib.pbTagInfoType eInfo = Globals.ParseTagName(ref sTag, ref sServer, ref sPoint, ref sExtra);
+                cPointAttributes oAttrs = Globals.GetTagAttributes(sServer, sPoint, (short)eInfo);
                 var oTrace = new cTrace();
                 short iCurrent = iTrace;
                 oTrace.Init(ref oDoc, ref moTrndSym, ref iCurrent, ref oAttrs);
-                IXMLDOMElement oTraceElem = (IXMLDOMElement)oDoc.createNode(tagDOMNodeType.NODE_ELEMENT, Globals_Renamed.ELEM_PB_TRACE, Globals_Renamed.URI_PROCESS_BOOK);
-                Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
-                Globals_Renamed.AddPersistStr(sTag, oTraceElem);
+                IXMLDOMElement oTraceElem = (IXMLDOMElement)oDoc.createNode(tagDOMNodeType.NODE_ELEMENT, Globals.ELEM_PB_TRACE, Globals.URI_PROCESS_BOOK);
+                Globals.goDomServices.AddPbAttributeToElement(oTraceElem, Globals.ATTRIB_PB_PT_TAG_NAME, sTag, Globals.URI_PROCESS_BOOK_DATA);
+                Globals.AddPersistStr(sTag, oTraceElem);
                 cTraceValue oLast = oTrace.LastTraceValue;
                 if (oLast != null)
                 {
                     var oPV = (PISDK.PIValue)moTrndSym.GetTracePIValue(oLast.TraceValueIndex + 1);
                     oLast.TraceValue = oPV.Value;
-                    Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_VALUE, Conversions.ToString(oLast.TraceValue), Globals_Renamed.URI_PROCESS_BOOK);
-                    Globals_Renamed.goDomServices.AddPbAttributeToElement(oTraceElem, Globals_Renamed.ATTRIB_PB_PT_TAG_TIME, Conversions.ToString(oPV.TimeStamp.LocalDate), Globals_Renamed.URI_PROCESS_BOOK);
+                    Globals.goDomServices.AddPbAttributeToElement(oTraceElem, Globals.ATTRIB_PB_PT_TAG_VALUE, Conversions.ToString(oLast.TraceValue), Globals.URI_PROCESS_BOOK);
+                    Globals.goDomServices.AddPbAttributeToElement(oTraceElem, Globals.ATTRIB_PB_PT_TAG_TIME, Conversions.ToString(oPV.TimeStamp.LocalDate), Globals.URI_PROCESS_BOOK);
                 }
                 oElem.appendChild(oTraceElem);
             }
@@ -848,7 +848,7 @@ namespace SvgConverter
             IXMLDOMNode oFrameNode = oNode.selectSingleNode("rect") ?? oNode;
             oFrame.CreateCoordinateArray(oFrameNode);
             SymbolBase.PlaceOnBox(oSymbol, oFrame);
-            foreach (IXMLDOMNode oTraceNode in oNode.selectNodes(Globals_Renamed.ELEM_PB_TRACE))
+            foreach (IXMLDOMNode oTraceNode in oNode.selectNodes(Globals.ELEM_PB_TRACE))
             {
                 string sTag = SymbolBase.TagOf(oTraceNode);
                 if (sTag.Length > 0)

@@ -57,21 +57,21 @@ namespace SvgConverter
 			// element.
 			if (m_HasTspans == false)
 			{
-				Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, "PBD:Property", sProperty, "urn:osisoft-com-data");
+				Globals.goDomServices.AddPbAttributeToElement(oElem, "PBD:Property", sProperty, "urn:osisoft-com-data");
 				oElem.text = sText;
 				m_HasTspans = true;
 				if (Operators.CompareString(sProperty, "value", false) == 0)
 				{
-					Conversions.ToSingle(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
+					Conversions.ToSingle(Globals.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
 				}
 			}
 			else
 			{
 				// multiline
 				IXMLDOMElement oTspan = oDoc.createElement("tspan");
-				Globals_Renamed.goDomServices.AddPbAttributeToElement(oTspan, "PBD:Property", sProperty, "urn:osisoft-com-data");
+				Globals.goDomServices.AddPbAttributeToElement(oTspan, "PBD:Property", sProperty, "urn:osisoft-com-data");
 //The converted font size is never used.
-				Conversions.ToSingle(Globals_Renamed.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
+				Conversions.ToSingle(Globals.LocalizedDecimalNumber(Conversions.ToString(oElem.getAttribute("font-size"))));
 //Insert test for any tspan beyond the first.
 				if (iLineCtr > 1 & iLineCtr != m_LastLineCtr)
 				{
@@ -99,16 +99,16 @@ namespace SvgConverter
             oFrame.ExtractSvgProperties(oPbSymbol);
             IXMLDOMElement oElem = oDoc.createElement("text");
             oElem.setAttribute("x", oFrame.Left);
-            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals_Renamed.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
+            oElem.setAttribute("y", oFrame.Top + (int)Math.Round(oPbSymbol.Font.Size * Globals.VCENTER_FONTS_N_RECTANGLE * 4 / 3));
             SymbolBase.SetFont(oElem, oPbSymbol);
             string sTag = oPbSymbol.GetTagName(1);
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oElem, Globals_Renamed.ATTRIB_PB_PT_TAG_NAME, sTag, Globals_Renamed.URI_PROCESS_BOOK_DATA);
-            Globals_Renamed.AddPersistStr(sTag, oElem);
+            Globals.goDomServices.AddPbAttributeToElement(oElem, Globals.ATTRIB_PB_PT_TAG_NAME, sTag, Globals.URI_PROCESS_BOOK_DATA);
+            Globals.AddPersistStr(sTag, oElem);
             object vDate, vStatus;
             string sText = Conversions.ToString(oPbSymbol.GetValue(out vDate, out vStatus));
             short iLineCtr = 1;
             float nDisp = oPbSymbol.Font.Size;
-            string sProperty = Globals_Renamed.PBD_PROPERTY_IS_TAG_VALUE;
+            string sProperty = Globals.PBD_PROPERTY_IS_TAG_VALUE;
             m_HasTspans = false;
             AddTextLine(ref sText, ref oDoc, ref oElem, ref iLineCtr, ref nDisp, ref sProperty);
             oSymbolBase.CreateSvgNode(ref oDoc, ref oElem, ref oPbSymbol);

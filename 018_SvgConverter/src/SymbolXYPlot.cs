@@ -175,16 +175,16 @@ namespace SvgConverter
 
             // ParseTagName fills sDataPoint and sDataSource by reference, and both must be set
             // before GetTagAttributes reads them.
-            if (Globals_Renamed.ParseTagName(ref sTag, ref sDataPoint, ref sDataSource, ref sCalcTagName) == PBSymLib.pbTagInfoType.pbTagInfoStandard)
+            if (Globals.ParseTagName(ref sTag, ref sDataPoint, ref sDataSource, ref sCalcTagName) == PBSymLib.pbTagInfoType.pbTagInfoStandard)
             {
-                oPointAttrs = Globals_Renamed.GetTagAttributes(sDataPoint, sDataSource, mTagInfoType);
+                oPointAttrs = Globals.GetTagAttributes(sDataPoint, sDataSource, mTagInfoType);
             }
             else
             {
                 oPointAttrs = new cPointAttributes();
                 {
                     cPointAttributes withBlock = oPointAttrs;
-                    withBlock.NumericFormat = "###" + Globals_Renamed.LocalThousandSeparator + "###" + Globals_Renamed.LocalThousandSeparator + "##0" + Globals_Renamed.LocalDecimalSeparator;
+                    withBlock.NumericFormat = "###" + Globals.LocalThousandSeparator + "###" + Globals.LocalThousandSeparator + "##0" + Globals.LocalDecimalSeparator;
                     withBlock.DisplayDigits = -5;
                     withBlock.EngUnits = null;
                     withBlock.IsDataSet =true;

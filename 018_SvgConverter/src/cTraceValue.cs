@@ -121,7 +121,7 @@ namespace SvgConverter
 				
 				// The icon is picked from the full PI value, so quality as well as the number can
 				// change which icon is used.
-				moIcon = Globals_Renamed.GetIconForValueAttributeXMLElem(oDoc, oNextValue);
+				moIcon = Globals.GetIconForValueAttributeXMLElem(oDoc, oNextValue);
 			}
 			else
 			{
@@ -141,7 +141,7 @@ namespace SvgConverter
 			if (!(oPV == null))
 			{
 				// our caller did the work of setting the value string and color.  if this fails we don't haveto undo that.
-				moIcon = Globals_Renamed.GetIconForValueAttributeXMLElem(oDoc, oPV);
+				moIcon = Globals.GetIconForValueAttributeXMLElem(oDoc, oPV);
 				if (!(moIcon == null))
 				{
 					// Cached so callers can read the icon's link target without going back to the

@@ -227,23 +227,23 @@ namespace SvgConverter
 		{
 			object ctl;
 
-			this.Text = Globals_Renamed.GetResourceString(STRING_FORM_TITLE);
-			this.FrameErrors.Text = Globals_Renamed.GetResourceString(STRING_LIST_TITLE);
-			this.cmdClose.Text = Globals_Renamed.GetResourceString(STRING_CLOSE_BUTTON);
-			this.cmdView.Text = Globals_Renamed.GetResourceString(STRING_VIEW_BUTTON);
+			this.Text = Globals.GetResourceString(STRING_FORM_TITLE);
+			this.FrameErrors.Text = Globals.GetResourceString(STRING_LIST_TITLE);
+			this.cmdClose.Text = Globals.GetResourceString(STRING_CLOSE_BUTTON);
+			this.cmdView.Text = Globals.GetResourceString(STRING_VIEW_BUTTON);
 			// Visibility is reset to true first so that a form shown again re-checks the error
 			// flag. Otherwise it would keep an earlier hidden state.
 			this.cmdView.Visible = true;
-			if (!Globals_Renamed.goLogAndIniServices.HaveAppErr)
+			if (!Globals.goLogAndIniServices.HaveAppErr)
 			{
 				this.cmdView.Visible = false;
 			}
 			this.txtSummary.Text = sMsg;
-			this.TxtError.Text = Globals_Renamed.goLogAndIniServices.ErrorLogText;
+			this.TxtError.Text = Globals.goLogAndIniServices.ErrorLogText;
 			// The helper takes a ref object, so the collection goes through an object local. It
 			// runs after all captions are set.
 			ctl = this.Controls;
-			Globals_Renamed.InitFormControlCharsets(ref ctl);
+			Globals.InitFormControlCharsets(ref ctl);
 		}
 		private void TxtError_Click(System.Object sender, System.EventArgs e)
 		{
@@ -255,7 +255,7 @@ namespace SvgConverter
 		/// </summary>
 		private void cmdView_ClickEvent(System.Object eventSender, System.EventArgs eventArgs)
 		{
-			string sFile = System.IO.Path.Combine(Globals_Renamed.gIniPath, Globals_Renamed.goLogAndIniServices.WorkBookName + ".ini");
+			string sFile = System.IO.Path.Combine(Globals.gIniPath, Globals.goLogAndIniServices.WorkBookName + ".ini");
 			var fLog = new System.Windows.Forms.Form { Text = sFile, ClientSize = new System.Drawing.Size(520, 360), StartPosition = System.Windows.Forms.FormStartPosition.CenterParent };
 			fLog.Controls.Add(new System.Windows.Forms.TextBox { Multiline = true, ReadOnly = true, ScrollBars = System.Windows.Forms.ScrollBars.Both, Dock = System.Windows.Forms.DockStyle.Fill, Text = System.IO.File.Exists(sFile) ? System.IO.File.ReadAllText(sFile) : "" });
 			fLog.ShowDialog(this);

@@ -278,22 +278,22 @@ namespace SvgConverter
 			// Both fields are cleared on every load, so earlier credentials never reappear.
 			TxtUserName.Text = "";
 			TxtPassword.Text = "";
-			this.Text = Globals_Renamed.GetResourceString(RES_FRM_Caption);
-			this._lblLabels_0.Text = Globals_Renamed.GetResourceString(RES_LBL_UserID);
-			this._lblLabels_1.Text = Globals_Renamed.GetResourceString(RES_LBL_Password);
-			cmdCancel.Text = Globals_Renamed.GetResourceString(RES_CMD_Cancel);
-			cmdOK.Text = Globals_Renamed.GetResourceString(RES_CMD_OK);
+			this.Text = Globals.GetResourceString(RES_FRM_Caption);
+			this._lblLabels_0.Text = Globals.GetResourceString(RES_LBL_UserID);
+			this._lblLabels_1.Text = Globals.GetResourceString(RES_LBL_Password);
+			cmdCancel.Text = Globals.GetResourceString(RES_CMD_Cancel);
+			cmdOK.Text = Globals.GetResourceString(RES_CMD_OK);
 			ctl = this.Controls;
-			Globals_Renamed.InitFormControlCharsets(ref ctl);
+			Globals.InitFormControlCharsets(ref ctl);
 		}
 
 		private void RefreshDisplay()
 		{
 			// Redraw is enabled only for this one Refresh. It is then left false whatever it was
 			// before, so the host display repaints exactly once here.
-			Globals_Renamed.App.Redraw = true;
-			Globals_Renamed.App.Refresh();
-			Globals_Renamed.App.Redraw = false;
+			Globals.App.Redraw = true;
+			Globals.App.Refresh();
+			Globals.App.Redraw = false;
 		}
 	}
 }

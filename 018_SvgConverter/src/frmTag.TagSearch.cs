@@ -11,14 +11,14 @@ namespace SvgConverter
         /// </summary>
         public bool GetDifferentTag()
         {
-            PISDK.Server oServer = Globals_Renamed.GetServerObj("");
+            PISDK.Server oServer = Globals.GetServerObj("");
             if (oServer == null)
                 return false;
-            using (var fSearch = new Form { Text = Globals_Renamed.GetResourceString(RES_CMD_TAGSEARCH_CAPTION), StartPosition = FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(260, 300), MinimizeBox = false, MaximizeBox = false })
+            using (var fSearch = new Form { Text = Globals.GetResourceString(RES_CMD_TAGSEARCH_CAPTION), StartPosition = FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(260, 300), MinimizeBox = false, MaximizeBox = false })
             {
                 var lstTags = new ListBox { Dock = DockStyle.Fill };
                 lstTags.Items.AddRange(oServer.PIPoints.Cast<PISDK.PIPoint>().Select(p => (object)p.Name).ToArray());
-                var cmdOK = new Button { Text = Globals_Renamed.GetResourceString(1053), Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                var cmdOK = new Button { Text = Globals.GetResourceString(1053), Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
                 lstTags.DoubleClick += (s, e) => fSearch.DialogResult = DialogResult.OK;
                 fSearch.Controls.Add(lstTags);
                 fSearch.Controls.Add(cmdOK);

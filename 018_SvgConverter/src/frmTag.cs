@@ -414,33 +414,33 @@ namespace SvgConverter
         {
             // The help text is built from four resource strings in order, and 3009 takes
             // "SINUSOID" as its argument. The message box title comes from resource 1010.
-            Interaction.MsgBox(Globals_Renamed.GetResourceString(3007) + Globals_Renamed.GetResourceString(3008) + Globals_Renamed.GetResourceString(3009, "SINUSOID") + Globals_Renamed.GetResourceString(3010), MsgBoxStyle.OkOnly, Globals_Renamed.GetResourceString(1010));
+            Interaction.MsgBox(Globals.GetResourceString(3007) + Globals.GetResourceString(3008) + Globals.GetResourceString(3009, "SINUSOID") + Globals.GetResourceString(3010), MsgBoxStyle.OkOnly, Globals.GetResourceString(1010));
         }
         private void frmTag_Load(object eventSender, EventArgs eventArgs)
         {
             // The caption of the dialog
-            this.Text = Globals_Renamed.GetResourceString(RES_FRM_TAGNOTFOUND_CAPTION);
+            this.Text = Globals.GetResourceString(RES_FRM_TAGNOTFOUND_CAPTION);
             // The text describing the missing tag
-            lblDescription.Text = Globals_Renamed.GetResourceString(RES_LBL_DESCRIPTION_CAPTION);
+            lblDescription.Text = Globals.GetResourceString(RES_LBL_DESCRIPTION_CAPTION);
             // Load runs on first show and writes this label from resources. The tagname setter
             // writes the same label, so whichever runs last decides its text.
-            lblTagName.Text = Globals_Renamed.GetResourceString(RES_LBL_TAGNAME_CAPTION);
+            lblTagName.Text = Globals.GetResourceString(RES_LBL_TAGNAME_CAPTION);
             // The caption of the search button
-            cmdSearch.Text = Globals_Renamed.GetResourceString(RES_CMD_TAGSEARCH_CAPTION);
+            cmdSearch.Text = Globals.GetResourceString(RES_CMD_TAGSEARCH_CAPTION);
             // The caption of the ignore button
-            cmdIgnore.Text = Globals_Renamed.GetResourceString(RES_CMD_IGNORE_CAPTION);
+            cmdIgnore.Text = Globals.GetResourceString(RES_CMD_IGNORE_CAPTION);
             // The caption of the remove button
-            cmdRemove.Text = Globals_Renamed.GetResourceString(RES_CMD_REMOVE_CAPTION);
+            cmdRemove.Text = Globals.GetResourceString(RES_CMD_REMOVE_CAPTION);
             // The caption of the apply to all missing tags check box
-            chkApplyAll.Text = Globals_Renamed.GetResourceString(RES_CHK_APPLYALL_CAPTION);
+            chkApplyAll.Text = Globals.GetResourceString(RES_CHK_APPLYALL_CAPTION);
             // The caption of the help button
-            cmdHelp.Text = Globals_Renamed.GetResourceString(RES_CMD_HELP_CAPTION);
+            cmdHelp.Text = Globals.GetResourceString(RES_CMD_HELP_CAPTION);
 
             // Controls is passed by ref, which needs a variable of the parameter's exact type, so
             // it goes through an object local. If the callee reassigns it, that is not written
             // back to this.Controls.
             object tempRefParam = this.Controls;
-            Globals_Renamed.InitFormControlCharsets(ref tempRefParam);
+            Globals.InitFormControlCharsets(ref tempRefParam);
         }
     }
 }

@@ -187,9 +187,9 @@ namespace SvgConverter
 				PISDK.Servers servers = new PISDK.PISDK().Servers;
 				PISDK.Server server = null;
 				string text = "";
-				if (Globals_Renamed.ParseTagName(ref sTagName, ref sServer, ref sTag, ref text) == PBSymLib.pbTagInfoType.pbTagUnqualified)
+				if (Globals.ParseTagName(ref sTagName, ref sServer, ref sTag, ref text) == PBSymLib.pbTagInfoType.pbTagUnqualified)
 				{
-					server = Globals_Renamed.GetServerObj(sServer);
+					server = Globals.GetServerObj(sServer);
 					// Falls back to the SDK's default server when the parsed server name cannot be
 					// resolved.
 					if (server == null)

@@ -29,7 +29,7 @@ namespace SvgConverter
                 sValue = (IXMLDOMAttribute)oNode.attributes.getNamedItem("PB:NamedValues");
                 if (sValue is object)
                 {
-                    Globals_Renamed.goDomServices.restoreNamedValues(newLayer.NamedValues, Conversions.ToString(sValue.nodeValue));
+                    Globals.goDomServices.restoreNamedValues(newLayer.NamedValues, Conversions.ToString(sValue.nodeValue));
                 }
 
                 RecreatePbLayer = newLayer;
@@ -48,11 +48,11 @@ namespace SvgConverter
             var oLayer = (IXMLDOMElement)oSvgDoc.createNode(tagDOMNodeType.NODE_ELEMENT, "PB:Layer", "urn:osisoft-com-pb");
             oLayer.setAttribute("id", oPbLayer.Name);
             // The type code 58 is written as a fixed value for every layer.
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oLayer, "PB:Type", Conversions.ToString(58), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oLayer, "PB:Active", Conversions.ToString(oPbLayer.Active), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oLayer, "PB:Locked", Conversions.ToString(oPbLayer.Locked), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.AddPbAttributeToElement(oLayer, "PB:Visible", Conversions.ToString(oPbLayer.Visible), "urn:osisoft-com-pb");
-            Globals_Renamed.goDomServices.setNamedValues(oLayer, oPbLayer.NamedValues);
+            Globals.goDomServices.AddPbAttributeToElement(oLayer, "PB:Type", Conversions.ToString(58), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oLayer, "PB:Active", Conversions.ToString(oPbLayer.Active), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oLayer, "PB:Locked", Conversions.ToString(oPbLayer.Locked), "urn:osisoft-com-pb");
+            Globals.goDomServices.AddPbAttributeToElement(oLayer, "PB:Visible", Conversions.ToString(oPbLayer.Visible), "urn:osisoft-com-pb");
+            Globals.goDomServices.setNamedValues(oLayer, oPbLayer.NamedValues);
             CreateLayerNode = oLayer;
             return CreateLayerNode;
         }
