@@ -9,7 +9,7 @@ namespace PISDK
 
 	/// <summary>
 	/// The values start at 1 and follow the alphabetical order of the attribute names given in the
-	/// summaries. They are passed to PointAttributes.CommonAttribute as a fast alternative to
+	/// summaries, except that PtClassRev (36) comes before PtClassName (37). They are passed to PointAttributes.CommonAttribute as a fast alternative to
 	/// looking an attribute up by its name string.
 	/// </summary>
 	public enum CommonAttributeConstants
