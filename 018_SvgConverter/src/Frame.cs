@@ -345,18 +345,18 @@ namespace SvgConverter {
 				oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("x1");
 				if (oAttrib != null) {
 					// some kind of line or text symbol
-					sX2 = Conversions.ToString(oAttrib.nodeValue);
+					sX2 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("y1");
 					if (oAttrib != null) {
-						sY2 = Conversions.ToString(oAttrib.nodeValue);
+						sY2 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					}
 					oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("x2");
 					if (oAttrib != null) {
-						sX1 = Conversions.ToString(oAttrib.nodeValue);
+						sX1 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					}
 					oAttrib = (MSXML2.IXMLDOMAttribute)oNode.attributes.getNamedItem("y2");
 					if (oAttrib != null) {
-						sY1 = Conversions.ToString(oAttrib.nodeValue);
+						sY1 = Globals.LocalizedDecimalNumber(Conversions.ToString(oAttrib.nodeValue));
 					}
 					// Line symbol
 					vrgEndPoints = new object[2 + 1, 3 + 1];
