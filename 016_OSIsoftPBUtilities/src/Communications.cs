@@ -32,15 +32,13 @@ namespace OSIsoft.PB.Utilities
 		/// </summary>
 		public bool IsOutlookAccessible()
 		{
-			bool isAccessible = outlookAccessible;
 			if (!outlookInitialized)
 			{
 				try
 				{
 					outlookInitialized = true;
 					var Maps = new Microsoft.Office.Interop.Outlook.Application();
-					isAccessible = (Maps != null);
-					outlookAccessible = isAccessible;
+					outlookAccessible = (Maps != null);
 
 					if (Marshal.IsComObject(Maps))
 						Marshal.ReleaseComObject(Maps);
@@ -55,7 +53,7 @@ namespace OSIsoft.PB.Utilities
 				}
 			}
 
-			return isAccessible;
+			return outlookAccessible;
 		}
 
 		/// <summary>
