@@ -1,4 +1,4 @@
-// Part of the PI data stand-in: the PI SDK interfaces first declared in 018_SvgConverter (moved here).
+// Part of the PI data stand-in: the PI SDK interfaces first declared in SvgConverter (moved here).
 namespace PISDK
 {
 
