@@ -13,7 +13,7 @@ if [ -n "$need" ]; then
   $sudo apt-get update -qq
   DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y -qq $need >/dev/null
 fi
-# The ODBC data source "svgsample" of the converter's sample display (018): the MariaDB database
+# The ODBC data source "svgsample" of the converter's sample display: the MariaDB database
 # svgsample with the table readings, read by the user svguser (password svgpass).
 if ! $sudo mysqladmin ping >/dev/null 2>&1; then
   $sudo service mariadb start >/dev/null 2>&1 || ($sudo mysqld_safe >/dev/null 2>&1 &)

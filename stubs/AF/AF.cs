@@ -1,7 +1,7 @@
 // Part of the AF stand-in (stands in for the AF SDK, which no registry serves): systems, databases and paths.
 // The objects come from the XML file the environment variable AF_DATA names, else afdata.xml next to this
 // assembly (its top comment describes the format); it is read once, and again by Refresh.
-// Its version, which PISystems.Version gives, is the lowest AF version the notifications add-in (010) accepts.
+// Its version, which PISystems.Version gives, is the lowest AF version the notifications add-in accepts.
 [assembly: System.Reflection.AssemblyVersion("2.0.4.2025")]
 
 namespace OSIsoft.AF

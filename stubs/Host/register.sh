@@ -1,6 +1,6 @@
 #!/bin/sh
 # Registers the messenger and analytics stand-ins in Mono's registry, as their installers do on Windows, so that the
-# notifications add-in (010) makes its panes:
+# notifications add-in makes its panes:
 #   HKCU\Software\IM Providers\Communicator   UpAndRunning = 2 (the messenger runs; another value: it does not)
 #   HKLM\SOFTWARE\PISystem\Analytics          CurrentInstallationPath = the folder of Host.exe, where the analytics
 #                                             stand-in OSIsoft.PIAnalytics.SDK.dll lies

@@ -230,7 +230,7 @@ int SetScrollPos(void *hwnd, int bar, int pos, int redraw)
     return 0;
 }
 
-/* The ANSI ("A") entry points the converter (018) names. */
+/* The ANSI ("A") entry points the converter names. */
 int GetPrivateProfileStringA(const char *app, const char *key, const char *def, char *out, int size, const char *file)
 {
     return GetPrivateProfileString(app, key, def, out, size, file);
@@ -275,7 +275,7 @@ int SHGetFolderPathA(void *hwnd, int folder, void *token, int flags, char *path)
     return 0;
 }
 
-/* GetFileAttributesW as the converter (018) calls it: with the pointer Marshal.StringToHGlobalAuto
+/* GetFileAttributesW as the converter calls it: with the pointer Marshal.StringToHGlobalAuto
    gives, whose characters are the platform's "Auto" ones, UTF-8 bytes under Mono off Windows.
    Backslashes become slashes. Returns FILE_ATTRIBUTE_DIRECTORY (0x10) or FILE_ATTRIBUTE_NORMAL
    (0x80), or -1 (INVALID_FILE_ATTRIBUTES) when there is no such file. */
