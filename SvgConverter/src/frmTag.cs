@@ -422,9 +422,9 @@ namespace SvgConverter
             this.Text = Globals.GetResourceString(RES_FRM_TAGNOTFOUND_CAPTION);
             // The text describing the missing tag
             lblDescription.Text = Globals.GetResourceString(RES_LBL_DESCRIPTION_CAPTION);
-            // Load runs on first show and writes this label from resources. The tagname setter
-            // writes the same label, so whichever runs last decides its text.
-            lblTagName.Text = Globals.GetResourceString(RES_LBL_TAGNAME_CAPTION);
+            // Load runs on first show, after the caller has set tagname, so the caption is
+            // followed by the missing tag's name.
+            lblTagName.Text = Globals.GetResourceString(RES_LBL_TAGNAME_CAPTION) + " " + sTagName;
             // The caption of the search button
             cmdSearch.Text = Globals.GetResourceString(RES_CMD_TAGSEARCH_CAPTION);
             // The caption of the ignore button

@@ -143,8 +143,8 @@ namespace Tests.SvgConverter
         /// <summary>
         /// Runs the call while a timer answers the dialogs it opens: the unknown-tag dialog by its
         /// button (Search picks the tag given in the list), a message box by OK, the error summary
-        /// by Close; the dialogs met (a message box by its text, the summary by its error list)
-        /// are kept in order.
+        /// by Close; the dialogs met (the unknown-tag dialog by its tag line, a message box by its
+        /// text, the summary by its error list) are kept in order.
         /// </summary>
         T Answering<T>(Func<T> call, string button = null, string pick = null)
         {
@@ -157,7 +157,7 @@ namespace Tests.SvgConverter
                 // A click that opens another dialog is left to the message loop, where the timer still runs.
                 if (form?.GetType().Name == "frmTag" && answered.Add(form))
                 {
-                    dialogs.Add("frmTag");
+                    dialogs.Add("frmTag " + Member<Label>(form, "lblTagName").Text);
                     form.BeginInvoke((Action)Member<Button>(form, button).PerformClick);
                 }
                 else if (form?.Controls.OfType<ListBox>().FirstOrDefault() is ListBox list)
@@ -258,12 +258,12 @@ namespace Tests.SvgConverter
         {
             string file = Copy("unknowntag.svg");
             Host.Display first = Answering(() => host.Displays.Open(file, null), "cmdSearch", "CDT158");
-            Assert.Equal(new[] { "frmTag" }, dialogs);
+            Assert.Equal(new[] { "frmTag Tag name: tank9_level" }, dialogs);
             Assert.Equal(new[] { "CDT158" }, first.Symbols.Item("Level").Tags);
             Assert.Contains("tank9_level=CDT158", File.ReadAllText(Log(file)));
             first.Close(false);
             Host.Display second = Answering(() => host.Displays.Open(file, null), "cmdSearch", "CDT158");
-            Assert.Equal(new[] { "frmTag" }, dialogs);
+            Assert.Equal(new[] { "frmTag Tag name: tank9_level" }, dialogs);
             Assert.Equal(new[] { "CDT158" }, second.Symbols.Item("Level").Tags);
             File.Delete(Log(file));
         }
