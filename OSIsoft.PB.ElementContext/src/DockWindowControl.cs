@@ -699,8 +699,6 @@ namespace OSIsoft.PB.ElementContext
         return;
 
       DeactivateDisplay(aDisplay);
-
-      Interop.ReleaseCOM(aDisplay);
     }
 
     public void NewDisplay(PBObjLib.Display aNewDisplay)
