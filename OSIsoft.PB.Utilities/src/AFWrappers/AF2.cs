@@ -101,14 +101,14 @@ namespace OSIsoft.PB.Utilities.AFWrappers
             else
                 nPathLen = sText.Length - nStartPos;
 
-            // A path that is not found leaves mAttribute null, so the next line throws.
+            // A path that is not found leaves mAttribute null and no point, so the text comes back.
             mAttribute = AFAttribute.FindAttribute(sText.Substring(nStartPos, nPathLen), null);
-            global::PISDK.PIPoint pt = mAttribute.RawPIPoint as global::PISDK.PIPoint;/*AF point */
+            global::PISDK.PIPoint pt = mAttribute?.RawPIPoint as global::PISDK.PIPoint;/*AF point */
 
             if (pt != null)
                 return pt.PathName;
 
-            // When the attribute has no PI SDK point, the input text is returned unchanged.
+            // When there is no attribute or it has no PI SDK point, the input text is returned unchanged.
             return sText;
         }
     }
