@@ -321,9 +321,8 @@ namespace SvgConverter
 			int iPos = Strings.InStr(sPackedRemainder, " ");
 			if (iPos != 0)
 			{
-				// Left keeps the space with the token, so the last field of a group still ends
-				// with that space.
-				sToken = Strings.Left(sPackedRemainder, iPos);
+				// The separator space is left out of the token.
+				sToken = Strings.Left(sPackedRemainder, iPos - 1);
 				sPackedRemainder = Strings.Right(sPackedRemainder, Strings.Len(sPackedRemainder) - iPos);
 			}
 			else
