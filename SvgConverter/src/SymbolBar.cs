@@ -173,7 +173,7 @@ namespace SvgConverter
                 // Add ORM Rect
                 newRect = objCurrentNode.ownerDocument.createElement("rect");
                 newRect.setAttribute("fill", "gray");
-                newRect.setAttribute("opacity", "10");
+                newRect.setAttribute("opacity", "0.1");
                 newRect.setAttribute("x", "0");
                 newRect.setAttribute("y", "0");
                 newRect.setAttribute("height", Conversions.ToString(dGraphHeight));
