@@ -553,7 +553,7 @@ sealed class Win32Api
 	public const int GMEM_MOVEABLE = 2;
 	public const short GW_HWNDNEXT = 2;
 	public const short WA_INACTIVE = 0;
-	public const short MOUSEEVENTF_ABSOLUTE = 8000;
+	public const int MOUSEEVENTF_ABSOLUTE = 0x8000;
 	public const int MOUSEEVENTF_LEFTDOWN = 0x2;
 	public const int MOUSEEVENTF_LEFTUP = 0x4;
 	public const short COLOR_BTNFACE = 15;
