@@ -429,7 +429,7 @@ namespace OSIsoft.PB.Utilities.Controls
                         cur = GetNextNode(cur);
                     }
                 } while (cur != null && end_node != cur);
-                // end_node may already be in the list from the loop, so it can appear twice.
+                // The loop stops before adding end_node, so it is added here once.
                 selectedNodesList.Add(end_node);
 
                 MarkSelectedNodes(true);
