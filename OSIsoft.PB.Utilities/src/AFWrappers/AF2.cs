@@ -101,7 +101,6 @@ namespace OSIsoft.PB.Utilities.AFWrappers
             else
                 nPathLen = sText.Length - nStartPos;
 
-            // A path that is not found leaves mAttribute null and no point, so the text comes back.
             mAttribute = AFAttribute.FindAttribute(sText.Substring(nStartPos, nPathLen), null);
             global::PISDK.PIPoint pt = mAttribute?.RawPIPoint as global::PISDK.PIPoint;/*AF point */
 
